@@ -1,6 +1,5 @@
 namespace DomainComponents.Common {
     using System;
-    using DevExpress.ExpressApp;
     using DevExpress.ExpressApp.DC;
     using DevExpress.Persistent.Base;
     using DevExpress.Persistent.Base.General;

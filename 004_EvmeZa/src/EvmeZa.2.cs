@@ -8,7 +8,7 @@ using GalvaDor.Core;
 using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa : MySqlDatabase
     {
@@ -172,7 +172,7 @@ namespace EvmeZa
             AddPendingChange(tableName, exists ? TableChange.ActionCode.Update : TableChange.ActionCode.Add, id);
         }
 
-        private static string QuoteValue(object value)
+        private string QuoteValue(object value)
         {
             if (value == null || value is DBNull)
                 return "NULL";

@@ -8,7 +8,7 @@ using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
 using GalvaDor.Database.Query;
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa : MySqlDatabase
     {

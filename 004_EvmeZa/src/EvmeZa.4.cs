@@ -12,7 +12,7 @@ using DataTable = System.Data.DataTable;
 using Exception = System.Exception;
 using OperationLog = EvmeZa.XpoBuffer.XpoOperationLog;
 using IPaging = GalvaDor.Database.IPaging;
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa : MySqlDatabase
     {
@@ -882,7 +882,7 @@ namespace EvmeZa
             }
 
             //应收类型
-            sql.AppendFormat(" {0} (`cb`.`direction` = '{1}')", sql.ToString().Contains("WHERE") ? "AND" : "WHERE", (int)CashDirection.In);
+            sql.AppendFormat(" {0} (`cb`.`direction` = '{1}')", sql.ToString().Contains("WHERE") ? "AND" : "WHERE", (int)CashflowDirection.In);
 
             var countSql = sql.ToString().Replace("*", "COUNT(0)");
 

@@ -7,14 +7,14 @@ using System.Data;
 using System.Data.Common;
 using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
-using GalvaDor.Database.Sorting;
 using GalvaDor.Database.Query;
 using GalvaDor.Util;
 using GalvaDor.Core;
+using XpoBuffer = EvmeZa.XpoBuffer;
 
 
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa : MySqlDatabase
     {

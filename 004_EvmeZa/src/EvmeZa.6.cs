@@ -13,7 +13,7 @@ using GalvaDor.Database.Filtering;
 using EvmeZa.XpoBuffer;
 
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa : MySqlDatabase
     {

@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 using GalvaDor.Database.Filtering;
 using GalvaDor.Database;
 
-namespace EvmeZa
+namespace TorneDex
 {
 	public partial class EvmeZa : MySqlDatabase
 	{
@@ -765,7 +765,7 @@ namespace EvmeZa
 				Category = this.LoadClientCategory(row["client_category_id"].ToString()),
 				Remark = row["remark"].ToString(),
 				ConsumeRemind = Convert.ToInt32(row["consume_remind"]),
-				CreditRemindType = ((Convert.ToInt16(row["credit_remind_type"]) == 0) ? CreditRemindType.Amount : CreditRemindType.Time),
+				CreditRemindType = ((Convert.ToInt16(row["credit_remind_type"]) == 0) ? CreditRemindType.month : CreditRemindType.day),
 				MastDayLimit = Convert.ToInt32(row["mast_day_limit"]),
 				CreditLimit = Convert.ToDouble(row["credit_limit"]),
 			};

@@ -12,17 +12,13 @@ using Newtonsoft;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 
-using GalvaDor.Actions;
-using GalvaDor.Actions.Terminal;
 using GalvaDor.Core;
 using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
-using GalvaDor.PermissionDefinition;
 using GalvaDor.Util;
-using GalvaDor.Util.ProtocolBuffers;
 using EvmeZa.XpoBuffer;
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa : MySqlDatabase
     {
@@ -526,7 +522,7 @@ namespace EvmeZa
 				{"remark", subject.Remark}
 			});
 			this.AddPendingChange("CashSubject",
-				isNew ? TableChange.ActionCode.Insert : TableChange.ActionCode.Update, subject.Id);
+				isNew ? TableChange.ActionCode.Add : TableChange.ActionCode.Update, subject.Id);
 		}
 
 		public void DeleteCashSubject(CashSubject subject)
@@ -674,7 +670,7 @@ namespace EvmeZa
 		public void DeleteSettementBill(SettlementBill bill)
 		{
 			var opLog = XpoOperationLog.DeleteOperation(bill);
-			if (bill.CashflowDirection == CashflowDirection.Increase) {
+			if (bill.CashflowDirection == CashflowDirection.In) {
 				opLog.AddChangeValue("结收金额",
 					bill.ActualPayoffAmount.Format(2).ToString(), "");
 			} else {
@@ -688,7 +684,7 @@ namespace EvmeZa
 				// collection of 300.00 gives val = -300, so a cash box holding 500 drops to 200.
 				// One holding 100 would drop to -200, which throws.
 				var val = bill.ActualPayoffAmount *
-					(bill.CashflowDirection == CashflowDirection.Increase ? -1 : 1);
+					(bill.CashflowDirection == CashflowDirection.In ? -1 : 1);
 				// The financial target id is looked up as both a cash box and a bank. Whichever of
 				// the two exists gets the adjustment. If both exist, both are adjusted.
 				var cashBox = this.LoadCashBox(bill.FinancialTarget.Id);

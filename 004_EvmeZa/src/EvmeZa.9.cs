@@ -4,13 +4,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using GalvaDor.Core;
+using XpoBuffer = EvmeZa.XpoBuffer;
 using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
 using GalvaDor.Util;
-using YgServer;
 using Newtonsoft.Json;
 
-namespace EvmeZa
+namespace TorneDex
 {
     /// <summary>
     /// CRM数据库实现。
@@ -38,7 +38,7 @@ namespace EvmeZa
 
                 XpoBuffer.XpoOperationLog xpoOperationLog = XpoBuffer.XpoOperationLog.AddOperation(bill);
 
-                if (bill.CashflowDirection == CashflowDirection.Income)
+                if (bill.CashflowDirection == CashflowDirection.In)
                 {
                     xpoOperationLog.AddChangeValue("现收金额", bill.CashOfActualAmount.Format(2).ToString());
                 }
@@ -115,10 +115,10 @@ namespace EvmeZa
                 // Income sets only the destination pair (TransferId/TransferName) to the target.
                 // Expense sets only the source pair (AccountId/AccountName). The other pair stays
                 // null, and every other direction leaves all four null.
-                transferBill.TransferId = bill.CashflowDirection == CashflowDirection.Income ? bill.FinancialTarget.Id : null;
-                transferBill.TransferName = bill.CashflowDirection == CashflowDirection.Income ? bill.FinancialTarget.ToString() : null;
-                transferBill.AccountId = bill.CashflowDirection == CashflowDirection.Expense ? bill.FinancialTarget.Id : null;
-                transferBill.AccountName = bill.CashflowDirection == CashflowDirection.Expense ? bill.FinancialTarget.ToString() : null;
+                transferBill.TransferId = bill.CashflowDirection == CashflowDirection.In ? bill.FinancialTarget.Id : null;
+                transferBill.TransferName = bill.CashflowDirection == CashflowDirection.In ? bill.FinancialTarget.ToString() : null;
+                transferBill.AccountId = bill.CashflowDirection == CashflowDirection.Out ? bill.FinancialTarget.Id : null;
+                transferBill.AccountName = bill.CashflowDirection == CashflowDirection.Out ? bill.FinancialTarget.ToString() : null;
 
                 SaveTransferAccountBill(transferBill);
             }
@@ -136,7 +136,7 @@ namespace EvmeZa
                 // Balances move by ActualAmount, while the transfer bill above uses
                 // CashOfActualAmount. Example: a box holding 50 gets an income of 100 and goes to
                 // 150.
-                if (bill.CashflowDirection == CashflowDirection.Income)
+                if (bill.CashflowDirection == CashflowDirection.In)
                 {
                     cashBox.CashAmount += bill.ActualAmount;
                 }
@@ -167,7 +167,7 @@ namespace EvmeZa
                     throw new Exception("关联的银行账户不存在: " + QuoteValue(bill.FinancialTarget.Id));
                 }
 
-                if (bill.CashflowDirection == CashflowDirection.Income)
+                if (bill.CashflowDirection == CashflowDirection.In)
                 {
                     model.Amount += bill.ActualAmount;
                 }
@@ -189,7 +189,7 @@ namespace EvmeZa
             // The client's PrepayDeductionAmount grows by 40 and the cash box grows by 60.
             if (GalvaDor.Core.PayMethod.IsPrepayment(bill.PayMethod))
             {
-                if (bill.CashflowDirection != GalvaDor.Core.CashflowDirection.Income)
+                if (bill.CashflowDirection != GalvaDor.Core.CashflowDirection.In)
                 {
                     throw new InvalidOperationException("【支付方式】（预付费）与单据类型不符（现付单）");
                 }
@@ -252,7 +252,7 @@ namespace EvmeZa
             if (PayMethod.IsCash(bill.PayMethod) && bill.FinancialTarget != null)
             {
                 CashBox cashBox = LoadCashBox(bill.FinancialTarget.Id);
-                if (bill.CashflowDirection == CashflowDirection.Income)
+                if (bill.CashflowDirection == CashflowDirection.In)
                 {
                     cashBox.CashAmount -= bill.ActualAmount;
                 }
@@ -274,7 +274,7 @@ namespace EvmeZa
             if (PayMethod.IsTransfer(bill.PayMethod) && bill.FinancialTarget != null)
             {
                 Bank model = LoadBank(bill.FinancialTarget.Id);
-                if (bill.CashflowDirection == CashflowDirection.Income)
+                if (bill.CashflowDirection == CashflowDirection.In)
                 {
                     model.Amount -= bill.ActualAmount;
                 }

@@ -3,7 +3,7 @@ using GalvaDor.Util;
 using GalvaDor.Core;
 using System.Data;
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa
     {

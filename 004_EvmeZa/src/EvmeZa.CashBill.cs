@@ -5,7 +5,7 @@ using GalvaDor.Core;
 using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
 using GalvaDor.Util;
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa
     {
@@ -16,7 +16,7 @@ namespace EvmeZa
         public CashBillCollection LoadCashInBillsImperfect(Criteria filter = null, IPaging paging = null)
         {
             StringBuilder sbSql = new StringBuilder("SELECT * FROM `cash_bill`");
-            sbSql.AppendFormat(" WHERE (`cash_flow_direction` = '{0}')", (int)CashflowDirection.Income);
+            sbSql.AppendFormat(" WHERE (`cash_flow_direction` = '{0}')", (int)CashflowDirection.In);
 
             if (!object.ReferenceEquals(filter, null))
             {
@@ -49,7 +49,7 @@ namespace EvmeZa
         public CashBillCollection LoadCashOutBillsImperfect(Criteria filter = null, IPaging paging = null)
         {
             StringBuilder sbSql = new StringBuilder("SELECT * FROM `cash_bill`");
-            sbSql.AppendFormat(" WHERE (`cash_flow_direction` = '{0}')", (int)CashflowDirection.Outcome);
+            sbSql.AppendFormat(" WHERE (`cash_flow_direction` = '{0}')", (int)CashflowDirection.Out);
 
             if (!object.ReferenceEquals(filter, null))
             {
@@ -81,7 +81,7 @@ namespace EvmeZa
         public CashBillCollection LoadSmallCashInBills(Criteria filter = null, IPaging paging = null)
         {
             StringBuilder sbSql = new StringBuilder("SELECT * FROM `cash_bill`");
-            sbSql.AppendLine().AppendFormat("WHERE (`parent_id` = '' AND `cash_flow_direction` = '{0}')", (int)CashflowDirection.Income);
+            sbSql.AppendLine().AppendFormat("WHERE (`parent_id` = '' AND `cash_flow_direction` = '{0}')", (int)CashflowDirection.In);
 
             if (!object.ReferenceEquals(filter, null))
             {
@@ -116,7 +116,7 @@ namespace EvmeZa
         public CashBillCollection LoadSmallCashOutBills(Criteria filter = null, IPaging paging = null)
         {
             StringBuilder sbSql = new StringBuilder("SELECT * FROM `cash_bill`");
-            sbSql.AppendLine().AppendFormat("WHERE (`parent_id` = '' AND `cash_flow_direction` = '{0}')", (int)CashflowDirection.Outcome);
+            sbSql.AppendLine().AppendFormat("WHERE (`parent_id` = '' AND `cash_flow_direction` = '{0}')", (int)CashflowDirection.Out);
 
             if (!object.ReferenceEquals(filter, null))
             {

@@ -5,7 +5,7 @@ using GalvaDor.Database;
 using System.Data;
 using GalvaDor.Util;
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa
     {

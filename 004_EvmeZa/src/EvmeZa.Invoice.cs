@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using GalvaDor.Core;
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa
     {

@@ -8,7 +8,7 @@ using GalvaDor.Util;
 using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa
     {
@@ -117,14 +117,14 @@ namespace EvmeZa
             if (settlementBill == null)
                 throw new NullReferenceException();
 
-            EvmeZa.XpoBuffer.XpoOperationLog opLog = null;
+            global::EvmeZa.XpoBuffer.XpoOperationLog opLog = null;
             // A new bill gets its id and an operation log entry before the stale check. The log
             // entry is written even if a later check throws.
             if (string.IsNullOrEmpty(settlementBill.Id))
             {
                 settlementBill.Id = GenerateId(typeof(SettlementBill));
-                opLog = EvmeZa.XpoBuffer.XpoOperationLog.AddOperation(settlementBill);
-                if (settlementBill.CashflowDirection == CashflowDirection.Income)
+                opLog = global::EvmeZa.XpoBuffer.XpoOperationLog.AddOperation(settlementBill);
+                if (settlementBill.CashflowDirection == CashflowDirection.In)
                     opLog.AddChangeValue("结收金额", settlementBill.ActualPayoffAmount.Format(2).ToString());
                 else
                     opLog.AddChangeValue("结付金额", settlementBill.ActualPayoffAmount.Format(2).ToString());
@@ -167,7 +167,7 @@ namespace EvmeZa
             if (settlementBill.FinancialTarget != null)
             {
                 string explain;
-                if (settlementBill.CashflowDirection == CashflowDirection.Income)
+                if (settlementBill.CashflowDirection == CashflowDirection.In)
                     explain = "结账单现收";
                 else
                     explain = "外协结算支付";
@@ -188,7 +188,7 @@ namespace EvmeZa
                 };
                 // For income, the target is recorded as the receiving side (TransferId). For
                 // outflow, it is recorded as the paying account (AccountId).
-                if (settlementBill.CashflowDirection == CashflowDirection.Income)
+                if (settlementBill.CashflowDirection == CashflowDirection.In)
                 {
                     t.TransferId = settlementBill.FinancialTarget.Id;
                     t.TransferName = settlementBill.FinancialTarget.ToString();
@@ -209,7 +209,7 @@ namespace EvmeZa
 
                 // Income adds the amount and outflow subtracts it. For example, paying out 300
                 // from a balance of 200 gives -100, which is rejected.
-                double diffAmount = settlementBill.ActualPayoffAmount * (settlementBill.CashflowDirection == CashflowDirection.Income ? 1 : -1);
+                double diffAmount = settlementBill.ActualPayoffAmount * (settlementBill.CashflowDirection == CashflowDirection.In ? 1 : -1);
                 if (bank != null)
                 {
                     bank.Amount += diffAmount;

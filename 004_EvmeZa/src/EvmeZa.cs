@@ -4,19 +4,13 @@ using System.Collections.Generic;
 using GalvaDor.Util;
 using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
-using GalvaDor.Entity;
 using GalvaDor.Core;
-using GalvaDor.Entity.Charting;
 using System.Linq;
-using EvmeZa.Job;
 using EvmeZa.XpoBuffer;
 using System.Text;
-using GalvaDor.Core.WorkChart;
-using EvmeZa.Log;
-using YgServer.Mail;
 using YgServer.Authorization;
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa : MySqlDatabase
     {
@@ -301,7 +295,7 @@ namespace EvmeZa
                 Changed(_pendingChanges);
         }
 
-        private void AddPendingChange(string tableName, TableChange.ActionCode action, string recordId)
+        private void AddPendingChange(string tableName, TableChange.ActionCode action, string recordId = null)
         {
             _pendingChanges.AppendChange(tableName, new TableChange(action, recordId));
         }

@@ -9,7 +9,7 @@ using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
 using GalvaDor.Util;
 using EvmeZa.XpoBuffer;
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa : MySqlDatabase
     {

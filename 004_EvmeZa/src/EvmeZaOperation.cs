@@ -4,7 +4,7 @@ using System.Linq;
 using GalvaDor.Database;
 using GalvaDor.Core;
 
-namespace EvmeZa
+namespace TorneDex
 {
     public partial class EvmeZa : MySqlDatabase
     {
@@ -573,8 +573,6 @@ namespace EvmeZa
                 if (!ContainsKey(tableName)) Add(tableName, changes);
             }
         }
-
-        public delegate void ChangedHandler(DbChangeMap changes);
 
         public class TableChangeList : List<TableChange>
         {

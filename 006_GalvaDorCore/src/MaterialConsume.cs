@@ -20,6 +20,11 @@ namespace GalvaDor.Core
         public MaterialConsume()
         {
         }
+
+        public override CoreObject Clone()
+        {
+            throw new NotSupportedException();
+        }
         /// <summary>
         /// 根据材料信息和类别创建实例
         /// </summary>

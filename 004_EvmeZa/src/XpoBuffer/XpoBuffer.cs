@@ -108,7 +108,7 @@ namespace EvmeZa.XpoBuffer
         /// The work-order list always loads with the default paging. Unlike the history list, no
         /// paging or filter is passed in.
         /// </summary>
-        static IPaging _orderPaging = EvmeZa.Paging.Default;
+        static IPaging _orderPaging = TorneDex.EvmeZa.Paging.Default;
 
         /// <summary>
         /// 刷新订单列表

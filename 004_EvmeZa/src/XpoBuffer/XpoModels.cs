@@ -670,7 +670,7 @@ namespace EvmeZa.XpoBuffer
             // By day, the reminders come from the JSON in RemindCollectionStr. An empty string
             // gives an empty collection. Any other remind type returns null and leaves _timeRemind
             // unchanged.
-            if (this.CreditRemindType == CreditRemindType.Byday)
+            if (this.CreditRemindType == CreditRemindType.day)
             {
                 if (string.IsNullOrEmpty(this.RemindCollectionStr))
                 {
@@ -682,7 +682,7 @@ namespace EvmeZa.XpoBuffer
                 }
                 return _timeRemind;
             }
-            else if (CreditRemindType == CreditRemindType.ByTotalAmount)
+            else if (CreditRemindType == CreditRemindType.month)
             {
                 // By total amount, a fresh collection is built from MastDayLimit instead of using
                 // the stored JSON.

@@ -5,11 +5,9 @@ using System.ComponentModel;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using EvmeZa;
-using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Xpo.DB;
 using GalvaDor.Core;
 using GalvaDor.Database;
-using DevExpress.Xpo.Helpers;
 
 namespace EvmeZa.XpoBuffer
 {
