@@ -892,7 +892,7 @@ namespace TorneDex
         /// <param name="id">物料盘点单对象的编号。</param>
         /// <param name="loadFully">是否初始化详单数据。</param>
         /// <returns>指定编号的物料盘点单对象，如果不存在则返回<c>null</c>。</returns>
-        public MaterialInventoryBill LoadMaterialInventoryBill(string id, bool loadFully)
+        public MaterialInventoryBill LoadMaterialInventoryBill(string id, bool loadFully = false)
         {
             DataTable dataTable = QueryFormat("SELECT * FROM `material_inventory` WHERE `material_inventory_id` = {0}", QuoteValue(id));
             if (dataTable.Rows.Count > 0)

@@ -100,7 +100,7 @@ namespace TorneDex
         /// Used when no operation log is wanted. It does not touch OperationGroup, so a group left
         /// by an earlier call is still saved on Commit.
         /// </summary>
-        public override void BeginTransaction(CoreObject mastObj)
+        public override void BeginTransaction(CoreObject mastObj = null)
         {
             RollBackList = new List<CoreObject>();
             //判断传入的对象是否为新增对象，如果为新增对象，则加入到RollBackList中

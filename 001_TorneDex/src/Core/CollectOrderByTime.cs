@@ -60,7 +60,7 @@ namespace TorneDex.Core
         private DayCollect ContainsTime(DataRow row,CollectOrderType type)
         {
             var fied = "";
-            if (type == CollectOrderType.SignInTime)
+            if (type == CollectOrderType.CreateTime)
             {
                 fied = "signed_date";
             }
@@ -88,7 +88,7 @@ namespace TorneDex.Core
         private DayCollect ContainsTimeByCashBill(DataRow row, CollectOrderType type)
         {
             var fied = "";
-            if (type == CollectOrderType.SignInTime)
+            if (type == CollectOrderType.CreateTime)
             {
                 fied = "signed_date";
             }
@@ -115,7 +115,7 @@ namespace TorneDex.Core
         private DayCollect ContainsTimeByCreditBill(DataRow row,CollectOrderType type)
         {
             var fied = "";
-            if (type == CollectOrderType.SignInTime)
+            if (type == CollectOrderType.CreateTime)
             {
                 fied = "signed_date";
             }
@@ -143,7 +143,7 @@ namespace TorneDex.Core
         private DayCollect ContainsTimeBySettlementBill(DataRow row,CollectOrderType type)
         {
             var fied = "";
-            if (type == CollectOrderType.SignInTime)
+            if (type == CollectOrderType.CreateTime)
             {
                 fied = "signed_date";
             }

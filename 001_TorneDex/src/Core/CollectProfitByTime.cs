@@ -13,7 +13,7 @@ namespace TorneDex.Core
     /// </summary>
     public class CollectProfitByTime
     {
-        protected readonly EvmeZa.EvmeZa _db = Database.DbManager.Database;
+        protected readonly EvmeZa _db = Database.DbManager.Database;
 
         readonly IList<Income> _mastCashIncomes = new List<Income>();
         readonly IList<Income> _creditIncomes = new List<Income>();
@@ -128,16 +128,16 @@ namespace TorneDex.Core
 
                     // Cash rows whose transfer type matches none of these four strings are read
                     // but left out of every total.
-                    if (cashflowDirection == CashflowDirection.Income && transferAccountType == "订单现收")
+                    if (cashflowDirection == CashflowDirection.In && transferAccountType == "订单现收")
                         _mastCashIncomes.Add(Income.MastCashIncomeFromRow(row));
 
-                    if (cashflowDirection == CashflowDirection.Income && transferAccountType == "零星现收")
+                    if (cashflowDirection == CashflowDirection.In && transferAccountType == "零星现收")
                         _smallCashIncomes.Add(Income.SmallCashIncomeFromRow(row));
 
-                    if (cashflowDirection == CashflowDirection.Outcome && transferAccountType == "外协支付")
+                    if (cashflowDirection == CashflowDirection.Out && transferAccountType == "外协支付")
                         _mastOutcomes.Add(Outcome.MastCashOutcomeFromRow(row));
 
-                    if (cashflowDirection == CashflowDirection.Outcome && transferAccountType == "零星支付")
+                    if (cashflowDirection == CashflowDirection.Out && transferAccountType == "零星支付")
                         _smallCashOutcomes.Add(Outcome.SmallCashOutcomeFromRow(row));
                 }
             }
@@ -148,10 +148,10 @@ namespace TorneDex.Core
                 foreach (DataRow row in listSettlementRow.Rows) {
                     var direction = (CashflowDirection)Convert.ToInt32(row["direction"]);
 
-                    if (direction == CashflowDirection.Income)
+                    if (direction == CashflowDirection.In)
                         _creditIncomes.Add(Income.CreditIncomeFromRow(row));
 
-                    if (direction == CashflowDirection.Outcome)
+                    if (direction == CashflowDirection.Out)
                         _creditOutcomes.Add(Outcome.CreditOutcomeFromRow(row));
                 }
             }

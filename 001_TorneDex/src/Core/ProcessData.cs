@@ -165,10 +165,10 @@ namespace TorneDex.Core
             // four leaves every flag false.
             set
             {
-                _selectStandardScore = value == SelectMode.StandardScoreStatistics;
-                _selectRatioScore = value == SelectMode.RatioScoreStatistics;
-                _selectStandardPrice = value == SelectMode.StandardPriceStatistics;
-                _selectRatioPrice = value == SelectMode.RatioPriceStatistics;
+                _selectStandardScore = value == SelectMode.标准得分;
+                _selectRatioScore = value == SelectMode.系数得分;
+                _selectStandardPrice = value == SelectMode.标准价格;
+                _selectRatioPrice = value == SelectMode.系数价格;
             }
         }
     }
@@ -345,10 +345,10 @@ namespace TorneDex.Core
             // needs its own SelectMode set.
             set
             {
-                _selectStandardScore = value == SelectMode.StandardScoreStatistics;
-                _selectRatioScore = value == SelectMode.RatioScoreStatistics;
-                _selectStandardPrice = value == SelectMode.StandardPriceStatistics;
-                _selectRatioPrice = value == SelectMode.RatioPriceStatistics;
+                _selectStandardScore = value == SelectMode.标准得分;
+                _selectRatioScore = value == SelectMode.系数得分;
+                _selectStandardPrice = value == SelectMode.标准价格;
+                _selectRatioPrice = value == SelectMode.系数价格;
             }
         }
 

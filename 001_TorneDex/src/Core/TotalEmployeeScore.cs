@@ -20,7 +20,7 @@ namespace TorneDex.Core
         public static ProcessSortCollection _processSort = null;
         public static StandardProcessCollection _processCollection = null;
         public static EmployeeCollection _employees = null;
-        private readonly EvmeZa.EvmeZa _db = TorneDex.Database.DbManager.Database;
+        private readonly EvmeZa _db = TorneDex.Database.DbManager.Database;
 
         public TotalEmployeeScoreCollection()
         {

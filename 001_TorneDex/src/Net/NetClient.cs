@@ -11,19 +11,12 @@ using GalvaDor.Core;
 using TorneDex.Util;
 using TorneDex.Settings;
 using TorneDex.Gui.CoreForm;
-using TorneDex.Gui.Dialog;
 using TorneDex.Database;
-using TorneDex.Sms;
 using EvmeZa;
 using GalvaDor.Database;
 using log4net;
 using System.Reflection;
 using System.Text;
-using GalvaDor.Core.Notify;
-using TorneDex.Wuhen;
-using TorneDex.Wuhen.Util;
-using GalvaDor.Const;
-using GalvaDor.Comm;
 
 
 namespace TorneDex.Net

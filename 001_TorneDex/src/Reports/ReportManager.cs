@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GalvaDor.Core.Graph.Entity;
 using DevExpress.XtraReports.UI;
 using GalvaDor.Core;
 using GalvaDor.Util;
@@ -395,7 +394,7 @@ namespace TorneDex.Reports
             /// Each definition captures the database connection at construction; print counts are
             /// saved through it.
             /// </summary>
-            private readonly EvmeZa.EvmeZa _db = TorneDex.Database.DbManager.Database;
+            private readonly EvmeZa _db = TorneDex.Database.DbManager.Database;
 
             public static ReportDefinition CreateDefaultFromType(Type reportType, bool isdefault = true)
             {

@@ -401,7 +401,7 @@ namespace TorneDex.Util
             var item = new BarButtonItem()
             {
                 Caption = "导出为 Excel 文件",
-                Enabled = SecurityStrategy.IsGranted(GlobalAccess._ExportExcel),
+                Enabled = SecurityStrategy.IsGranted(GlobalAccess.GridToExcel),
             };
             // The handler captures this grid, so each grid needs its own menu item.
             item.ItemClick += (sender, e) => me.exportToXlsPrompt();

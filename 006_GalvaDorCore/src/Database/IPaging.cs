@@ -24,6 +24,7 @@ namespace GalvaDor.Database
         bool MoveToPreviousPage();
         bool MoveToNextPage();
         bool MoveTo(long pageNumber);
+        void Reset();
         string ToSqlString();
         event EventHandler ValueChanged;
     }

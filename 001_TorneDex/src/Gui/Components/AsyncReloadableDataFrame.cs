@@ -7,7 +7,6 @@ using DevExpress.XtraTab;
 using TorneDex.Database;
 using TorneDex.Properties;
 using TorneDex.Util;
-using TorneDex.Utility;
 using EvmeZa;
 namespace TorneDex.Gui.Components
 {

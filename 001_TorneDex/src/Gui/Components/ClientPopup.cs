@@ -65,7 +65,7 @@ namespace TorneDex.Gui.Components
         /// <summary>
         /// 获取基于程序 Xpo 对象的结果。
         /// </summary>
-        public EvmeZa.XpoBuffer.XpoClient XpoResult
+        public global::EvmeZa.XpoBuffer.XpoClient XpoResult
         {
             get
             {

@@ -192,7 +192,7 @@ namespace TorneDex.Gui.Components
 				// 导出为 Excel 文件菜单项
 				_exportToXlsMenuItem = this.CreateMenuItem("导出为 Excel 文件 (&X)",
 					Resources.export_to_excel_16, "_export_to_excel_",
-					GlobalAccess.CommunicationExport.IsGranted());
+					GlobalAccess.GridToExcel.IsGranted());
 				this.Items.Add(_exportToXlsMenuItem);
 			}
 

@@ -85,7 +85,7 @@ namespace TorneDex.Gui.Components {
 
                 // Export is enabled only when the current user holds the Excel export permission,
                 // checked each time the items are created.
-                _exportToXlsMenuItem = CreateMenuItem("导出为 Excel 文件", Resources.export_to_excel_16, "_export_to_excel_", SecurityStrategy.IsGranted(GlobalAccess.ExportExcel), true);
+                _exportToXlsMenuItem = CreateMenuItem("导出为 Excel 文件", Resources.export_to_excel_16, "_export_to_excel_", SecurityStrategy.IsGranted(GlobalAccess.GridToExcel), true);
                 Items.Add(_exportToXlsMenuItem);
             }
 

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using TorneDex.Gui.Box;
-using TorneDex.Gui.Dialog;
 using GalvaDor.Core;
 using GalvaDor.Util;
 

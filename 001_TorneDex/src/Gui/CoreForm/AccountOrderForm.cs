@@ -170,7 +170,7 @@ namespace TorneDex.Gui.CoreForm {
         }
 
         private void applySecurityStrategy() {
-            var orderAccess = SecurityStrategy.IsGranted( GlobalAccess.ManageOrder );
+            var orderAccess = SecurityStrategy.IsGranted( GlobalAccess.Print );
             _printPreviewCmd.show( orderAccess );
             _printCmd.show( orderAccess );
             _designReportCmd.show( orderAccess );

@@ -146,7 +146,7 @@ namespace TorneDex.Gui.CoreForm
 
         private void applySecurityStrategy()
         {
-            bool hasOutsourcedTaskAccess = SecurityStrategy.IsGranted(GlobalAccess.OUTSOURCED_TASK);
+            bool hasOutsourcedTaskAccess = SecurityStrategy.IsGranted(GlobalAccess.Print);
             _printPreviewCmd.show(hasOutsourcedTaskAccess);
             _printCmd.show(hasOutsourcedTaskAccess);
             _designReportCmd.show(hasOutsourcedTaskAccess);

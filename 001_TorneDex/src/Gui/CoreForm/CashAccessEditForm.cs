@@ -232,7 +232,7 @@ namespace TorneDex.Gui.CoreForm
             CashBox cashBox = CashBoxForm.PerformCreate();
             if (cashBox != null)
             {
-                _db.BeginTransaction(EvmeZa.KeyOperationType.CreateCashBox, cashBox);
+                _db.BeginTransaction(KeyOperationType.CreateCashBox, cashBox);
                 try
                 {
                     CashCollect.Instance.AddCashBox(cashBox);
@@ -267,7 +267,7 @@ namespace TorneDex.Gui.CoreForm
                 // the edits.
                 if (UiUtil.mbYesNo(this, "直接修改钱箱金额，有可能导致财务信息错误是否继续修改？", "确认"))
                 {
-                    _db.BeginTransaction(EvmeZa.KeyOperationType.ChangeCashBox, newCashBox);
+                    _db.BeginTransaction(KeyOperationType.ChangeCashBox, newCashBox);
                     try
                     {
                         _db.SaveCashBox(newCashBox);
@@ -296,7 +296,7 @@ namespace TorneDex.Gui.CoreForm
                 CashBox cashBox = _db.LoadCashBox(dr);
                 if (cashBox != null)
                 {
-                    _db.BeginTransaction(EvmeZa.KeyOperationType.DeleteCashBox, cashBox);
+                    _db.BeginTransaction(KeyOperationType.DeleteCashBox, cashBox);
                     try
                     {
                         // The box is removed from CashCollect first. The catch adds it back, so
@@ -321,7 +321,7 @@ namespace TorneDex.Gui.CoreForm
             Bank bank = BankForm.PerformCreate();
             if (bank != null)
             {
-                _db.BeginTransaction(EvmeZa.KeyOperationType.CreateBank, bank);
+                _db.BeginTransaction(KeyOperationType.CreateBank, bank);
                 try
                 {
                     // This is the same rule as for cash boxes: add to CashCollect first, and
@@ -353,7 +353,7 @@ namespace TorneDex.Gui.CoreForm
             {
                 if (UiUtil.mbYesNo(this, "直接修改账户金额，有可能导致财务信息错误是否继续修改？", "确认"))
                 {
-                    _db.BeginTransaction(EvmeZa.KeyOperationType.ChangeBank, newBank);
+                    _db.BeginTransaction(KeyOperationType.ChangeBank, newBank);
                     try
                     {
                         _db.SaveBank(newBank);
@@ -381,7 +381,7 @@ namespace TorneDex.Gui.CoreForm
                 Bank bank = _db.LoadBank(dr);
                 if (bank != null)
                 {
-                    _db.BeginTransaction(EvmeZa.KeyOperationType.DeleteBank, bank);
+                    _db.BeginTransaction(KeyOperationType.DeleteBank, bank);
                     try
                     {
                         // The bank is removed from memory before the database delete, and it is

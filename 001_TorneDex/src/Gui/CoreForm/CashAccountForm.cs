@@ -43,7 +43,7 @@ namespace TorneDex.Gui.CoreForm
         public void ShowForm()
         {
             // Without this permission the form is never shown or loaded.
-            if (SecurityStrategy.IsGranted(GlobalAccess.CommonSettingRead))
+            if (SecurityStrategy.IsGranted(GlobalAccess.ConfigParameters))
             {
                 // The list is loaded before ShowDialog so the grid already has rows when the modal
                 // window appears.

@@ -26,7 +26,6 @@ using TorneDex.Net;
 using TorneDex.Reports;
 
 using EvmeZa;
-using EvmeZa.UserType;
 using GalvaDor.Core;
 using GalvaDor.Net;
 using GalvaDor.Util;
@@ -607,7 +606,7 @@ namespace TorneDex.Gui.CoreForm
     /// </summary>
     private void applySecurityStrategy()
     {
-      var canPrint = SecurityStrategy.IsGranted(GlobalAccess.REPORT_SHOW_CASH_BILL);
+      var canPrint = SecurityStrategy.IsGranted(GlobalAccess.Print);
       _printPreviewAction.show(canPrint);
       _printAction.show(canPrint);
       _designReportAction.show(canPrint);
@@ -666,7 +665,7 @@ namespace TorneDex.Gui.CoreForm
       this._printAction.Enabled = !newlyCreated && !_isModified;
       this._designReportAction.Enabled = !newlyCreated && !_isModified;
 
-      var canPrint = SecurityStrategy.IsGranted(GlobalAccess.REPORT_SHOW_CASH_BILL);
+      var canPrint = SecurityStrategy.IsGranted(GlobalAccess.Print);
       _printPreviewAction.show(canPrint);
       _printAction.show(canPrint);
       _designReportAction.show(canPrint);

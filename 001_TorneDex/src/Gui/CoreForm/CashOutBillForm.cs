@@ -129,7 +129,7 @@ namespace TorneDex.Gui.CoreForm
                 _cashBill = new CashBill()
                 {
                     Name = "外协现付",
-                    CashflowDirection = CashflowDirection.Withdraw,
+                    CashflowDirection = CashflowDirection.Out,
                     TransferAccountType = "外协支付",
                     PayMethod = "现金",
                     FinancialTarget = CashCollect.Instance.AllCashBoxes.FirstOrDefault(),
@@ -513,7 +513,7 @@ namespace TorneDex.Gui.CoreForm
             _designReportAction.Enabled = !_isCreating;
 
             // 打印按钮组是否显示决定于权限。
-            var canPrint = SecurityStrategy.IsGranted(GlobalAccess.PrintAllReports);
+            var canPrint = SecurityStrategy.IsGranted(GlobalAccess.Print);
             _printPreviewAction.show(canPrint);
             _printAction.show(canPrint);
             _designReportAction.show(canPrint);
@@ -576,7 +576,7 @@ namespace TorneDex.Gui.CoreForm
         private void applySecurityStrategy()
         {
             // 打印按钮组是否显示决定于权限。
-            var canPrint = SecurityStrategy.IsGranted(GlobalAccess.PrintAllReports);
+            var canPrint = SecurityStrategy.IsGranted(GlobalAccess.Print);
             _printPreviewAction.show(canPrint);
             _printAction.show(canPrint);
             _designReportAction.show(canPrint);

@@ -32,13 +32,13 @@ namespace TorneDex.Gui.CoreForm
         /// KeyNotFoundException.
         /// </summary>
         private static readonly Dictionary<CashflowDirection, string> OP_STRS = new Dictionary<CashflowDirection, string>
-                {{CashflowDirection.INDIRECTION, "订单现收"}, {CashflowDirection.OUTDIRECTION, "外协支出"}};
+                {{CashflowDirection.In, "订单现收"}, {CashflowDirection.Out, "外协支出"}};
         private static readonly Dictionary<CashflowDirection, string> TITLE_STRS = new Dictionary<CashflowDirection, string>
-                {{CashflowDirection.INDIRECTION, "现收单"}, {CashflowDirection.OUTDIRECTION, "现付单"}};
+                {{CashflowDirection.In, "现收单"}, {CashflowDirection.Out, "现付单"}};
         private static readonly Dictionary<CashflowDirection, string> NAME_STRS = new Dictionary<CashflowDirection, string>
-                {{CashflowDirection.INDIRECTION, "收入名目"}, {CashflowDirection.OUTDIRECTION, "支出名目"}};
+                {{CashflowDirection.In, "收入名目"}, {CashflowDirection.Out, "支出名目"}};
         private static readonly Dictionary<CashflowDirection, string> AMOUNT_STRS = new Dictionary<CashflowDirection, string>
-                {{CashflowDirection.INDIRECTION, "现收金额"}, {CashflowDirection.OUTDIRECTION, "现付金额"}};
+                {{CashflowDirection.In, "现收金额"}, {CashflowDirection.Out, "现付金额"}};
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraBars.Ribbon.RibbonControl _ribbon;
@@ -95,7 +95,7 @@ namespace TorneDex.Gui.CoreForm
         /// </summary>
         private bool _isCreate;
         private readonly DXValidationProvider _validationProvider = new AutoTooltipValidationProvider();
-        private CashflowDirection _direction = CashflowDirection.INDIRECTION;
+        private CashflowDirection _direction = CashflowDirection.In;
 
         protected override void Dispose(bool disposing)
         {
@@ -796,8 +796,8 @@ namespace TorneDex.Gui.CoreForm
             _payMethodEdit.fillItems(PayMethod.Method());
 
             // Rounding-off applies only to receipts, so these items are hidden for payments.
-            _overOderControlItem.show(direction == CashflowDirection.INDIRECTION);
-            _oddControlItem.show(direction == CashflowDirection.INDIRECTION);
+            _overOderControlItem.show(direction == CashflowDirection.In);
+            _oddControlItem.show(direction == CashflowDirection.In);
 
             _deleteCmd.Enabled = !_isCreate && _isExclusive;
             _saveCmd.Enabled = _isSave && _cashBill.Persistence.IsTransient;
@@ -1006,7 +1006,7 @@ namespace TorneDex.Gui.CoreForm
 
         private void _printPreviewCmd_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (_cashBill.CashflowDirection == CashflowDirection.INDIRECTION)
+            if (_cashBill.CashflowDirection == CashflowDirection.In)
             {
                 ReportManager.ReportDefinition reportDefinition =
                     ReportManager.SelectReportPrompt<CashBillReport>();
@@ -1028,7 +1028,7 @@ namespace TorneDex.Gui.CoreForm
 
         private void _printCmd_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (_cashBill.CashflowDirection == CashflowDirection.INDIRECTION)
+            if (_cashBill.CashflowDirection == CashflowDirection.In)
             {
                 ReportManager.ReportDefinition reportDefinition =
                     ReportManager.SelectReportPrompt<CashBillReport>();
@@ -1050,7 +1050,7 @@ namespace TorneDex.Gui.CoreForm
 
         private void _designReportCmd_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (_cashBill.CashflowDirection == CashflowDirection.INDIRECTION)
+            if (_cashBill.CashflowDirection == CashflowDirection.In)
             {
                 ReportManager.ReportDefinition reportDefinition =
                     ReportManager.SelectCustomReportPrompt<CashBillReport>();
@@ -1218,7 +1218,7 @@ namespace TorneDex.Gui.CoreForm
 
         private void applySecurityStrategy()
         {
-            bool showPrints = SecurityStrategy.IsGranted(GlobalAccess.GlobalActionAccess_PrintReport);
+            bool showPrints = SecurityStrategy.IsGranted(GlobalAccess.Print);
             _printPreviewCmd.show(showPrints);
             _printCmd.show(showPrints);
             _designReportCmd.show(showPrints);

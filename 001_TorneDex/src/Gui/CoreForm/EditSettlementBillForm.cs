@@ -90,7 +90,7 @@ namespace TorneDex.Gui.CoreForm
         return;
       }
 
-      if (_settlementBill.CashflowDirection == CashflowDirection.IN)
+      if (_settlementBill.CashflowDirection == CashflowDirection.In)
       {
         _db.BeginTransaction(KeyOperationType.CreateSettlementBill_IN, _settlementBill);
       }
@@ -137,7 +137,7 @@ namespace TorneDex.Gui.CoreForm
       {
         return;
       }
-      if (_settlementBill.CashflowDirection == CashflowDirection.IN)
+      if (_settlementBill.CashflowDirection == CashflowDirection.In)
       {
         _db.BeginTransaction(KeyOperationType.DeleteSettlementBill_IN, _settlementBill);
       }
@@ -163,7 +163,7 @@ namespace TorneDex.Gui.CoreForm
 
     private void _printPreviewCmd_ItemClick(object sender, ItemClickEventArgs e)
     {
-      if (_settlementBill.CashflowDirection == CashflowDirection.IN)
+      if (_settlementBill.CashflowDirection == CashflowDirection.In)
       {
         var def = ReportManager.SelectReportPrompt<SettlementBillReport>();
         if (def != null)
@@ -185,7 +185,7 @@ namespace TorneDex.Gui.CoreForm
 
     private void _printCmd_ItemClick(object sender, ItemClickEventArgs e)
     {
-      if (_settlementBill.CashflowDirection == CashflowDirection.IN)
+      if (_settlementBill.CashflowDirection == CashflowDirection.In)
       {
         var def = ReportManager.SelectReportPrompt<SettlementBillReport>();
         if (def != null)
@@ -207,7 +207,7 @@ namespace TorneDex.Gui.CoreForm
 
     private void _designReportCmd_ItemClick(object sender, ItemClickEventArgs e)
     {
-      if (_settlementBill.CashflowDirection == CashflowDirection.IN)
+      if (_settlementBill.CashflowDirection == CashflowDirection.In)
       {
         var def = ReportManager.SelectCustomReportPrompt<SettlementBillReport>();
         if (def != null)
@@ -382,7 +382,7 @@ namespace TorneDex.Gui.CoreForm
     {
       if (_settlementBill == null)
         return;
-      if (_settlementBill.CashflowDirection == CashflowDirection.IN)
+      if (_settlementBill.CashflowDirection == CashflowDirection.In)
       {
         _saveCmd.Caption = "结收";
         Text = string.Format("记账单结算-{0}-", _settlementBill.Id);
@@ -407,7 +407,7 @@ namespace TorneDex.Gui.CoreForm
 
     private void readFromSource()
     {
-      if (_settlementBill.CashflowDirection == CashflowDirection.IN)
+      if (_settlementBill.CashflowDirection == CashflowDirection.In)
       {
         if (_settlementBill.Client != null)
         {
@@ -486,7 +486,7 @@ namespace TorneDex.Gui.CoreForm
     {
       // One permission controls all three print commands. The print group is hidden when none of
       // them is visible.
-      bool granted = SecurityStrategy.IsGranted(GlobalAccess.Settlement_PrintReport);
+      bool granted = SecurityStrategy.IsGranted(GlobalAccess.Print);
       _printPreviewCmd.show(granted);
       _printCmd.show(granted);
       _designReportCmd.show(granted);

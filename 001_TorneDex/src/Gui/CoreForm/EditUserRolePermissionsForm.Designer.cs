@@ -247,7 +247,7 @@ namespace TorneDex.Gui.CoreForm
             }
             _modifiedGaps.Add(userRoleId, new GlobalAccessPermission {
                 UserId = userRoleId.ToString(),
-                Access = GlobalAccess.ForGuest
+                Access = GlobalAccess.None
             });
 
             if (_modifiedOaps.ContainsKey(userRoleId)) {
@@ -260,7 +260,7 @@ namespace TorneDex.Gui.CoreForm
                     _modifiedOaps[userRoleId].Add(new ObjectAccessPermission {
                         UserId = userRoleId.ToString(),
                         ClassName = drClass["class_name"].ToString(),
-                        Access = ObjectAccess.ForGuest,
+                        Access = ObjectAccess.None,
                         Sequence = Convert.ToInt32(drClass["sequence"])
                     });
                 }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TorneDex.Gui.Common;
 using DevExpress.XtraTab.ViewInfo;
 using TorneDex.Gui.CoreFrame;
 using TorneDex.Gui.Components;
@@ -357,15 +356,15 @@ namespace TorneDex.Gui.CoreForm {
         private void _lxsrCommand_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             // The button is shown when the user can read CashBill, but creating a bill also needs
             // finance rights. Those are checked here at click time.
-            if(SecurityStrategy.IsGranted(GlobalAccess.ACCESS_MANAGE_FINANCE))
-                SmallCashBillForm.PerformCreate(CashflowDirection.CASH_INFLOW);
+            if(SecurityStrategy.IsGranted(GlobalAccess.Cash))
+                SmallCashBillForm.PerformCreate(CashflowDirection.In);
             else
                 UiUtil.ShowBalloonText(this, "错误", "当前账户没有财务权限");
         }
 
         private void _lxzcCommand_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            if(SecurityStrategy.IsGranted(GlobalAccess.ACCESS_MANAGE_FINANCE))
-                SmallCashBillForm.PerformCreate(CashflowDirection.CASH_OUTFLOW);
+            if(SecurityStrategy.IsGranted(GlobalAccess.Cash))
+                SmallCashBillForm.PerformCreate(CashflowDirection.Out);
             else
                 UiUtil.ShowBalloonText(this, "错误", "当前账户没有财务权限");
         }
@@ -420,7 +419,7 @@ namespace TorneDex.Gui.CoreForm {
         private void _xjjyjlCommand_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             // The button is shown when the user holds cash rights, and finance rights are checked
             // again at click time before the frame opens.
-            if (SecurityStrategy.IsGranted(GlobalAccess.ACCESS_MANAGE_FINANCE))
+            if (SecurityStrategy.IsGranted(GlobalAccess.Cash))
                 _tabCtrl.requireTabPage(_xjjyjlCommand, typeof(CashBoxTransferFrame));
             else
                 UiUtil.mbError(this, "当前帐号没有收款权限", "错误");
@@ -430,11 +429,11 @@ namespace TorneDex.Gui.CoreForm {
         }
 
         private void _rkjlCommand_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            MaterialFlowForm.PerformCreate(MaterialFlowDirection.IN_FLOW);
+            MaterialFlowForm.PerformCreate(MaterialFlowDirection.In);
         }
 
         private void _ckjlCommand_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            MaterialFlowForm.PerformCreate(MaterialFlowDirection.OUT_FLOW);
+            MaterialFlowForm.PerformCreate(MaterialFlowDirection.Out);
         }
 
         private void _jcjlCommand_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {

@@ -10,15 +10,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using TorneDex.Gui.Box;
-using TorneDex.Reports.ReportManager;
+using TorneDex.Reports;
+using static TorneDex.Reports.ReportManager;
 using DevExpress.XtraNavBar;
 using GalvaDor.Util;
 using TorneDex.Util;
-using TorneDex.Util.GridView;
 using TorneDex.Reports.Gui;
 using EvmeZa.XpoBuffer;
 using System.Windows.Forms.VisualStyles;
-using YgCommon;
 namespace TorneDex.Gui.CoreForm
 {
     public partial class ManageReportsForm : XtraForm

@@ -24,7 +24,6 @@ using EvmeZa;
 using GalvaDor.Core;
 using GalvaDor.Database;
 using GalvaDor.Net;
-using GalvaDor.Report;
 using GalvaDor.Util;
 
 namespace TorneDex.Gui.CoreForm {
@@ -415,7 +414,7 @@ namespace TorneDex.Gui.CoreForm {
             if (!UiUtil.mbNonExclusiveError(this, _isExclusive))
                 return;
 
-            if (!SecurityStrategy.IsGranted(GlobalAccess.REGISTER_CASH)) {
+            if (!SecurityStrategy.IsGranted(GlobalAccess.Cash)) {
                 UiUtil.mbError(this, "当前账号没有收现权限", "错误");
                 return;
             }
@@ -451,7 +450,7 @@ namespace TorneDex.Gui.CoreForm {
             if (!UiUtil.mbNonExclusiveError(this, _isExclusive))
                 return;
 
-            if (!SecurityStrategy.IsGranted(GlobalAccess.REGISTER_CASH)) {
+            if (!SecurityStrategy.IsGranted(GlobalAccess.Cash)) {
                 UiUtil.mbError(this, "当前账号没有记账权限", "错误");
                 return;
             }
@@ -485,7 +484,7 @@ namespace TorneDex.Gui.CoreForm {
             CreditBill creditBill = _order.CreditBill;
             if (creditBill == null) {
                 creditBill = new CreditBill {
-                    CashflowDirection = CashflowDirection.收入,
+                    CashflowDirection = CashflowDirection.In,
                     CreditAmount = _order.未收,
                     TransferAccountType = "订单记账"
                 };

@@ -7,17 +7,13 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GalvaDor.Core;
-using TorneDex.Common;
-using System.Diagnostics;
 using System.Drawing.Imaging;
 using EvmeZa;
 using TorneDex.Gui.Components;
 using TorneDex.Util;
-using GalvaDor.Components.Exceptions;
 using DevExpress.XtraReports.UI;
 using DevExpress.Utils;
 using Newtonsoft.Json;
-using Talbetra.Pay.Workprocess.Application;
 
 namespace TorneDex.Gui.CoreForm
 {

@@ -13,7 +13,6 @@ namespace TorneDex.Gui.CoreForm
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using TorneDex.Util;
-	using TorneDex.Base;
 	using TorneDex.Database;
 	using GalvaDor.Core;
 	using GalvaDor.Net;
@@ -115,7 +114,7 @@ namespace TorneDex.Gui.CoreForm
 			_printCmd.Enabled = editable && _order != null && _order.IsDiscarded == false;
 			_designReportCmd.Enabled = editable && _order != null && _order.IsDiscarded == false;
 
-			var design = SecurityStrategy.IsGranted(GlobalAccess.ReportDesign);
+			var design = SecurityStrategy.IsGranted(GlobalAccess.ConfigReports);
 			_printPreviewCmd.show(design);
 			_printCmd.show(design);
 			_designReportCmd.show(design);

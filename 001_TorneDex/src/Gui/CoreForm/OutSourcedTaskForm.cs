@@ -1046,7 +1046,7 @@ namespace TorneDex.Gui.CoreForm {
                 UiUtil.mbInfo(this, "当前外协单已完结, 无法执行应付记账", "提示");
             }
             // Creating or viewing a credit bill requires the Charging permission.
-            if(!SecurityStrategy.IsGranted(GlobalAccess.Charging)) {
+            if(!SecurityStrategy.IsGranted(GlobalAccess.Cash)) {
                 UiUtil.mbError(this, "当前账号没有记账权限", "错误");
                 return;
             }
@@ -1106,7 +1106,7 @@ namespace TorneDex.Gui.CoreForm {
                     UiUtil.mbError(this, "当前外协未付金额为零，不能新建现付单", "错误");
                     return;
                 }
-                if(SecurityStrategy.IsGranted(GlobalAccess.Charging)) {
+                if(SecurityStrategy.IsGranted(GlobalAccess.Cash)) {
                     CashOutBillForm.PerformCreate(_ost);
                 } else {
                     UiUtil.ShowBalloonText(this, "权限问题", " 当前账号没有收款权限 ", ToolTipIcon.Error, 2000);

@@ -643,7 +643,7 @@ namespace TorneDex.Gui.CoreForm
             }
         }
 
-        private readonly EvmeZa.EvmeZa _db;
+        private readonly EvmeZa _db;
         private GalvaDor.Core.PrepayBill _prepayBill;
         private bool _isExclusive;
         private bool _isCreating;

@@ -717,7 +717,7 @@ namespace TorneDex.Gui.CoreForm
             _basicRibbonGroup.showIfAnyItemLinkVisible();
 
             // 打印相关功能显示
-            var canPrint = SecurityStrategy.IsGranted(GlobalAccess.Report);
+            var canPrint = SecurityStrategy.IsGranted(GlobalAccess.Print);
             // Printing and report design need a saved bill with no pending edits, so the report
             // shows stored data.
             _printPreviewAction.Enabled = !_refundBill.Persistence.IsTransient && !_isModified;

@@ -212,7 +212,7 @@ namespace TorneDex.Gui.CoreForm
         {
             // The permission is checked again on click, so export is refused even if the button is
             // still visible.
-            bool allowExport = SecurityStrategy.IsGranted(GlobalAccess.ExportToExcel);
+            bool allowExport = SecurityStrategy.IsGranted(GlobalAccess.GridToExcel);
             if (!allowExport)
             {
                 UiUtil.mbInfo(this, "操作失败。当前用户无“导出表格”权限。", "提示");
@@ -262,7 +262,7 @@ namespace TorneDex.Gui.CoreForm
 
         private void invalidateStates()
         {
-            _exportToExcelItem.show(SecurityStrategy.IsGranted(GlobalAccess.ExportToExcel));
+            _exportToExcelItem.show(SecurityStrategy.IsGranted(GlobalAccess.GridToExcel));
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TorneDex.Gui.ObjFormCommon;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using EvmeZa;
@@ -15,7 +14,6 @@ using GalvaDor.Net;
 using TorneDex.Reports;
 using TorneDex.Gui.Components;
 using TorneDex.Database;
-using TorneDex.Module;
 
 namespace TorneDex.Gui.CoreForm {
     public class SmallCashBillForm : RibbonForm {
@@ -26,20 +24,20 @@ namespace TorneDex.Gui.CoreForm {
         /// KeyNotFoundException.
         /// </summary>
         private static readonly Dictionary<CashflowDirection, string> OP_STRS = new Dictionary<CashflowDirection, string> {
-            {CashflowDirection.IN,"零星收入"},
-            {CashflowDirection.OUT,"零星支出"}
+            {CashflowDirection.In,"零星收入"},
+            {CashflowDirection.Out,"零星支出"}
         };
         private static readonly Dictionary<CashflowDirection, string> TITLE_STRS = new Dictionary<CashflowDirection, string> {
-            {CashflowDirection.IN,"现收单"},
-            {CashflowDirection.OUT,"现付单"}
+            {CashflowDirection.In,"现收单"},
+            {CashflowDirection.Out,"现付单"}
         };
         private static readonly Dictionary<CashflowDirection, string> NAME_STRS = new Dictionary<CashflowDirection, string> {
-            {CashflowDirection.IN,"收入名目"},
-            {CashflowDirection.OUT,"支出名目"}
+            {CashflowDirection.In,"收入名目"},
+            {CashflowDirection.Out,"支出名目"}
         };
         private static readonly Dictionary<CashflowDirection, string> AMOUNT_STRS = new Dictionary<CashflowDirection, string> {
-            {CashflowDirection.IN,"现收金额"},
-            {CashflowDirection.OUT,"现付金额"}
+            {CashflowDirection.In,"现收金额"},
+            {CashflowDirection.Out,"现付金额"}
         };
 
         private System.ComponentModel.IContainer components;
@@ -103,7 +101,7 @@ namespace TorneDex.Gui.CoreForm {
             _db = DbManager.Database;
             _validationProvider = new AutoTooltipValidationProvider();
             _log = LogManager.GetLogger(typeof(SmallCashBillForm));
-            _direction = CashflowDirection.IN;
+            _direction = CashflowDirection.In;
 
             InitializeComponent();
 
@@ -149,7 +147,7 @@ namespace TorneDex.Gui.CoreForm {
             form._isSave = false;
             form._cashBill = new CashBill();
             form._cashBill.CashflowDirection = direction;
-            form._cashBill.Name = direction == CashflowDirection.IN ? "自定义现收单" : "自定义支出单";
+            form._cashBill.Name = direction == CashflowDirection.In ? "自定义现收单" : "自定义支出单";
             form.Show();
         }
 
@@ -179,7 +177,7 @@ namespace TorneDex.Gui.CoreForm {
             _isSave = false;
             _cashBill = new CashBill();
             _cashBill.CashflowDirection = _direction;
-            _cashBill.Name = _direction == CashflowDirection.IN ? "自定义现收单" : "自定义支出单";
+            _cashBill.Name = _direction == CashflowDirection.In ? "自定义现收单" : "自定义支出单";
 
             _cashBillBindingSource.DataSource = _cashBill;
             reset();
@@ -200,7 +198,7 @@ namespace TorneDex.Gui.CoreForm {
                 // transaction sees the final amounts.
                 prepareSave();
                 // 更新现收现支 后的现金变更操作
-                if (_cashBill.CashflowDirection == CashflowDirection.IN) {
+                if (_cashBill.CashflowDirection == CashflowDirection.In) {
                     _db.BeginTransaction(KeyOperationType.CreateSmallCashBillIn, _cashBill);
                 } else {
                     _db.BeginTransaction(KeyOperationType.CreateSmallCashBillOut, _cashBill);
@@ -233,7 +231,7 @@ namespace TorneDex.Gui.CoreForm {
             if (!UiUtil.mbOkCancel(this, "是否删除当前单据？", "确认")) {
                 return;
             }
-            if (_cashBill.CashflowDirection == CashflowDirection.IN) {
+            if (_cashBill.CashflowDirection == CashflowDirection.In) {
                 _db.BeginTransaction(KeyOperationType.DeleteSmallCashBillIn, _cashBill);
             } else {
                 _db.BeginTransaction(KeyOperationType.DeleteSmallCashBillOut, _cashBill);
@@ -253,7 +251,7 @@ namespace TorneDex.Gui.CoreForm {
         private void _printPreviewCmd_ItemClick(object sender, ItemClickEventArgs e) {
             // Incoming bills print with SmallCashBillReport and outgoing ones with
             // OutSmallCashBillReport; the same split is used for print and design.
-            if (_cashBill.CashflowDirection == CashflowDirection.IN) {
+            if (_cashBill.CashflowDirection == CashflowDirection.In) {
                 ReportManager.ReportDefinition reportDefinition = ReportManager.SelectReportPrompt<SmallCashBillReport>();
                 if (reportDefinition != null) {
                     ReportManager.ShowPreview(reportDefinition, _cashBill);
@@ -270,7 +268,7 @@ namespace TorneDex.Gui.CoreForm {
         }
 
         private void _printCmd_ItemClick(object sender, ItemClickEventArgs e) {
-            if (_cashBill.CashflowDirection == CashflowDirection.IN) {
+            if (_cashBill.CashflowDirection == CashflowDirection.In) {
                 ReportManager.ReportDefinition reportDefinition = ReportManager.SelectReportPrompt<SmallCashBillReport>();
                 if (reportDefinition != null) {
                     ReportManager.ShowPrintDialog(reportDefinition, _cashBill);
@@ -286,7 +284,7 @@ namespace TorneDex.Gui.CoreForm {
         }
 
         private void _designReportCmd_ItemClick(object sender, ItemClickEventArgs e) {
-            if (_cashBill.CashflowDirection == CashflowDirection.IN) {
+            if (_cashBill.CashflowDirection == CashflowDirection.In) {
                 ReportManager.ReportDefinition reportDefinition = ReportManager.SelectCustomReportPrompt<SmallCashBillReport>();
                 if (reportDefinition != null) {
                     ReportManager.ShowDesignForm(reportDefinition, _cashBill);
@@ -371,7 +369,7 @@ namespace TorneDex.Gui.CoreForm {
             // A new bill gets defaults: the direction label as name, the logged-in user, the
             // system date and a zero amount that fails the greater-than-zero rule until changed.
             if (!_isSave) {
-                if (_direction == CashflowDirection.IN) {
+                if (_direction == CashflowDirection.In) {
                     _cashBill.TransferAccountType = "零星现收";
                 }else {
                     _cashBill.TransferAccountType = "零星支付";
@@ -443,7 +441,7 @@ namespace TorneDex.Gui.CoreForm {
         }
 
         private void applySecurityStrategy() {
-            bool grantReport = SecurityStrategy.IsGranted(GlobalAccess.REPORT);
+            bool grantReport = SecurityStrategy.IsGranted(GlobalAccess.Print);
             _printPreviewCmd.show(grantReport);
             _printCmd.show(grantReport);
             _designReportCmd.show(grantReport);

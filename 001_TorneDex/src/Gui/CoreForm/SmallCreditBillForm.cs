@@ -10,7 +10,6 @@ using TorneDex.Gui;
 using TorneDex.Reports;
 using TorneDex.Util;
 using EvmeZa;
-using EvmeZa.Report;
 using GalvaDor.Core;
 using GalvaDor.Database;
 

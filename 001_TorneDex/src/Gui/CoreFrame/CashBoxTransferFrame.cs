@@ -27,7 +27,7 @@ namespace TorneDex.Gui.CoreFrame
             // Newest movements are shown first by default.
             _gridView.SortInfo.Add(_colTime,DevExpress.Data.ColumnSortOrder.Descending);
 
-            _pagingToolbar.Paging = EvmeZa.EvmeZa.Paging.Default;
+            _pagingToolbar.Paging = EvmeZa.Paging.Default;
             _pagingToolbar.RequestReload += new Action(ReloadFrame);
 
             _timeFilterPane.Load += delegate
@@ -68,7 +68,7 @@ namespace TorneDex.Gui.CoreFrame
             return set;
         }
 
-        protected override void PartialReload(EvmeZa.EvmeZa.DbChangeMap changes)
+        protected override void PartialReload(EvmeZa.DbChangeMap changes)
         {
             // A change to the transfer table alone needs only a data reload.
             if (changes.Contains("transfer_accounts"))

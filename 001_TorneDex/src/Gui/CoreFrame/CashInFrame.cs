@@ -20,7 +20,7 @@ namespace TorneDex.Gui.CoreFrame {
             // Newest settlement first by default.
             _gridView.SortInfo.Add(_colTime, DevExpress.Data.ColumnSortOrder.Descending);
             _colOrderIdEdit.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(_colOrderIdEdit_OpenLink);
-            _pagingToolbar.Paging = EvmeZa.EvmeZa.Paging.Default;
+            _pagingToolbar.Paging = EvmeZa.Paging.Default;
             _pagingToolbar.RequestReload += new Action(ReloadFrame);
 
             _timeFilterPane.Load += (sender, e) => {
@@ -60,7 +60,7 @@ namespace TorneDex.Gui.CoreFrame {
         /// <summary>
         /// The change map is not inspected; any change in a watched table reloads everything.
         /// </summary>
-        protected override void PartialReload(EvmeZa.EvmeZa.DbChangeMap changes) {
+        protected override void PartialReload(EvmeZa.DbChangeMap changes) {
             this.ReloadFrame();
         }
 

@@ -21,7 +21,7 @@ namespace TorneDex.Gui.CoreFrame
             _gridView.SortInfo.Add(time, DevExpress.Data.ColumnSortOrder.Descending);
             _outSourcedTaskItemHyperLinkEdit.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(_outSourcedTaskItemHyperLinkEdit_OpenLink);
 
-            _pagingToolbar.Paging = (IPaging)EvmeZa.EvmeZa.Paging.Default;
+            _pagingToolbar.Paging = (IPaging)EvmeZa.Paging.Default;
             _pagingToolbar.RequestReload += new Action(ReloadFrame);
 
             _timeFilterPane.Load += (sender, e) =>
@@ -69,7 +69,7 @@ namespace TorneDex.Gui.CoreFrame
         /// The change map is not inspected: any change to a watched table reloads the whole current
         /// page.
         /// </summary>
-        protected override void PartialReload(EvmeZa.EvmeZa.DbChangeMap changes)
+        protected override void PartialReload(EvmeZa.DbChangeMap changes)
         {
             ReloadFrame();
         }

@@ -88,7 +88,7 @@ namespace TorneDex.Gui.CoreFrame
             return new HashSet<string> { "transfer_accounts" };
         }
 
-        protected override void PartialReload(EvmeZa.EvmeZa.DbChangeMap changes)
+        protected override void PartialReload(EvmeZa.DbChangeMap changes)
         {
             // Any change to transfer_accounts triggers a full reload, whatever the change map
             // holds.

@@ -9,11 +9,9 @@ using TorneDex.Core;
 using TorneDex.Gui.CoreForm;
 using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
-using GalvaDor.Util.Misc;
 using TorneDex.Gui.Components;
 using DevExpress.XtraLayout.Utils;
 using log4net;
-using GalvaDor.Database.Util;
 using TorneDex.Util;
 using GalvaDor.Components;
 
@@ -52,7 +50,7 @@ namespace TorneDex.Gui.CoreFrame
 
             // The designer leaves Paging null, so a default is set before the first reload reads
             // it.
-            _pagingToolbar.Paging = EvmeZa.EvmeZa.Paging.Default;
+            _pagingToolbar.Paging = EvmeZa.Paging.Default;
             _pagingToolbar.RequestReload += ReloadFrame;
 
             Load += this_Load;

@@ -9,16 +9,12 @@ using DevExpress.XtraGrid.Columns;
 using GalvaDor.Database;
 using GalvaDor.Database.Filtering;
 using TorneDex.Util;
-using GalvaDor.Components.Util;
 using EvmeZa;
 using TorneDex.Gui.CoreForm;
 using log4net;
 using GalvaDor.Components;
-using GalvaDor.Util.Task;
 using TorneDex.Gui.Components;
 using DevExpress.XtraBars;
-using GalvaDor.Database.Extensibility;
-using TorneDex.Gui.TaskForm;
 
 namespace TorneDex.Gui.CoreFrame
 {

@@ -108,7 +108,7 @@ namespace TorneDex.Gui.CoreFrame {
             {
                 foreach (var change in changes.ChangesForTable("order")) {
                     switch (change.Action) {
-                        case EvmeZa.TableChange.ActionCode.Insert: {
+                        case EvmeZa.TableChange.ActionCode.Add: {
                                 // 若新插入的记录符合条件，则插入至列表首行（并删除列表尾记录）；不符合则直接忽略
                                 var order = XpoBuffer.HistoryOrderBuffer.QueryOrder(change.RecordId);
                                 // Reloaded before the status check so IsFinished and IsDiscarded
@@ -135,7 +135,7 @@ namespace TorneDex.Gui.CoreFrame {
                                 }
                                 break;
                             }
-                        case EvmeZa.TableChange.ActionCode.Delete: {
+                        case EvmeZa.TableChange.ActionCode.Remove: {
                                 // 若列表中含有此记录，直接删除
                                 _pagingToolbar.Paging.ResultRecordCount--;
                                 // Null when the order is not on the current page. Remove(null)
@@ -144,7 +144,7 @@ namespace TorneDex.Gui.CoreFrame {
                                 _orders.Remove(order);
                                 break;
                             }
-                        case EvmeZa.TableChange.ActionCode.Modify: {
+                        case EvmeZa.TableChange.ActionCode.Update: {
                                 // 若更新的记录原本在列表中，则：若不符合条件，则删除列表尾记录，并刷新列表含有的记录；否则直接刷新列表含有的记录
                                 // 若更新的记录原本不在列表中，且符合条件，则：插入至列表首行（并删除列表尾记录）
                                 var order = _orders.FirstOrDefault(it => it.Id == change.RecordId);

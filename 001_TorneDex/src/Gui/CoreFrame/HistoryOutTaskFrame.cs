@@ -20,7 +20,7 @@ namespace TorneDex.Gui.CoreFrame
             this._gridView.RowMenu.ReloadMenuItem.Click += _reloadMenuItem_Click;
             this._colOrderEdit.OpenLink += _colOrderEdit_OpenLink;
 
-            this._pagingToolbar.Paging = EvmeZa.EvmeZa.Paging.Default;
+            this._pagingToolbar.Paging = EvmeZa.Paging.Default;
             this._pagingToolbar.RequestReload += ReloadFrame;
 
             // Filter events are detached while the pane is configured, so setting the entity type,
@@ -72,7 +72,7 @@ namespace TorneDex.Gui.CoreFrame
             {
                 switch (change.Action)
 			    {
-                    case EvmeZa.TableChange.ActionCode.Create:
+                    case EvmeZa.TableChange.ActionCode.Add:
                         {
                             var newRecord = this._db.LoadOutSourcedTask(change.RecordId);
                             // Only finished tasks belong in this list, so other new records are
@@ -96,7 +96,7 @@ namespace TorneDex.Gui.CoreFrame
                         }
                         break;
 
-                    case EvmeZa.TableChange.ActionCode.Delete:
+                    case EvmeZa.TableChange.ActionCode.Remove:
                         {
                             var item = this._ostList.FirstOrDefault(it => it.Id == change.RecordId);
                             // The total count only drops when the deleted record was on the

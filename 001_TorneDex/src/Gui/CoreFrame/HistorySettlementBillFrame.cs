@@ -22,7 +22,6 @@ using DevExpress.XtraLayout;
 using Orm = GalvaDor.Core;
 using EvmeZa;
 using EvmeZa.XpoBuffer;
-using GalvaDor.Database.Interface;
 using DevExpress.XtraEditors.Repository;
 using TorneDex.Gui.CoreForm;
 using TorneDex.Gui.Components;
@@ -645,7 +644,7 @@ namespace TorneDex.Gui.CoreFrame
             {
                 switch(change.Action)
                 {
-                    case EvmeZa.TableChange.ActionCode.ADD:
+                    case EvmeZa.TableChange.ActionCode.Add:
                         {
                             var add = XpoBuffer.SettlementBuff.QuerySettlementBill(change.RecordId);
                             // A new bill goes to the top of the page. When the page is already
@@ -662,7 +661,7 @@ namespace TorneDex.Gui.CoreFrame
                             _settlementBills.Insert(0, add);
                         }
                         break;
-                    case EvmeZa.TableChange.ActionCode.DELETE:
+                    case EvmeZa.TableChange.ActionCode.Remove:
                         {
                             var del = _settlementBills.FirstOrDefault(it => it.Id == change.RecordId);
                             // Remove returns false when the bill is not on this page (del is
@@ -674,7 +673,7 @@ namespace TorneDex.Gui.CoreFrame
                             }
                         }
                         break;
-                    case EvmeZa.TableChange.ActionCode.MODIFY:
+                    case EvmeZa.TableChange.ActionCode.Update:
                         {
                             var del = _settlementBills.FirstOrDefault(it => it.Id == change.RecordId);
                             int index = _settlementBills.IndexOf(del);
@@ -779,7 +778,7 @@ namespace TorneDex.Gui.CoreFrame
             {
                 XpoSettlementBill settleBill = _gridView.GetRow(e.RowHandle) as XpoSettlementBill;
                 if(settleBill != null)
-                    e.DisplayText = settleBill.Direction == CashflowDirection.收入 ? "收入" : "支出";
+                    e.DisplayText = settleBill.Direction == CashflowDirection.In ? "收入" : "支出";
             }
         }
 

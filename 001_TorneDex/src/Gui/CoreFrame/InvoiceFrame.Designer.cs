@@ -221,7 +221,7 @@ namespace TorneDex.Gui.CoreFrame
             // 
             // xpoInvoiceBindingSource
             // 
-            this.xpoInvoiceBindingSource.DataSource = typeof(EvmeZa.XpoBuffer.XpoInvoice);
+            this.xpoInvoiceBindingSource.DataSource = typeof(global::EvmeZa.XpoBuffer.XpoInvoice);
             // 
             // _gridView
             // 

@@ -129,7 +129,7 @@ namespace TorneDex.Gui.CoreFrame
 
             foreach (EvmeZa.TableChange change in changes.ChangesForTable("invoice"))
             {
-                if (change.Action == EvmeZa.TableChange.ActionCode.Insert)
+                if (change.Action == EvmeZa.TableChange.ActionCode.Add)
                 {
                     XpoInvoice newInvoice = XpoBuffer.InvoiceBuffer.QueryInvoice(change.RecordId);
                     _pagingToolbar.Paging.ResultRecordCount += 1;
@@ -141,7 +141,7 @@ namespace TorneDex.Gui.CoreFrame
                         _invoices.RemoveAt(index);
                     _invoices.Insert(0, newInvoice);
                 }
-                else if (change.Action == EvmeZa.TableChange.ActionCode.Delete)
+                else if (change.Action == EvmeZa.TableChange.ActionCode.Remove)
                 {
                     _pagingToolbar.Paging.ResultRecordCount -= 1;
                     XpoInvoice itemToRemove = _invoices.FirstOrDefault(it => it.InvoiceId == change.RecordId);

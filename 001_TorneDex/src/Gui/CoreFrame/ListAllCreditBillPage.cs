@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TorneDex.Ops;
-using TorneDex.Ops.Excels;
 using TorneDex.Gui.Components;
 using TorneDex.Gui.CoreForm;
 using TorneDex.Gui.FilterPanes;

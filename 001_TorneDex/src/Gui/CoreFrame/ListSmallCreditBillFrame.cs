@@ -37,7 +37,7 @@ namespace TorneDex.Gui.CoreFrame
             _isNotFinishedCheck.CheckedChanged += _isNotFinishedCheck_CheckedChanged;
 
             // 将工具条的paging与默认分页绑定
-            _pagingToolbar.Paging = EvmeZa.EvmeZa.Paging.Default;
+            _pagingToolbar.Paging = EvmeZa.Paging.Default;
             _pagingToolbar.RequestReload += ReloadFrame;
 
             // 当界面载入完成时，重设时间面板内容，并开始Reload
@@ -87,7 +87,7 @@ namespace TorneDex.Gui.CoreFrame
             return set;
         }
 
-        protected override void PartialReload(EvmeZa.EvmeZa.DbChangeMap changes)
+        protected override void PartialReload(EvmeZa.DbChangeMap changes)
         {
             // 因为采用按时间点查询的方式，仅靠配置的表名是无法知道变动后这个帧内容要不要改变
             // 如果当前载入界面的日期范围内有变化，那么也必须重新开始重载

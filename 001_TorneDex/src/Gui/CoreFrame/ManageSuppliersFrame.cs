@@ -166,7 +166,7 @@ namespace TorneDex.Gui.CoreFrame
 
         void _supplierGridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
-            if (!SecurityStrategy.IsGranted(typeof(Supplier), ObjectAccess.Reading))
+            if (!SecurityStrategy.IsGranted(typeof(Supplier), ObjectAccess.Read))
             {
                 // Rows are still loaded and bound. Without read rights, only the displayed text of
                 // every cell is hidden.

@@ -25,7 +25,7 @@ namespace TorneDex.Gui.CoreFrame
 			_gridView.enableRowIndexInIndicator();
             _grid.MouseDoubleClick += new MouseEventHandler(_grid_MouseDoubleClick);
 
-            _pagingToolbar.Paging = EvmeZa.EvmeZa.Paging.Default;
+            _pagingToolbar.Paging = EvmeZa.Paging.Default;
             _pagingToolbar.RequestReload += new Action(ReloadFrame);
 
             Load += delegate 
@@ -68,7 +68,7 @@ namespace TorneDex.Gui.CoreFrame
             return tables;
         }
 
-        protected override void PartialReload(EvmeZa.EvmeZa.DbChangeMap changes)
+        protected override void PartialReload(EvmeZa.DbChangeMap changes)
         {
             // Updates are batched so the grid repaints once after all changes.
             _gridView.BeginUpdate();
@@ -76,7 +76,7 @@ namespace TorneDex.Gui.CoreFrame
             {
                 switch (it.Action)
                 {
-                    case EvmeZa.EvmeZa.TableChange.ActionCode.INS:
+                    case EvmeZa.TableChange.ActionCode.Add:
                         {
                             // An insert keeps the page the same length: the last row is dropped
                             // and the new record goes on top, so a page of 20 stays at 20. On an
@@ -90,7 +90,7 @@ namespace TorneDex.Gui.CoreFrame
                         }
                         break;
 
-                    case EvmeZa.EvmeZa.TableChange.ActionCode.DEL:
+                    case EvmeZa.TableChange.ActionCode.Remove:
                         {
                             MaterialFlow delItem = _materialFlows.FirstOrDefault(o => o.Id == it.RecordId);
                             // The total only drops when the record was on this page and was
@@ -102,7 +102,7 @@ namespace TorneDex.Gui.CoreFrame
                         }
                         break;
 
-                    case EvmeZa.EvmeZa.TableChange.ActionCode.MOD:
+                    case EvmeZa.TableChange.ActionCode.Update:
                         {
                             MaterialFlow refItem = _materialFlows.FirstOrDefault(o => o.Id == it.RecordId);
                             // A changed record is reloaded in its old position; records not on

@@ -8,7 +8,7 @@ using GalvaDor.Database;
 using TorneDex.Gui.FilterPanes;
 using System.Collections.Generic;
 using TorneDex.Gui.Components;
-using EvmeZa.EvmeZa;
+using static TorneDex.EvmeZa;
 
 namespace TorneDex.Gui.CoreFrame
 {
@@ -19,7 +19,7 @@ namespace TorneDex.Gui.CoreFrame
             InitializeComponent();
             _gridView.enableRowIndexInIndicator();
             _grid.MouseDoubleClick += _grid_MouseDoubleClick;
-            _pagingToolbar.Paging = EvmeZa.EvmeZa.Paging.Default;
+            _pagingToolbar.Paging = EvmeZa.Paging.Default;
             _pagingToolbar.RequestReload += ReloadFrame;
             Load += this_Load;
         }
@@ -91,7 +91,7 @@ namespace TorneDex.Gui.CoreFrame
             return results;
         }
 
-        protected override void PartialReload(EvmeZa.EvmeZa.DbChangeMap changes)
+        protected override void PartialReload(EvmeZa.DbChangeMap changes)
         {
             _gridView.BeginUpdate();
             var tableChanges = changes.ChangesForTable("material_inventory");
@@ -99,7 +99,7 @@ namespace TorneDex.Gui.CoreFrame
             {
                 switch (it.Action)
                 {
-                    case TableChange.ActionCode.Inserted:
+                    case TableChange.ActionCode.Add:
                         // Keeps the page size fixed: the total grows by one, the last row drops
                         // off and the new bill goes on top. On an empty page nothing is dropped,
                         // so the page gains one row.
@@ -110,7 +110,7 @@ namespace TorneDex.Gui.CoreFrame
                         }
                         _materialInventoryBills.Insert(0, _db.LoadMaterialInventoryBill(it.RecordId));
                         break;
-                    case TableChange.ActionCode.Deleted:
+                    case TableChange.ActionCode.Remove:
                         var orderBill = _materialInventoryBills.FirstOrDefault(o => o.Id == it.RecordId);
                         // Remove returns false when the bill is not on this page, so the total
                         // only drops for rows shown here.
@@ -119,7 +119,7 @@ namespace TorneDex.Gui.CoreFrame
                             _pagingToolbar.Paging.ResultRecordCount -= 1;
                         }
                         break;
-                    case TableChange.ActionCode.Updated:
+                    case TableChange.ActionCode.Update:
                         var orderBillRow = _materialInventoryBills.FirstOrDefault(o => o.Id == it.RecordId);
                         var idx = _materialInventoryBills.IndexOf(orderBillRow);
                         // The replacement goes back at the same index so the row keeps its place;

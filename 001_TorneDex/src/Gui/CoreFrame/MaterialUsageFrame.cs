@@ -504,7 +504,7 @@ namespace TorneDex.Gui.CoreFrame
             {
                 switch ( change.Action )
                 {
-                    case EvmeZa.TableChange.ActionCode.Inserted:
+                    case EvmeZa.TableChange.ActionCode.Add:
                         // New rows go to the top of the current page and the last row is dropped,
                         // so the page keeps its size. For example, a 20-row page stays at 20 rows,
                         // and the total count goes up by one.
@@ -517,7 +517,7 @@ namespace TorneDex.Gui.CoreFrame
 
                         break;
 
-                    case EvmeZa.TableChange.ActionCode.Deleted:
+                    case EvmeZa.TableChange.ActionCode.Remove:
                     {
                         var matchedItem = _materialUsageBills.FirstOrDefault( o => o.Id == change.RecordId );
                         // The bill may not be on the loaded page, and then matchedItem is null.
@@ -529,7 +529,7 @@ namespace TorneDex.Gui.CoreFrame
                         }
                         break;
                     }
-                    case EvmeZa.TableChange.ActionCode.Updated:
+                    case EvmeZa.TableChange.ActionCode.Update:
                     {
                         var matchedItem = _materialUsageBills.FirstOrDefault( o => o.Id == change.RecordId );
                         // The bill is replaced at the same index so it keeps its place on the

@@ -46,7 +46,7 @@ namespace TorneDex.Gui.CoreFrame {
 			_gridView.CustomDrawCell += _gridView_CustomDrawCell;
 			_gridView.CustomSummaryExists += _gridView_CustomSummaryExists;
 
-			_pagingToolbar.Paging = EvmeZa.EvmeZa.Paging.Default;
+			_pagingToolbar.Paging = EvmeZa.Paging.Default;
 			_pagingToolbar.RequestReload += ReloadFrame;
 
 			Load += this_Load;
@@ -89,7 +89,7 @@ namespace TorneDex.Gui.CoreFrame {
 			_gridView.BeginUpdate();
 			foreach(EvmeZa.TableChange change in changes.ChangesForTable("order")) {
 				switch(change.Action) {
-					case EvmeZa.TableChange.ActionCode.Insert:
+					case EvmeZa.TableChange.ActionCode.Add:
 						var addedOrder = XpoBuffer.OrderBuffer.QueryOrder(change.RecordId);
 						addedOrder.Refresh();
 						if(addedOrder.IsFinished==false&&addedOrder.IsDiscarded==false) {
@@ -106,7 +106,7 @@ namespace TorneDex.Gui.CoreFrame {
 						}
 						break;
 
-					case EvmeZa.TableChange.ActionCode.Delete:
+					case EvmeZa.TableChange.ActionCode.Remove:
 						// The total drops even when the deleted order is not on this page.
 						_pagingToolbar.Paging.ResultRecordCount -= 1;
 						XpoOrder removedOrder = _orders.FirstOrDefault(it => it.Id==change.RecordId);
@@ -200,7 +200,7 @@ namespace TorneDex.Gui.CoreFrame {
 			Boolean colHandledByHidden = !SecurityStrategy.IsGranted(orderType, nameof(Order.HandledBy), PropertyAccess.Read);
 			// All three money columns share the read permission of 价格. Only the displayed text is
 			// masked; the row data still holds the values.
-			Boolean colMoneyHidden = !SecurityStrategy.IsGranted(orderType, nameof(Order.价格), PropertyAccess.Read);
+			Boolean colMoneyHidden = !SecurityStrategy.IsGranted(orderType, "价格", PropertyAccess.Read);
 
 			if(e.Column==_colClient&&colClientHidden
 				|| e.Column==_colContact&&colContactHidden
@@ -220,7 +220,7 @@ namespace TorneDex.Gui.CoreFrame {
 				if((e.Item==_col实收.SummaryItem)
 					||(e.Item==_col已收.SummaryItem)
 					||(e.Item==_col未收.SummaryItem)) {
-					Boolean colMoneyHidden = !SecurityStrategy.IsGranted(typeof(Order), nameof(Order.价格), PropertyAccess.Read);
+					Boolean colMoneyHidden = !SecurityStrategy.IsGranted(typeof(Order), "价格", PropertyAccess.Read);
 					// A hidden total would still reveal the sum of the masked money columns, so
 					// the summary is removed as well.
 					e.Exists = !colMoneyHidden;

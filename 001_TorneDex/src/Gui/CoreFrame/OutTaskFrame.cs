@@ -558,7 +558,7 @@ namespace TorneDex.Gui.CoreFrame
             {
                 switch (change.Action)
                 {
-                    case EvmeZa.TableChange.ActionCode.Insert:
+                    case EvmeZa.TableChange.ActionCode.Add:
                         // A new task goes to the top of the current page. If the page is already
                         // full, the last row is dropped first so the page keeps its size. For
                         // example, with a page size of 20 and 20 rows shown, row 19 is removed and
@@ -573,7 +573,7 @@ namespace TorneDex.Gui.CoreFrame
                         _ostList.Insert(0, _db.LoadOutSourcedTask(change.RecordId));
                         break;
 
-                    case EvmeZa.TableChange.ActionCode.Delete:
+                    case EvmeZa.TableChange.ActionCode.Remove:
                         // The total count drops even when the deleted task is not on this page,
                         // because it counts every matching record and not just the rows shown.
                         _pagingToolbar.Paging.ResultRecordCount -= 1;

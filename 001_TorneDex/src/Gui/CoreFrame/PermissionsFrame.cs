@@ -33,7 +33,7 @@ namespace TorneDex.Gui.CoreFrame
 
         #region Fields
 
-        private readonly EvmeZa.EvmeZa _db = DbManager.Database;
+        private readonly EvmeZa _db = DbManager.Database;
         private readonly log4net.ILog _log = log4net.LogManager.GetLogger(typeof(CoreForm.SetUserPermissionsForm));
 
         private Context _context;

@@ -88,7 +88,7 @@ namespace TorneDex.Gui.CoreFrame
             return tables;
         }
         protected override void PartialReload(
-            EvmeZa.EvmeZa.DbChangeMap changes)
+            EvmeZa.DbChangeMap changes)
         {
             // Any change to prepay_bill reloads the whole current page.
             ReloadFrame();

@@ -68,7 +68,7 @@ namespace TorneDex.Gui.CoreFrame {
             EvmeZa.TableChangeList clientChanges = changes.ChangesForTable("client");
             foreach(EvmeZa.TableChange change in clientChanges) {
                 EvmeZa.TableChange.ActionCode action = change.Action;
-                if(action == EvmeZa.TableChange.ActionCode.Delete) {
+                if(action == EvmeZa.TableChange.ActionCode.Remove) {
 					// Only deletions are applied in place here; other client actions are not
 					// handled in this loop.
 					GalvaDor.Core.Client client = _clients.FirstOrDefault(it => it.Id == change.RecordId);

@@ -1,7 +1,6 @@
 using GalvaDor.Core;
 using TorneDex.Gui.Components;
 using TorneDex.Gui.CoreForm;
-using TorneDex.Gui.Reporting.Reports.RefundBill;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

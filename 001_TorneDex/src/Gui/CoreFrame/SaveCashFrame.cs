@@ -17,8 +17,6 @@ using EvmeZa.XpoBuffer;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
 using TorneDex.Reports;
-using TorneDex.Reports.Controls;
-using EvmeZa.DataFilter;
 using DevExpress.XtraTab;
 
 namespace TorneDex.Gui.CoreFrame
@@ -405,7 +403,7 @@ namespace TorneDex.Gui.CoreFrame
                             Client c = _db.LoadClient(client.Id);
                             SettlementBill bill = new SettlementBill
                             {
-                                CashflowDirection = CashflowDirection.SaveCash,
+                                CashflowDirection = CashflowDirection.In,
                                 Client = c
                             };
                             bill.AddCreditBill(detailCreditBill);
@@ -427,7 +425,7 @@ namespace TorneDex.Gui.CoreFrame
                     Client c = _db.LoadClient(client.Id);
                     SettlementBill bill = new SettlementBill
                     {
-                        CashflowDirection = CashflowDirection.SaveCash,
+                        CashflowDirection = CashflowDirection.In,
                         Client = c
                     };
                     foreach (var item in creditBills)
@@ -454,7 +452,7 @@ namespace TorneDex.Gui.CoreFrame
                         // to the edit form here.
                         SettlementBill bill = new SettlementBill
                         {
-                            CashflowDirection = CashflowDirection.SaveCash,
+                            CashflowDirection = CashflowDirection.In,
                             Client = c
                         };
                         foreach (var cb in creditBills)

@@ -240,7 +240,7 @@ namespace TorneDex.Gui.CoreFrame {
             var supplierFocusedRow = _supplierGridView.GetFocusedRow() as XpoSupplier;
             if (supplierFocusedRow != null) {
               var supplier = _db.LoadSupplier(supplierFocusedRow.SupplierId);
-              var sb = new SettlementBill { CashflowDirection = CashflowDirection.USER_OUT, Supplier = supplier };
+              var sb = new SettlementBill { CashflowDirection = CashflowDirection.Out, Supplier = supplier };
               sb.AddCreditBill(creditBill);
               EditSettlementBillForm.PerformCreate(sb);
             }
@@ -256,7 +256,7 @@ namespace TorneDex.Gui.CoreFrame {
         var supplierFocusedRow = _supplierGridView.GetFocusedRow() as XpoSupplier;
         if (supplierFocusedRow != null) {
           var supplier = _db.LoadSupplier(supplierFocusedRow.SupplierId);
-          var sb = new SettlementBill {CashflowDirection = CashflowDirection.USER_OUT, Supplier = supplier};
+          var sb = new SettlementBill {CashflowDirection = CashflowDirection.Out, Supplier = supplier};
           foreach (CreditBill creditBill in selectedCreditBills) {
             sb.AddCreditBill(creditBill);
           }

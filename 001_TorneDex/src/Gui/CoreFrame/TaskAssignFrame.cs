@@ -11,7 +11,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTab;
 using TorneDex.Gui.Components;
-using TorneDex.Gui.CommonForm;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using EvmeZa;

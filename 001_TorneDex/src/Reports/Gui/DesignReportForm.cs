@@ -3,14 +3,11 @@ using System.IO;
 using System.Windows.Forms;
 using TorneDex.Database;
 using TorneDex.Util;
-using TorneDex.Utility;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.Xpo;
-using TorneDex.Printing;
 using TorneDex.Properties;
 using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
-using TorneDex.OrderManagement;
 using EvmeZa;
 namespace TorneDex.Reports.Gui
 {
