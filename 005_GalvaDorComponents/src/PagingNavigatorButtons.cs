@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Data.Summary;
 using System.ComponentModel;
 using System.Collections;
 using DevExpress.Data;
@@ -13,9 +12,7 @@ using DevExpress.Utils.Controls;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.ToolTip;
 using DevExpress.Utils.Design;
-using DevExpress.Utils.Serializing;
 using DevExpress.Utils.Editors;
 
 namespace GalvaDor.Components

@@ -429,7 +429,7 @@ namespace GalvaDor.Components
             sortArray.Sort();
             foreach (object obj in sortArray)
             {
-                NavigatorCustomButton btn = (NavigatorCustomButton)obj;
+                PagingNavigatorCustomButton btn = (PagingNavigatorCustomButton)obj;
                 // An Index past the end of the list appends the button.
                 if (btn.Index < list.Count)
                     list.Insert(btn.Index, btn);

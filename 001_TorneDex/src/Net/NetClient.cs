@@ -435,7 +435,7 @@ namespace TorneDex.Net
             Request(NetIntent.OpenData, DataKey, callback);
         }
 
-        public void CloseData(String DataKey, NetResultCallback callback)
+        public void CloseData(String DataKey, NetResultCallback callback = null)
         {
             Request(NetIntent.CloseData, DataKey, callback);
         }

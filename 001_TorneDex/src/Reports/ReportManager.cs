@@ -193,7 +193,7 @@ namespace TorneDex.Reports
             return new SelectReportDialog().Execute(CustReports, defaultReport);
         }
 
-        public static void ShowPreview<T>(ReportManager.ReportDefinition reportDefinition, GalvaDor.Core.CoreObject dataSource) where T : GalvaDor.Core.CoreObject
+        public static void ShowPreview<T>(ReportManager.ReportDefinition reportDefinition, T dataSource) where T : GalvaDor.Core.CoreObject
         {
             // The data source must be set before PrintObj and before showing, since the report
             // binds to a one-element list holding dataSource.
@@ -202,7 +202,7 @@ namespace TorneDex.Reports
             reportDefinition.Report.ShowPreview();
         }
 
-        public static void ShowPrintDialog<T>(ReportManager.ReportDefinition reportDefinition, GalvaDor.Core.CoreObject dataSource) where T : GalvaDor.Core.CoreObject
+        public static void ShowPrintDialog<T>(ReportManager.ReportDefinition reportDefinition, T dataSource) where T : GalvaDor.Core.CoreObject
         {
             ReportManager.BindDataSource<T>(reportDefinition, dataSource);
             reportDefinition.PrintObj = dataSource;
@@ -210,7 +210,7 @@ namespace TorneDex.Reports
             reportDefinition.Report.PrintDialog();
         }
 
-        public static void ShowDesignForm<T>(ReportManager.ReportDefinition reportDefinition, GalvaDor.Core.CoreObject dataSource) where T : GalvaDor.Core.CoreObject
+        public static void ShowDesignForm<T>(ReportManager.ReportDefinition reportDefinition, T dataSource) where T : GalvaDor.Core.CoreObject
         {
             ReportManager.BindDataSource<T>(reportDefinition, dataSource);
             reportDefinition.PrintObj = dataSource;

@@ -90,7 +90,7 @@ namespace GalvaDor.Database
 
         #region 事务
 
-        public virtual void BeginTransaction(CoreObject mastObj)
+        public virtual void BeginTransaction(CoreObject mastObj = null)
         {
             if (_transaction.Value != null)
                 throw new InvalidOperationException("当前线程已有未结束的事务");
@@ -133,7 +133,10 @@ namespace GalvaDor.Database
         {
             if (args == null || args.Length == 0)
                 return format;
-            return string.Format(CultureInfo.InvariantCulture, format, args);
+            // 日期按 MySQL 的格式写入
+            object[] values = Array.ConvertAll(args, arg => arg is DateTime
+                ? ((DateTime)arg).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : arg);
+            return string.Format(CultureInfo.InvariantCulture, format, values);
         }
 
         private T Run<T>(string sql, Func<MySqlCommand, T> action)

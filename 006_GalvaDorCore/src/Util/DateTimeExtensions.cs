@@ -19,5 +19,13 @@ namespace GalvaDor.Util
         {
             return self.Date.AddDays(1).AddTicks(-1);
         }
+
+        /// <summary>
+        /// 短日期文字（当前区域格式）；null 时为空串
+        /// </summary>
+        public static string toShortDateString(this DateTime? self)
+        {
+            return self.HasValue ? self.Value.ToShortDateString() : string.Empty;
+        }
     }
 }

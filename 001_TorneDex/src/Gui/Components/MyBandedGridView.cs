@@ -192,7 +192,7 @@ namespace TorneDex.Gui.Components
 				// 导出为 Excel 文件菜单项
 				_exportToXlsMenuItem = this.CreateMenuItem("导出为 Excel 文件 (&X)",
 					Resources.export_to_excel_16, "_export_to_excel_",
-					GlobalAccess.GridToExcel.IsGranted());
+					SecurityStrategy.IsGranted(GlobalAccess.GridToExcel));
 				this.Items.Add(_exportToXlsMenuItem);
 			}
 

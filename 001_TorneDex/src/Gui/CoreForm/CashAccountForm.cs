@@ -7,7 +7,6 @@ namespace TorneDex.Gui.CoreForm
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Columns;
     using GalvaDor.Core;
-    using EvmeZa;
     using TorneDex.Database;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid;

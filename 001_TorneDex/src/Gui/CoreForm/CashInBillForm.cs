@@ -12,7 +12,6 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraPrinting;
 using DevExpress.Utils;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;

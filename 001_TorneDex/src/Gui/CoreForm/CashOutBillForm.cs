@@ -14,7 +14,6 @@ using GalvaDor.Util;
 using GalvaDor.Net;
 using TorneDex.Reports;
 using TorneDex.Util;
-using Talbetra.Pay;
 using Newtonsoft.Json;
 using System.Runtime;
 using DevExpress.XtraGrid.Columns;

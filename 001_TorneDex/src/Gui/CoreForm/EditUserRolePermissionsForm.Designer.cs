@@ -276,7 +276,7 @@ namespace TorneDex.Gui.CoreForm
                         UserId = userRoleId.ToString(),
                         ClassName = drPropIt["class_name"].ToString(),
                         PropertyName = drPropIt["property_name"].ToString(),
-                        Access = PropertyAccess.ForGuest,
+                        Access = PropertyAccess.Invisible,
                         Sequence = Convert.ToInt32(drPropIt["sequence"])
                     });
                 }

@@ -72,13 +72,13 @@ namespace TorneDex.Gui.CoreForm
 				&& (_order.IsFinished || _order.IsDiscarded)
 				&& (_order.CreditBill == null || !_order.CreditBill.IsAudited);
 
-			var discard = SecurityStrategy.IsGranted(oType, "IsDiscarded", PropertyAccess.ReadWrite);
+			var discard = SecurityStrategy.IsGranted(oType, "IsDiscarded", PropertyAccess.All);
 			_discardOrderCmd.show(discard);
 
-			var finish = SecurityStrategy.IsGranted(oType, "IsFinished", PropertyAccess.ReadWrite);
+			var finish = SecurityStrategy.IsGranted(oType, "IsFinished", PropertyAccess.All);
 			_finishOrderCmd.show(finish);
 
-			var undo = SecurityStrategy.IsGranted(oType, "State", PropertyAccess.ReadWrite);
+			var undo = SecurityStrategy.IsGranted(oType, "State", PropertyAccess.All);
 			_undoOrderCmd.show(undo);
 
 			// Hides a ribbon group when permissions have hidden all of its items.
@@ -120,8 +120,8 @@ namespace TorneDex.Gui.CoreForm
 			_designReportCmd.show(design);
 			_dyRibbonGroup.showIfAnyItemLinkVisible();
 
-			var byClient = SecurityStrategy.IsGranted(oType, "Client", PropertyAccess.ReadWrite);
-			var byContact = SecurityStrategy.IsGranted(oType, "Contact", PropertyAccess.ReadWrite);
+			var byClient = SecurityStrategy.IsGranted(oType, "Client", PropertyAccess.All);
+			var byContact = SecurityStrategy.IsGranted(oType, "Contact", PropertyAccess.All);
 
 			// Once a credit bill or any cash bill exists, the client is fixed, because the bills
 			// are tied to it.
@@ -170,7 +170,7 @@ namespace TorneDex.Gui.CoreForm
 			_orderTagEdit.setEditable(canmZero);
 
 			var canPrc = SecurityStrategy.IsGranted(oType, "价格", PropertyAccess.Read);
-			var canPrw = SecurityStrategy.IsGranted(oType, "价格", PropertyAccess.ReadWrite);
+			var canPrw = SecurityStrategy.IsGranted(oType, "价格", PropertyAccess.All);
 
 			// Rounding-off and received amounts need write access to 价格 on top of general
 			// editability.
@@ -206,12 +206,12 @@ namespace TorneDex.Gui.CoreForm
 			// Deleting follows the grid's resulting editable state, so it must come after
 			// setEditable on the grid.
 			_deleteProcessCmd.Enabled = _processGridView.isEditable() && objPerm.CanDelete;
-			_colProcessConsume.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "Consume", PropertyAccess.ReadWrite));
-			_colProcessConsumeExpression.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "ConsumeExpression", PropertyAccess.ReadWrite));
-			_colProcessPrice.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "Price", PropertyAccess.ReadWrite));
-			_colProcessRemark.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "Remark", PropertyAccess.ReadWrite));
-			_colProcessSpecification.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "Specification", PropertyAccess.ReadWrite));
-			_colProcessTotalPrice.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "TotalPrice", PropertyAccess.ReadWrite));
+			_colProcessConsume.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "Consume", PropertyAccess.All));
+			_colProcessConsumeExpression.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "ConsumeExpression", PropertyAccess.All));
+			_colProcessPrice.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "Price", PropertyAccess.All));
+			_colProcessRemark.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "Remark", PropertyAccess.All));
+			_colProcessSpecification.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "Specification", PropertyAccess.All));
+			_colProcessTotalPrice.setEditable(canproczero && SecurityStrategy.IsGranted(oproc, "TotalPrice", PropertyAccess.All));
 			// Repaints cells so the new column editability shows immediately.
 			_processGridView.Invalidate();
 		}

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraPrintingLinks;
 using log4net;
 using TorneDex.Gui.Components;
 using TorneDex.Properties;

@@ -8,7 +8,6 @@ namespace TorneDex.Gui.CoreForm {
     using Gui.Components;
     using System.ComponentModel;
     using Database;
-    using EvmeZa;
     using log4net;
     using System.Drawing;
     using GalvaDor.Core;

@@ -98,7 +98,7 @@ namespace TorneDex.Gui.CoreFrame
         void this_Load(object sender, EventArgs e)
         {
             _demoHintLabelItem.hide();
-            _pagingToolbarItem.show(showText: true);
+            _pagingToolbarItem.show(true);
             _gridView.restoreLayoutFromXml();            
             // Attached after the restore, so restoring the layout is not written straight back.
             _gridView.Layout += _gridView_Layout;

@@ -12,8 +12,6 @@ using TorneDex.Util;
 using EvmeZa;
 using log4net;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout.Events;
-using DevExpress.XtraGrid.Views.Layout;
 using GalvaDor.Components;
 using GalvaDor.Database;
 using TorneDex.Gui.Components;

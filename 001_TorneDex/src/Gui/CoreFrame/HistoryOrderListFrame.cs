@@ -203,6 +203,12 @@ namespace TorneDex.Gui.CoreFrame {
             _pagingToolbar.Paging.Offset = 0;
             ReloadFrame();
         }
+        private void this_Load(object sender, EventArgs e) {
+            // Restored before Layout is hooked, so the restore is not saved straight back.
+            _gridView.restoreLayoutFromXml();
+            _gridView.Layout += _gridView_Layout;
+        }
+
         private void _gridView_Layout(object sender, EventArgs e) {
             _gridView.saveLayoutToXml();
         }

@@ -160,6 +160,13 @@ namespace TorneDex.Gui.CoreFrame {
 		}
 
 		#region Event Handlers
+		private void this_Load (object sender, EventArgs e) {
+			// Restored before Layout is hooked, so the restore is not saved straight back.
+			_gridView.restoreLayoutFromXml();
+			_gridView.Layout += _gridView_Layout;
+			ReloadFrame();
+		}
+
 		private void _gridView_Layout (object sender, EventArgs e) {
 			_gridView.saveLayoutToXml();
 		}

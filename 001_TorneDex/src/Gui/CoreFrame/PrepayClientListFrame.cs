@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using TorneDex.Gui.CoreForm;
 using DevExpress.XtraGrid.Columns;
 using TorneDex.Util;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using GalvaDor.Database.Filtering;
 using GalvaDor.Util;
 using DevExpress.Utils;

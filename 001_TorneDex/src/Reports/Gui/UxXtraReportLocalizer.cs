@@ -1,10 +1,5 @@
-using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Native;
-using DevExpress.XtraPrinting.BarCode;
-using DevExpress.XtraPrinting.BarCode.Native;
-using DevExpress.XtraPrinting.Drawing;
 
 using DevExpress.XtraReports.Localization;
 

@@ -1,13 +1,8 @@
 using GalvaDor.Database.Filtering;
+using GalvaDor.Database.Query.Model;
 
 namespace GalvaDor.Database.Query
 {
-    public enum DbColumnType
-    {
-        Normal,
-        Integer
-    }
-
     /// <summary>
     /// 查询中的列，可带表别名
     /// </summary>

@@ -1,0 +1,8 @@
+namespace GalvaDor.Database.Query.Model
+{
+    public enum DbColumnType
+    {
+        Normal,
+        Integer
+    }
+}

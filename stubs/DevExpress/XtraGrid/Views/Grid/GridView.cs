@@ -1,0 +1,826 @@
+// Plain stand-in for DevExpress (XtraGrid GridView): the rows of ColumnView shown in the GridControl's
+// DataGridView (virtual mode), visible columns in VisibleIndex order with their captions and DisplayFormat.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Drawing;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridView : ColumnView
+    {
+        DataGridView _dgv;
+        bool _syncing;
+        int _indicatorWidth = -1;
+
+        public GridView()
+        {
+            OptionsView = new GridOptionsView();
+            OptionsMenu = new GridOptionsMenu();
+            OptionsCustomization = new GridOptionsCustomization();
+            OptionsSelection = new GridOptionsSelection();
+            OptionsBehavior = new GridOptionsBehavior();
+            OptionsFilter = new GridOptionsFilter();
+            OptionsDetail = new GridOptionsDetail();
+            OptionsNavigation = new GridOptionsNavigation();
+            Appearance = new GridViewAppearances();
+            GroupFormat = "{0}: [#image]{1} {2}";
+        }
+        public GridView(GridControl grid) : this() { GridControl = grid; }
+
+        public GridOptionsView OptionsView { get; private set; }
+        public GridOptionsMenu OptionsMenu { get; private set; }
+        public GridOptionsCustomization OptionsCustomization { get; private set; }
+        public GridOptionsSelection OptionsSelection { get; private set; }
+        public GridOptionsBehavior OptionsBehavior { get; private set; }
+        public GridOptionsFilter OptionsFilter { get; private set; }
+        public GridOptionsDetail OptionsDetail { get; private set; }
+        public GridOptionsNavigation OptionsNavigation { get; private set; }
+        public GridViewAppearances Appearance { get; private set; }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public object Images { get; set; }
+        public string GroupFormat { get; set; }
+        public int RowHeight { get; set; } = -1;
+        public string ViewCaption { get; set; }
+        public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
+        public BaseEdit ActiveEditor { get { return _inplace; } }
+        BaseEdit _inplace;
+        public object EditingValue { get; set; }
+        public GridColumn FocusedColumn
+        {
+            get
+            {
+                var d = _dgv;
+                return d != null && d.CurrentCell != null ? d.Columns[d.CurrentCell.ColumnIndex].Tag as GridColumn : null;
+            }
+            set
+            {
+                var d = _dgv;
+                if (d == null || value == null || d.CurrentCell == null) return;
+                foreach (DataGridViewColumn c in d.Columns)
+                    if (c.Tag == value) { _syncing = true; try { d.CurrentCell = d.Rows[d.CurrentCell.RowIndex].Cells[c.Index]; } finally { _syncing = false; } }
+            }
+        }
+        public int IndicatorWidth
+        {
+            get { return _indicatorWidth; }
+            set { _indicatorWidth = value; if (_dgv != null) ApplyIndicator(); }
+        }
+
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowStyleEventHandler RowStyle;
+        public event RowClickEventHandler RowClick;
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
+        public event CustomSummaryExistEventHandler CustomSummaryExists;
+        public event CustomSummaryEventHandler CustomSummaryCalculate;
+        public event InitNewRowEventHandler InitNewRow;
+        public event EventHandler SelectionChanged;
+
+        public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
+        /// <summary>Hit test at a point in the GridControl's client coordinates.</summary>
+        public GridHitInfo CalcHitInfo(Point pt)
+        {
+            var info = new GridHitInfo { HitPoint = pt };
+            var grid = GridControl;
+            if (_dgv == null || grid == null) return info;
+            var p = _dgv.PointToClient(grid.PointToScreen(pt));
+            if (!_dgv.ClientRectangle.Contains(p)) return info;
+            var ht = _dgv.HitTest(p.X, p.Y);
+            switch (ht.Type)
+            {
+                case DataGridViewHitTestType.Cell:
+                    info.HitTest = GridHitTest.Row;
+                    info.RowHandle = ht.RowIndex;
+                    info.Column = ColumnAt(ht.ColumnIndex);
+                    break;
+                case DataGridViewHitTestType.RowHeader:
+                    info.HitTest = GridHitTest.RowIndicator;
+                    info.RowHandle = ht.RowIndex;
+                    break;
+                case DataGridViewHitTestType.ColumnHeader:
+                    info.HitTest = GridHitTest.Column;
+                    info.Column = ColumnAt(ht.ColumnIndex);
+                    break;
+                case DataGridViewHitTestType.TopLeftHeader:
+                    info.HitTest = GridHitTest.ColumnPanel;
+                    break;
+                case DataGridViewHitTestType.VerticalScrollBar: info.HitTest = GridHitTest.VScrollBar; break;
+                case DataGridViewHitTestType.HorizontalScrollBar: info.HitTest = GridHitTest.HScrollBar; break;
+                default:
+                    info.HitTest = GridHitTest.EmptyRow;
+                    break;
+            }
+            return info;
+        }
+
+        GridColumn ColumnAt(int dgvIndex)
+        {
+            return _dgv != null && dgvIndex >= 0 && dgvIndex < _dgv.Columns.Count ? _dgv.Columns[dgvIndex].Tag as GridColumn : null;
+        }
+
+        public override int[] GetSelectedRows()
+        {
+            if (_dgv == null) return base.GetSelectedRows();
+            var list = new List<int>();
+            foreach (DataGridViewRow r in _dgv.SelectedRows) list.Add(r.Index);
+            if (list.Count == 0) return base.GetSelectedRows();
+            list.Sort();
+            return list.ToArray();
+        }
+        public override void SelectRow(int rowHandle) { if (_dgv != null && rowHandle >= 0 && rowHandle < _dgv.Rows.Count) _dgv.Rows[rowHandle].Selected = true; }
+        public override void UnselectRow(int rowHandle) { if (_dgv != null && rowHandle >= 0 && rowHandle < _dgv.Rows.Count) _dgv.Rows[rowHandle].Selected = false; }
+        public override void ClearSelection() { if (_dgv != null) _dgv.ClearSelection(); }
+        public override void SelectAll() { if (_dgv != null && OptionsSelection.MultiSelect) _dgv.SelectAll(); }
+
+        public override void PostEditor() { if (_dgv != null && _dgv.IsCurrentCellInEditMode) _dgv.EndEdit(); }
+        // ShownEditor/HiddenEditor are not raised: cells are edited by the DataGridView's own editors, so ActiveEditor is null.
+        public override void ShowEditor() { if (_dgv != null && _dgv.CurrentCell != null && !_dgv.CurrentCell.ReadOnly) _dgv.BeginEdit(true); }
+        public override void HideEditor() { if (_dgv != null) _dgv.CancelEdit(); }
+        public override void Invalidate() { if (_dgv != null) _dgv.Invalidate(); }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void MakeRowVisible(int rowHandle) { if (_dgv != null && rowHandle >= 0 && rowHandle < _dgv.RowCount && _dgv.Rows[rowHandle].Displayed == false) try { _dgv.FirstDisplayedScrollingRowIndex = rowHandle; } catch (Exception) { } }
+        public int TopRowIndex
+        {
+            get { return _dgv == null ? 0 : Math.Max(0, _dgv.FirstDisplayedScrollingRowIndex); }
+            set { MakeRowVisible(value); }
+        }
+        public void BestFitColumns()
+        {
+            if (_dgv == null) return;
+            _syncing = true;
+            try
+            {
+                _dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+                foreach (DataGridViewColumn c in _dgv.Columns) { var gc = c.Tag as GridColumn; if (gc != null) SetWidthSilently(gc, c.Width); }
+            }
+            finally { _syncing = false; }
+        }
+        void SetWidthSilently(GridColumn gc, int width) { bool d = columnsDirty; gc.Width = width; columnsDirty = d; }
+
+        protected override void OnNewRowAdded(int rowHandle) { var h = InitNewRow; if (h != null) h(this, new InitNewRowEventArgs(rowHandle)); }
+
+        /// <summary>Writes the visible rows as a tab-separated text table that spreadsheet programs open.</summary>
+        public void ExportToXls(string filePath)
+        {
+            var cols = VisibleColumnsInOrder();
+            var sb = new StringBuilder();
+            sb.AppendLine(string.Join("\t", cols.ConvertAll(c => c.Caption).ToArray()));
+            for (int h = 0; h < RowCount; h++)
+                sb.AppendLine(string.Join("\t", cols.ConvertAll(c => (GetRowCellDisplayText(h, c) ?? "").Replace('\t', ' ').Replace("\r", " ").Replace("\n", " ")).ToArray()));
+            File.WriteAllText(filePath, sb.ToString(), Encoding.Unicode);
+        }
+        public void ExportToXlsx(string filePath) { ExportToXls(filePath); }
+
+        /// <summary>Saves column widths, visibility and order.</summary>
+        public void SaveLayoutToXml(string xmlFile) { SaveLayoutToXml(xmlFile, null); }
+        public void SaveLayoutToXml(string xmlFile, OptionsLayoutGrid options)
+        {
+            using (var w = XmlWriter.Create(xmlFile, new XmlWriterSettings { Indent = true }))
+            {
+                w.WriteStartElement("GridLayout");
+                foreach (var c in Columns)
+                {
+                    w.WriteStartElement("Column");
+                    w.WriteAttributeString("FieldName", c.FieldName);
+                    w.WriteAttributeString("Width", c.Width.ToString());
+                    w.WriteAttributeString("VisibleIndex", c.VisibleIndex.ToString());
+                    w.WriteEndElement();
+                }
+                w.WriteEndElement();
+            }
+        }
+        public void RestoreLayoutFromXml(string xmlFile) { RestoreLayoutFromXml(xmlFile, null); }
+        public void RestoreLayoutFromXml(string xmlFile, OptionsLayoutGrid options)
+        {
+            var doc = new XmlDocument();
+            doc.Load(xmlFile);
+            BeginUpdate();
+            try
+            {
+                foreach (XmlElement e in doc.SelectNodes("/GridLayout/Column"))
+                {
+                    var c = Columns.ColumnByFieldName(e.GetAttribute("FieldName"));
+                    if (c == null) continue;
+                    int v;
+                    if (int.TryParse(e.GetAttribute("Width"), out v)) c.Width = v;
+                    if (int.TryParse(e.GetAttribute("VisibleIndex"), out v)) c.VisibleIndex = v;
+                }
+            }
+            finally { EndUpdate(); }
+        }
+
+        // ---- showing the rows ----
+        protected override void OnGridControlChanged() { columnsDirty = true; }
+
+        internal void Attach(DataGridView dgv)
+        {
+            if (_dgv == dgv) return;
+            Detach();
+            _dgv = dgv;
+            if (dgv == null) return;
+            dgv.CellValueNeeded += Dgv_CellValueNeeded;
+            dgv.CellValuePushed += Dgv_CellValuePushed;
+            dgv.CellFormatting += Dgv_CellFormatting;
+            dgv.CurrentCellChanged += Dgv_CurrentCellChanged;
+            dgv.CurrentCellDirtyStateChanged += Dgv_CurrentCellDirtyStateChanged;
+            dgv.RowPostPaint += Dgv_RowPostPaint;
+            dgv.ColumnHeaderMouseClick += Dgv_ColumnHeaderMouseClick;
+            dgv.ColumnWidthChanged += Dgv_ColumnLayoutChanged;
+            dgv.ColumnDisplayIndexChanged += Dgv_ColumnLayoutChanged;
+            dgv.CellMouseClick += Dgv_CellMouseClick;
+            dgv.MouseUp += Dgv_MouseUp;
+            dgv.SelectionChanged += Dgv_SelectionChanged;
+            dgv.CellContentClick += Dgv_CellContentClick;
+            dgv.CellClick += Dgv_CellClick;
+            dgv.CellBeginEdit += Dgv_CellBeginEdit;
+            dgv.DataError += (s, e) => { e.ThrowException = false; };
+            dgv.Scroll += Dgv_LayoutFilterRow;
+            dgv.Resize += Dgv_LayoutFilterRow;
+            dgv.RowHeadersWidthChanged += Dgv_LayoutFilterRow;
+            columnsDirty = true;
+            Sync();
+        }
+        internal void Detach()
+        {
+            var dgv = _dgv;
+            if (dgv == null) return;
+            dgv.CellValueNeeded -= Dgv_CellValueNeeded;
+            dgv.CellValuePushed -= Dgv_CellValuePushed;
+            dgv.CellFormatting -= Dgv_CellFormatting;
+            dgv.CurrentCellChanged -= Dgv_CurrentCellChanged;
+            dgv.CurrentCellDirtyStateChanged -= Dgv_CurrentCellDirtyStateChanged;
+            dgv.RowPostPaint -= Dgv_RowPostPaint;
+            dgv.ColumnHeaderMouseClick -= Dgv_ColumnHeaderMouseClick;
+            dgv.ColumnWidthChanged -= Dgv_ColumnLayoutChanged;
+            dgv.ColumnDisplayIndexChanged -= Dgv_ColumnLayoutChanged;
+            dgv.CellMouseClick -= Dgv_CellMouseClick;
+            dgv.MouseUp -= Dgv_MouseUp;
+            dgv.SelectionChanged -= Dgv_SelectionChanged;
+            dgv.CellContentClick -= Dgv_CellContentClick;
+            dgv.CellClick -= Dgv_CellClick;
+            dgv.CellBeginEdit -= Dgv_CellBeginEdit;
+            dgv.Scroll -= Dgv_LayoutFilterRow;
+            dgv.Resize -= Dgv_LayoutFilterRow;
+            dgv.RowHeadersWidthChanged -= Dgv_LayoutFilterRow;
+            _dgv = null;
+        }
+
+        protected override void OnRowsChanged()
+        {
+            if (_inplace != null && !(_inplace is InplacePopupContainerEdit)) { var ed = _inplace; _dgv.BeginInvoke(new MethodInvoker(() => CloseInplaceEditor(ed))); }
+            Sync();
+        }
+        protected override void OnRowValueChanged(int rowHandle)
+        {
+            if (_dgv == null || IsLocked) return;
+            if (rowHandle >= 0 && rowHandle < _dgv.RowCount) _dgv.InvalidateRow(rowHandle); else _dgv.Invalidate();
+            UpdateFooter();
+        }
+        protected override void OnFocusedRowShown() { ShowFocusedRow(); }
+        protected internal override void OnLayoutChanged() { columnsDirty = true; Sync(); }
+        protected internal override void OnColumnChanged(GridColumn column)
+        {
+            base.OnColumnChanged(column);
+            if (!IsLocked && _dgv != null && !_syncing) Sync();
+        }
+
+        /// <summary>Brings the DataGridView in line with the columns, rows and focused row.</summary>
+        internal void Sync()
+        {
+            var dgv = _dgv;
+            if (dgv == null || IsLocked || _syncing) return;
+            if (dgv.InvokeRequired) { dgv.BeginInvoke(new MethodInvoker(Sync)); return; }
+            _syncing = true;
+            try
+            {
+                if (dgv.IsCurrentCellInEditMode) dgv.CancelEdit();
+                dgv.ReadOnly = false;
+                dgv.MultiSelect = OptionsSelection.MultiSelect;
+                dgv.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+                dgv.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
+                dgv.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
+                dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                ApplyIndicator();
+                if (columnsDirty) RebuildColumns(dgv);
+                int count = RowCount;
+                if (dgv.Columns.Count == 0) count = 0;
+                if (dgv.RowCount != count)
+                {
+                    dgv.RowCount = 0;
+                    if (count > 0) dgv.RowCount = count;
+                }
+                dgv.Invalidate();
+                ShowFocusedRowCore();
+            }
+            finally { _syncing = false; }
+            UpdateFooter();
+        }
+
+        void ApplyIndicator()
+        {
+            var dgv = _dgv;
+            if (dgv == null) return;
+            dgv.RowHeadersVisible = OptionsView.ShowIndicator;
+            if (_indicatorWidth > 4) dgv.RowHeadersWidth = Math.Max(_indicatorWidth, 20);
+        }
+
+        void RebuildColumns(DataGridView dgv)
+        {
+            columnsDirty = false;
+            dgv.Columns.Clear();
+            foreach (var gc in VisibleColumnsInOrder())
+            {
+                var type = GetColumnType(gc);
+                DataGridViewColumn col;
+                if (gc.ColumnEdit is RepositoryItemCheckEdit || type == typeof(bool) || type == typeof(bool?)) col = new DataGridViewCheckBoxColumn();
+                else if (gc.ColumnEdit is RepositoryItemHyperLinkEdit) col = new DataGridViewLinkColumn();
+                else col = new DataGridViewTextBoxColumn();
+                col.HeaderText = gc.OptionsColumn.ShowCaption ? gc.Caption : "";
+                col.Name = string.IsNullOrEmpty(gc.Name) ? gc.FieldName : gc.Name;
+                col.Width = Math.Max(gc.Width, 5);
+                col.Tag = gc;
+                col.ValueType = col is DataGridViewCheckBoxColumn ? typeof(bool) : typeof(string);
+                col.ReadOnly = false; // whether a cell may be edited is asked in CellBeginEdit, so option changes apply at once
+                col.SortMode = DataGridViewColumnSortMode.Programmatic;
+                col.Resizable = gc.OptionsColumn.FixedWidth ? DataGridViewTriState.False : DataGridViewTriState.NotSet;
+                if (gc.MaxWidth > 0 && col.Width > gc.MaxWidth) col.Width = gc.MaxWidth;
+                if (type == typeof(decimal) || type == typeof(double) || type == typeof(int) || type == typeof(float) || type == typeof(long) ||
+                    type == typeof(decimal?) || type == typeof(double?) || type == typeof(int?))
+                    col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                ApplyAppearance(gc.AppearanceCell, col.DefaultCellStyle);
+                ApplyAppearance(gc.AppearanceHeader, col.HeaderCell.Style);
+                dgv.Columns.Add(col);
+            }
+            dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+            FitColumns();
+            UpdateSortGlyphs();
+            BuildFilterRow();
+        }
+
+        static void ApplyAppearance(AppearanceObject app, DataGridViewCellStyle style)
+        {
+            if (app == null) return;
+            if (!app.ForeColor.IsEmpty) style.ForeColor = app.ForeColor;
+            if (!app.BackColor.IsEmpty) style.BackColor = app.BackColor;
+            if (app.Options.UseFont) style.Font = app.Font;
+            if (app.Options.UseTextOptions)
+                switch (app.TextOptions.HAlignment)
+                {
+                    case HorzAlignment.Near: style.Alignment = DataGridViewContentAlignment.MiddleLeft; break;
+                    case HorzAlignment.Center: style.Alignment = DataGridViewContentAlignment.MiddleCenter; break;
+                    case HorzAlignment.Far: style.Alignment = DataGridViewContentAlignment.MiddleRight; break;
+                }
+        }
+
+        void UpdateSortGlyphs()
+        {
+            if (_dgv == null) return;
+            foreach (DataGridViewColumn c in _dgv.Columns)
+            {
+                var glyph = SortOrder.None;
+                foreach (var si in SortInfo)
+                    if (si.Column == c.Tag) glyph = si.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.Ascending;
+                c.HeaderCell.SortGlyphDirection = glyph;
+            }
+        }
+
+        void ShowFocusedRow()
+        {
+            if (_dgv == null || IsLocked) return;
+            if (_dgv.InvokeRequired) { _dgv.BeginInvoke(new MethodInvoker(ShowFocusedRow)); return; }
+            bool was = _syncing;
+            _syncing = true;
+            try { ShowFocusedRowCore(); } finally { _syncing = was; }
+        }
+        void ShowFocusedRowCore()
+        {
+            var dgv = _dgv;
+            int h = FocusedRowHandle;
+            if (h < 0 || h >= dgv.RowCount || dgv.Columns.Count == 0) { try { dgv.CurrentCell = null; } catch (Exception) { } return; }
+            int colIndex = dgv.CurrentCell != null ? dgv.CurrentCell.ColumnIndex : 0;
+            try
+            {
+                if (dgv.CurrentCell == null || dgv.CurrentCell.RowIndex != h) dgv.CurrentCell = dgv.Rows[h].Cells[Math.Min(colIndex, dgv.Columns.Count - 1)];
+                if (!OptionsSelection.MultiSelect || dgv.SelectedRows.Count <= 1) { dgv.ClearSelection(); dgv.Rows[h].Selected = true; }
+            }
+            catch (Exception) { }
+        }
+
+        // ---- DataGridView events ----
+        void Dgv_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var gc = ColumnAt(e.ColumnIndex);
+            var row = GetRow(e.RowIndex);
+            if (gc == null || row == null) return;
+            var value = GetRowValue(row, gc.FieldName);
+            if (_dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+                e.Value = value is bool ? value : (object)(value != null && value != DBNull.Value && SafeBool(value));
+            else e.Value = GetDisplayText(e.RowIndex, gc, value);
+        }
+        static bool SafeBool(object v) { try { return Convert.ToBoolean(v); } catch (Exception) { return false; } }
+
+        void Dgv_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var gc = ColumnAt(e.ColumnIndex);
+            var row = GetRow(e.RowIndex);
+            if (gc == null || row == null) return;
+            object value = e.Value;
+            var type = GetColumnType(gc);
+            if (type != typeof(object)) { try { value = ConvertTo(value, type); } catch (Exception) { return; } }
+            SetRowCellValue(e.RowIndex, gc, value);
+        }
+
+        void Dgv_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (_dgv.IsCurrentCellDirty && _dgv.CurrentCell is DataGridViewCheckBoxCell) _dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        void Dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            var gc = ColumnAt(e.ColumnIndex);
+            if (gc == null) return;
+            bool isText = !(_dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn);
+            var rowStyle = RowStyle; var cellStyle = RowCellStyle; var draw = CustomDrawCell;
+            if (rowStyle == null && cellStyle == null && draw == null && string.IsNullOrEmpty(GetColumnError(gc))) return;
+            var app = new AppearanceObject();
+            object value = null;
+            if (cellStyle != null || draw != null) value = GetRowValue(GetRow(e.RowIndex), gc.FieldName);
+            if (rowStyle != null) rowStyle(this, new RowStyleEventArgs(e.RowIndex, app));
+            if (cellStyle != null) cellStyle(this, new RowCellStyleEventArgs(e.RowIndex, gc, value, app));
+            if (draw != null && isText)
+            {
+                var args = new RowCellCustomDrawEventArgs(e.RowIndex, gc, value, Convert.ToString(e.Value), app, null, Rectangle.Empty);
+                draw(this, args);
+                e.Value = args.DisplayText;
+                e.FormattingApplied = true;
+            }
+            if (app.BackColor != Color.Empty) e.CellStyle.BackColor = app.BackColor;
+            if (app.ForeColor != Color.Empty) e.CellStyle.ForeColor = app.ForeColor;
+            if (app.Options.UseFont && app.Font != null) e.CellStyle.Font = app.Font;
+            var err = GetColumnError(gc);
+            if (!string.IsNullOrEmpty(err) && e.RowIndex == FocusedRowHandle) _dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = err;
+        }
+
+        void Dgv_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            var h = CustomDrawRowIndicator;
+            if (h == null || !_dgv.RowHeadersVisible) return;
+            var info = new IndicatorObjectInfoArgs();
+            var bounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, _dgv.RowHeadersWidth, e.RowBounds.Height);
+            var args = new RowIndicatorCustomDrawEventArgs(e.RowIndex, info, e.Graphics, bounds);
+            h(this, args);
+            if (!string.IsNullOrEmpty(info.DisplayText))
+                TextRenderer.DrawText(e.Graphics, info.DisplayText, _dgv.RowHeadersDefaultCellStyle.Font ?? _dgv.Font, new Rectangle(bounds.Left + 14, bounds.Top, bounds.Width - 16, bounds.Height),
+                    _dgv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+        }
+
+        void Dgv_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (_syncing || _dgv.CurrentCell == null) return;
+            int h = _dgv.CurrentCell.RowIndex;
+            if (h != FocusedRowHandle) SetFocusedRowHandleCore(h, false);
+        }
+
+        /// <summary>A click on a hyperlink cell raises the column editor's OpenLink with the cell value.</summary>
+        void Dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            var gc = ColumnAt(e.ColumnIndex);
+            var link = gc == null ? null : gc.ColumnEdit as RepositoryItemHyperLinkEdit;
+            if (link == null) return;
+            if (FocusedRowHandle != e.RowIndex) FocusedRowHandle = e.RowIndex;
+            link.RaiseOpenLink(this, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(GetRowCellValue(e.RowIndex, gc)));
+        }
+
+        bool IsCellEditable(GridColumn gc)
+        {
+            return gc != null && Editable && gc.OptionsColumn.AllowEdit && !gc.OptionsColumn.ReadOnly && (gc.ColumnEdit == null || !gc.ColumnEdit.ReadOnly);
+        }
+
+        void Dgv_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            var gc = ColumnAt(e.ColumnIndex);
+            if (gc == null || !IsCellEditable(gc)) return;
+            if (gc.ColumnEdit is RepositoryItemPopupContainerEdit) ShowInplacePopup(e.RowIndex, gc);
+            else if (IsButtonItem(gc.ColumnEdit)) ShowInplaceButtonEdit(e.RowIndex, gc);
+        }
+
+        static bool IsButtonItem(RepositoryItem item)
+        {
+            return item is RepositoryItemComboBox || (item != null && item.GetType() == typeof(RepositoryItemButtonEdit));
+        }
+
+        /// <summary>Places a ButtonEdit/ComboBoxEdit over the cell: its text is written to the row, its buttons raise the column item's ButtonClick.</summary>
+        void ShowInplaceButtonEdit(int rowHandle, GridColumn gc)
+        {
+            if (_dgv == null || !IsValidRowHandle(rowHandle) || _inplace != null) return;
+            if (FocusedRowHandle != rowHandle) FocusedRowHandle = rowHandle;
+            int colIndex = -1;
+            foreach (DataGridViewColumn c in _dgv.Columns) if (c.Tag == gc) colIndex = c.Index;
+            if (colIndex < 0) return;
+            ButtonEdit editor;
+            var combo = gc.ColumnEdit as RepositoryItemComboBox;
+            if (combo != null)
+            {
+                var ce = new InplaceComboBoxEdit();
+                ce.Forwarding.Target = combo;
+                ce.Properties.Items.AddRange(combo.Items);
+                editor = ce;
+            }
+            else
+            {
+                var be = new InplaceButtonEdit();
+                be.Forwarding.Target = (RepositoryItemButtonEdit)gc.ColumnEdit;
+                editor = be;
+            }
+            var src = (RepositoryItemButtonEdit)gc.ColumnEdit;
+            editor.Properties.Assign(src);
+            editor.Properties.TextEditStyle = src.TextEditStyle;
+            editor.Properties.Buttons.Clear();
+            editor.Properties.Buttons.AddRange(new List<DevExpress.XtraEditors.Controls.EditorButton>(src.Buttons).ToArray());
+            editor.EditValue = GetRowCellValue(rowHandle, gc);
+            editor.Bounds = _dgv.GetCellDisplayRectangle(colIndex, rowHandle, false);
+            _inplace = editor;
+            _dgv.Controls.Add(editor);
+            editor.EditValueChanged += (s, e) =>
+            {
+                if (_inplace != editor || !IsValidRowHandle(rowHandle)) return;
+                try { SetRowCellValue(rowHandle, gc, editor.EditValue); } catch (Exception) { RefreshRow(rowHandle); }
+            };
+            editor.Leave += (s, e) => _dgv.BeginInvoke(new MethodInvoker(() => CloseInplaceEditor(editor)));
+            editor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) { e.Handled = true; CloseInplaceEditor(editor); _dgv.Focus(); } };
+            RaiseShownEditor();
+            editor.Focus();
+        }
+
+        void Dgv_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var gc = ColumnAt(e.ColumnIndex);
+            if (!IsCellEditable(gc)) { e.Cancel = true; return; }
+            if (!(gc.ColumnEdit is RepositoryItemPopupContainerEdit)) return;
+            e.Cancel = true;
+            if (IsCellEditable(gc)) { int row = e.RowIndex; _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc))); }
+        }
+
+        /// <summary>Places a PopupContainerEdit over the cell and opens its popup; an accepted value is written to the row.</summary>
+        void ShowInplacePopup(int rowHandle, GridColumn gc)
+        {
+            var item = gc.ColumnEdit as RepositoryItemPopupContainerEdit;
+            if (_dgv == null || item == null || !IsValidRowHandle(rowHandle) || _inplace != null) return;
+            if (FocusedRowHandle != rowHandle) FocusedRowHandle = rowHandle;
+            int colIndex = -1;
+            foreach (DataGridViewColumn c in _dgv.Columns) if (c.Tag == gc) colIndex = c.Index;
+            if (colIndex < 0) return;
+            var editor = new InplacePopupContainerEdit();
+            editor.Properties.Assign(item);
+            editor.Properties.PopupControl = item.PopupControl;
+            editor.Properties.ShowPopupCloseButton = item.ShowPopupCloseButton;
+            editor.Forwarding.Target = item;
+            editor.EditValue = GetRowCellValue(rowHandle, gc);
+            editor.Bounds = _dgv.GetCellDisplayRectangle(colIndex, rowHandle, false);
+            _inplace = editor;
+            _dgv.Controls.Add(editor);
+            editor.EditValueChanged += (s, e) =>
+            {
+                try { SetRowCellValue(rowHandle, gc, editor.EditValue); } catch (Exception) { RefreshRow(rowHandle); }
+            };
+            editor.Closed += (s, e) => _dgv.BeginInvoke(new MethodInvoker(() => CloseInplaceEditor(editor)));
+            RaiseShownEditor();
+            editor.ShowPopup();
+            if (!editor.IsPopupOpen) CloseInplaceEditor(editor);
+        }
+
+        void CloseInplaceEditor(BaseEdit editor)
+        {
+            if (_inplace != editor) return;
+            _inplace = null;
+            if (_dgv != null) { _dgv.Controls.Remove(editor); _dgv.Invalidate(); }
+            editor.Dispose();
+            RaiseHiddenEditor();
+            UpdateFooter();
+        }
+
+        void Dgv_SelectionChanged(object sender, EventArgs e)
+        {
+            if (_syncing) return;
+            var h = SelectionChanged;
+            if (h != null) h(this, EventArgs.Empty);
+        }
+
+        void Dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left || !OptionsCustomization.AllowSort) return;
+            var gc = ColumnAt(e.ColumnIndex);
+            if (gc == null || !gc.OptionsColumn.AllowSort) return;
+            var order = ColumnSortOrder.Ascending;
+            foreach (var si in SortInfo) if (si.Column == gc && si.SortOrder == ColumnSortOrder.Ascending) order = ColumnSortOrder.Descending;
+            BeginUpdate();
+            SortInfo.Clear();
+            SortInfo.Add(new GridColumnSortInfo(gc, order));
+            EndUpdate();
+            UpdateSortGlyphs();
+        }
+
+        void Dgv_ColumnLayoutChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            LayoutFilterRow();
+            if (_syncing) return;
+            var gc = e.Column.Tag as GridColumn;
+            if (gc != null && !OptionsView.ColumnAutoWidth) SetWidthSilently(gc, e.Column.Width);
+            RaiseLayout();
+        }
+
+        void Dgv_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            var h = RowClick;
+            if (h == null || e.RowIndex < 0 || GridControl == null) return;
+            var cell = _dgv.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            var gp = GridControl.PointToClient(_dgv.PointToScreen(new Point(cell.X + e.X, cell.Y + e.Y)));
+            var me = new MouseEventArgs(e.Button, e.Clicks, gp.X, gp.Y, e.Delta);
+            h(this, new RowClickEventArgs(me, CalcHitInfo(gp)));
+        }
+
+        void Dgv_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right || GridControl == null) return;
+            var gp = GridControl.PointToClient(_dgv.PointToScreen(e.Location));
+            var hit = CalcHitInfo(gp);
+            if (hit.InRow && hit.RowHandle >= 0 && hit.RowHandle != FocusedRowHandle) FocusedRowHandle = hit.RowHandle;
+            var h = PopupMenuShowing;
+            if (h == null) return;
+            var type = hit.InColumn ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
+            h(this, new PopupMenuShowingEventArgs(type, null, hit, gp));
+        }
+
+
+        // ---- auto-filter row: a text box over each column; rows whose cell text contains it (or starts with it, for Like) stay ----
+        readonly Dictionary<GridColumn, string> _autoFilter = new Dictionary<GridColumn, string>();
+        Timer _filterTimer;
+
+        protected override bool FitsAutoFilter(object row)
+        {
+            foreach (var p in _autoFilter)
+            {
+                if (string.IsNullOrEmpty(p.Value) || p.Key.View != this) continue;
+                var text = FormatValue(p.Key, GetRowValue(row, p.Key.FieldName)) ?? "";
+                var cond = p.Key.OptionsFilter.AutoFilterCondition;
+                bool ok = cond == AutoFilterCondition.Equals ? string.Equals(text, p.Value, StringComparison.CurrentCultureIgnoreCase)
+                    : cond == AutoFilterCondition.Like ? text.StartsWith(p.Value, StringComparison.CurrentCultureIgnoreCase)
+                    : text.IndexOf(p.Value, StringComparison.CurrentCultureIgnoreCase) >= 0;
+                if (!ok) return false;
+            }
+            return true;
+        }
+
+        void BuildFilterRow()
+        {
+            var grid = GridControl;
+            if (grid == null || _dgv == null) return;
+            var panel = grid.FilterRow;
+            foreach (Control c in new System.Collections.ArrayList(panel.Controls)) c.Dispose();
+            panel.Controls.Clear();
+            panel.Visible = OptionsView.ShowAutoFilterRow;
+            if (!panel.Visible) return;
+            foreach (DataGridViewColumn col in _dgv.Columns)
+            {
+                var gc = col.Tag as GridColumn;
+                string text;
+                var tb = new TextBox { Tag = col, BorderStyle = BorderStyle.FixedSingle, Enabled = gc != null && gc.OptionsFilter.AllowFilter };
+                if (gc != null && _autoFilter.TryGetValue(gc, out text)) tb.Text = text;
+                tb.TextChanged += (s, e) =>
+                {
+                    if (gc == null) return;
+                    _autoFilter[gc] = tb.Text;
+                    if (_filterTimer == null) { _filterTimer = new Timer { Interval = 300 }; _filterTimer.Tick += (s2, e2) => { _filterTimer.Stop(); OnFilterChanged(); }; }
+                    _filterTimer.Stop(); _filterTimer.Start();
+                };
+                panel.Controls.Add(tb);
+            }
+            LayoutFilterRow();
+        }
+
+        void Dgv_LayoutFilterRow(object sender, EventArgs e) { if (sender is DataGridView && e.GetType() == typeof(EventArgs)) FitColumns(); LayoutFilterRow(); }
+
+        /// <summary>With ColumnAutoWidth the visible columns share the grid's width in proportion to their Width.</summary>
+        void FitColumns()
+        {
+            var dgv = _dgv;
+            if (dgv == null || !OptionsView.ColumnAutoWidth || dgv.Columns.Count == 0) return;
+            int avail = dgv.ClientSize.Width - (dgv.RowHeadersVisible ? dgv.RowHeadersWidth : 0) - 2;
+            foreach (Control c in dgv.Controls) if (c is VScrollBar && c.Visible) avail -= c.Width;
+            if (avail < dgv.Columns.Count * 10) return;
+            int total = 0;
+            foreach (DataGridViewColumn c in dgv.Columns) total += Math.Max(1, ((GridColumn)c.Tag).Width);
+            bool was = _syncing;
+            _syncing = true;
+            try
+            {
+                int used = 0;
+                for (int i = 0; i < dgv.Columns.Count; i++)
+                {
+                    var c = dgv.Columns[i];
+                    int w = i == dgv.Columns.Count - 1 ? avail - used : avail * Math.Max(1, ((GridColumn)c.Tag).Width) / total;
+                    c.Width = Math.Max(5, w);
+                    used += c.Width;
+                }
+            }
+            finally { _syncing = was; }
+        }
+        void LayoutFilterRow()
+        {
+            var grid = GridControl;
+            if (grid == null || _dgv == null || !grid.FilterRow.Visible) return;
+            foreach (Control c in grid.FilterRow.Controls)
+            {
+                var col = c.Tag as DataGridViewColumn;
+                if (col == null || col.DataGridView != _dgv) continue;
+                var r = _dgv.GetColumnDisplayRectangle(col.Index, false);
+                c.Visible = r.Width > 0;
+                if (r.Width > 0) c.SetBounds(r.X, 0, r.Width, grid.FilterRow.Height);
+            }
+        }
+
+        // ---- footer ----
+        void UpdateFooter()
+        {
+            var grid = GridControl;
+            if (grid == null) return;
+            if (!OptionsView.ShowFooter) { grid.SetFooterText(null); return; }
+            var parts = new List<string>();
+            foreach (var gc in VisibleColumnsInOrder())
+                foreach (var item in gc.Summary)
+                {
+                    var exists = CustomSummaryExists;
+                    if (exists != null)
+                    {
+                        var ee = new CustomSummaryExistEventArgs(item, true);
+                        exists(this, ee);
+                        if (!ee.Exists) { item.SummaryValue = null; continue; }
+                    }
+                    var v = ComputeSummary(item, gc);
+                    item.SummaryValue = v;
+                    if (v == null) continue;
+                    string fmt = string.IsNullOrEmpty(item.DisplayFormat) ? "{0}" : item.DisplayFormat;
+                    parts.Add(gc.Caption + ": " + FormatWith(fmt, v));
+                }
+            grid.SetFooterText(parts.Count == 0 ? "" : string.Join("    ", parts.ToArray()));
+        }
+
+        object ComputeSummary(GridSummaryItem item, GridColumn gc)
+        {
+            string field = string.IsNullOrEmpty(item.FieldName) ? gc.FieldName : item.FieldName;
+            int n = RowCount;
+            string kind = item.SummaryType.ToString();
+            if (kind == "Count") return n;
+            if (item.SummaryType == SummaryItemType.Custom)
+            {
+                var calc = CustomSummaryCalculate;
+                if (calc == null) return null;
+                var e = new CustomSummaryEventArgs(item, CustomSummaryProcess.Start, true, null);
+                calc(this, e);
+                for (int h = 0; h < n; h++)
+                {
+                    e.SummaryProcess = CustomSummaryProcess.Calculate; e.RowHandle = h; e.FieldValue = GetRowCellValue(h, field);
+                    calc(this, e);
+                }
+                e.SummaryProcess = CustomSummaryProcess.Finalize;
+                calc(this, e);
+                return e.TotalValue;
+            }
+            if (kind != "Sum" && kind != "Average" && kind != "Min" && kind != "Max") return null;
+            decimal sum = 0, min = decimal.MaxValue, max = decimal.MinValue; int cnt = 0;
+            for (int h = 0; h < n; h++)
+            {
+                var v = GetRowCellValue(h, field);
+                if (v == null || v == DBNull.Value) continue;
+                decimal d;
+                try { d = Convert.ToDecimal(v); } catch (Exception) { continue; }
+                sum += d; cnt++; if (d < min) min = d; if (d > max) max = d;
+            }
+            if (kind == "Sum") return sum;
+            if (cnt == 0) return null;
+            if (kind == "Average") return sum / cnt;
+            return kind == "Min" ? min : max;
+        }
+    }
+}
