@@ -222,10 +222,10 @@ namespace TorneDex
 
             #region out_sourced_task
 
-            using (DataTable data = QueryFormat("SELECT `out_sourced_task_id` FROM `out_sourced_task` WHERE `out_sourced_task_id` = {0}", QuoteValue(attachToSupplierId)))
+            using (DataTable data = QueryFormat("SELECT `out_sourced_task_id` FROM `out_sourced_task` WHERE `supplier_id` = {0}", QuoteValue(attachToSupplierId)))
                 ids = (from DataRow row in data.Rows select row["out_sourced_task_id"].ToString()).ToList();
 
-            ExecuteFormat("UPDATE `out_sourced_task` SET `out_sourced_task_id` = {0} WHERE `out_sourced_task_id` = {1}", QuoteValue(mainSupplierId), QuoteValue(attachToSupplierId));
+            ExecuteFormat("UPDATE `out_sourced_task` SET `supplier_id` = {0} WHERE `supplier_id` = {1}", QuoteValue(mainSupplierId), QuoteValue(attachToSupplierId));
 
             foreach (string id in ids)
                 AddPendingChange("out_sourced_task", TableChange.ActionCode.Update, id);

@@ -451,7 +451,7 @@ namespace TorneDex.Gui.CoreForm
                     if (!UiUtil.mbNonExclusiveError(this, this._isExclusive))
                         return;
 
-                    Talbetra.Pay.FrmPay f = new Talbetra.Pay.FrmPay();
+                    Wuhensoft.Pay.FrmPay f = new Wuhensoft.Pay.FrmPay();
                     f.Operator = _handledByEdit.Text;
                     f.PayItemName = "客户预存/" + _prepayBill.Client.Name;
                     f.PayMethod = _payMethodEdit.Text;

@@ -1,0 +1,292 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using GalvaDor.Core;
+using TorneDex.Database;
+using TorneDex.Gui.CoreForm;
+using Wuhensoft.Pay;
+using Xunit;
+
+namespace TorneDex.Tests
+{
+    /// <summary>
+    /// The bill, account, production and payment dialogs, each opened the way its caller opens it
+    /// (OrderForm 记账, ListAllCreditBillPage 编辑, OutSourcedTaskForm 应付记账, CashAccessEditForm
+    /// 新建钱箱, CashAccountForm 店内转账, TaskAssignFrame, SetNegotiatedPriceDialog 批量应用折扣率,
+    /// CashInBillForm 微信/支付宝), driven by code and read back from the database.
+    /// </summary>
+    public class BillFormsTests
+    {
+        private static EvmeZa Db
+        {
+            get { return DbManager.Database; }
+        }
+
+        public BillFormsTests()
+        {
+            // As the program's login does: the administrator, with every global permission.
+            LoginInfo.Instance.AssignFromEmployee(Db.Login("admin", "admin"));
+            Db.LoadSecurityStrategy();
+        }
+
+        private static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static void Click(RibbonForm form, string itemName)
+        {
+            BarItem item = form.Ribbon.Items.Cast<BarItem>().Single(i => i.Name == itemName);
+            Assert.True(item.Enabled, itemName + " is disabled");
+            item.PerformClick();
+        }
+
+        private static void Click(Form form, string buttonName)
+        {
+            form.Find<SimpleButton>(buttonName).PerformClick();
+        }
+
+        /// <summary>
+        /// A saved order of one process, 20 × 5 = 100 yuan, loaded back as OrderForm.PerformEdit does.
+        /// </summary>
+        private static Order SavedOrder()
+        {
+            var order = new Order { Name = Unique("记账订单"), SignedDate = DateTime.Now };
+            var task = new Task { Name = "印刷" };
+            task.AddProcess(new Process { Name = "名片", BasePrice = 20, ConsumeExpression = "5" });
+            order.AddTask(task);
+            Db.BeginTransaction(order);
+            Db.SaveOrder(order);
+            Db.Commit();
+            return Db.LoadOrder(order.Id);
+        }
+
+        [Fact]
+        public void CreditBillFromAnOrderIsEditedAuditedAndReadBack()
+        {
+            Order order = SavedOrder();
+            Assert.Equal(100, order.未收, 2);
+
+            // OrderForm 记账: a new bill for what the order lacks, attached before the form opens.
+            var creditBill = new CreditBill
+            {
+                CashflowDirection = CashflowDirection.In,
+                CreditAmount = order.未收,
+                TransferAccountType = "订单记账"
+            };
+            order.CreditBill = creditBill;
+            bool zeroRefused = false;
+            FormDriver.WhenShown<CreditBillInForm>(form =>
+            {
+                form.Find<TextEdit>("_amountEdit").EditValue = "0";
+                Click(form, "_saveCmd");
+                zeroRefused = string.IsNullOrEmpty(creditBill.Id);
+
+                form.Find<TextEdit>("_amountEdit").EditValue = "60";
+                form.Find<MemoEdit>("_remarkEdit").EditValue = "月底结";
+                Click(form, "_saveCmd");
+                form.Close();
+            });
+            Assert.False(CreditBillInForm.ActivateInstance(creditBill.Id));
+            Assert.True(new CreditBillInForm().ExecuteEditFromOrder(creditBill));
+            Assert.True(zeroRefused);
+
+            Order stored = Db.LoadOrder(order.Id);
+            Assert.Equal(60, stored.CreditBill.CreditAmount, 2);
+            Assert.Equal("月底结", stored.CreditBill.Remark);
+            Assert.Equal(40, stored.未收, 2);
+            Assert.False(stored.CreditBill.IsAudited);
+
+            // ListAllCreditBillPage 编辑: the bill as reached through its order, audited there.
+            CreditBill listed = Db.LoadCreditBillImperfect(creditBill.Id);
+            CreditBill bill = Db.LoadOrder(listed.OrderId).CreditBill;
+            new CreditBillInForm().ExecuteAuditFromOrder(bill);
+            try
+            {
+                Assert.True(CreditBillInForm.ActivateInstance(bill.Id));
+                var auditForm = Application.OpenForms.OfType<CreditBillInForm>().Single();
+                Click(auditForm, "_auditCmd");
+            }
+            finally
+            {
+                Application.OpenForms.OfType<CreditBillInForm>().ToList().ForEach(f => f.Close());
+            }
+
+            CreditBill audited = Db.LoadCreditBill(creditBill.Id);
+            Assert.True(audited.IsAudited);
+            Assert.Equal("admin", audited.AuditBy);
+            Assert.Equal(60, audited.CreditAmount, 2);
+        }
+
+        [Fact]
+        public void PayableCreditBillIsSavedFromAnOutsourcedTask()
+        {
+            var task = new OutSourcedTask { Name = Unique("外协"), TotalPrice = 300, SignedDate = DateTime.Now };
+            Db.BeginTransaction(task);
+            Db.SaveOutSourcedTask(task);
+            Db.Commit();
+            task = Db.LoadOutSourcedTask(task.Id);
+
+            // OutSourcedTaskForm 应付记账
+            var bill = new CreditBill
+            {
+                Parent = task,
+                TransferAccountType = "外协应付",
+                CashflowDirection = CashflowDirection.Out,
+                CreditAmount = task.UncollectedAmount
+            };
+            task.CreditBill = bill;
+            FormDriver.WhenShown<CreditBillOutForm>(form =>
+            {
+                form.Find<TextEdit>("_amountEdit").EditValue = "250";
+                Click(form, "_saveCmd");
+                form.Close();
+            });
+            Assert.True(new CreditBillOutForm().ExecuteEditFromOutSourcedTask(task.CreditBill));
+
+            CreditBill stored = Db.LoadOutSourcedTask(task.Id).CreditBill;
+            Assert.Equal(250, stored.CreditAmount, 2);
+            Assert.Equal(CashflowDirection.Out, stored.CashflowDirection);
+            Assert.Equal(50, Db.LoadOutSourcedTask(task.Id).UncollectedAmount, 2);
+        }
+
+        [Fact]
+        public void CashBoxIsCreatedAndANamelessOneRefused()
+        {
+            string name = Unique("钱箱");
+            bool namelessRefused = false;
+            FormDriver.WhenShown<CashBoxForm>(form =>
+            {
+                form.Find<TextEdit>("_amountEdit").EditValue = "88";
+                Click(form, "_okButton");
+                namelessRefused = form.Visible && form.DialogResult == DialogResult.None;
+
+                form.Find<TextEdit>("_nameEdit").EditValue = name;
+                Click(form, "_okButton");
+            });
+            CashBox cashBox = CashBoxForm.PerformCreate();
+            Assert.True(namelessRefused);
+
+            // CashAccessEditForm 新建钱箱账户
+            Db.BeginTransaction(global::EvmeZa.KeyOperationType.CreateCashBox, cashBox);
+            CashCollect.Instance.AddCashBox(cashBox);
+            Db.SaveCashBox(cashBox);
+            Db.Commit(cashBox.Id);
+
+            CashBox stored = Db.LoadCashBox(cashBox.Id);
+            Assert.Equal(name, stored.Name);
+            Assert.Equal(88, stored.CashAmount, 2);
+        }
+
+        [Fact]
+        public void MoneyMovesFromACashBoxToABankAndNotToItself()
+        {
+            var box = new CashBox { Name = Unique("箱"), CashAmount = 100 };
+            var bank = new Bank { Name = Unique("行"), Number = "6222", Amount = 5 };
+            Db.BeginTransaction();
+            Db.SaveCashBox(box);
+            Db.SaveBank(bank);
+            Db.Commit();
+            // As the program's start fills the accounts the dialog offers.
+            CashCollect.Instance.Assign(Db.LoadCashCollect());
+            CashBox shownBox = CashCollect.Instance.AllCashBoxes.Single(b => b.Id == box.Id);
+            Bank shownBank = CashCollect.Instance.AllBanks.Single(b => b.Id == bank.Id);
+
+            bool sameRefused = false;
+            FormDriver.WhenShown<SelectCashOutAccountBox>(form =>
+            {
+                form.Find<ComboBoxEdit>("_fromAccountEdit").EditValue = shownBox;
+                form.Find<ComboBoxEdit>("_toAccountEdit").EditValue = shownBox;
+                form.Find<TextEdit>("_amountEdit").EditValue = "30";
+                Click(form, "_okButton");
+                sameRefused = form.Visible && form.DialogResult == DialogResult.None;
+
+                form.Find<ComboBoxEdit>("_toAccountEdit").EditValue = shownBank;
+                form.Find<MemoEdit>("_remarkEdit").EditValue = "存入银行";
+                Click(form, "_okButton");
+            });
+            Assert.True(SelectCashOutAccountBox.Execute());
+            Assert.True(sameRefused);
+
+            Assert.Equal(70, Db.LoadCashBox(box.Id).CashAmount, 2);
+            Assert.Equal(35, Db.LoadBank(bank.Id).Amount, 2);
+            Assert.Equal(70, shownBox.CashAmount, 2);
+        }
+
+        [Fact]
+        public void OrderProcessesAreAssignedToAnEmployee()
+        {
+            Order saved = SavedOrder();
+            // TaskAssignFrame lists the open orders and opens the double-clicked one.
+            Order order = Db.LoadWorkOrders(null, null).Single(o => o.Id == saved.Id);
+
+            FormDriver.WhenShown<SelectTaskAssignForm>(form =>
+            {
+                var view = (GridView)form.Find<GridControl>("_processGrid").MainView;
+                view.SetRowCellValue(0, "HandledBy", "admin");
+                Click(form, "_okButton");
+            });
+            new SelectTaskAssignForm().TaskAssign(order);
+
+            Process stored = Db.LoadOrder(order.Id).AllTasks.SelectMany(t => t.AllProcesses.Cast<Process>()).Single();
+            Assert.Equal("admin", stored.HandledBy);
+        }
+
+        [Fact]
+        public void DeductionRatioIsAppliedToTheChosenCategory()
+        {
+            string clientId = Unique("KH");
+            string sort = Unique("胶印");
+            var processes = new BindingList<StandardProcess>
+            {
+                new StandardProcess { Id = Unique("A"), Name = "彩印", BasePrice = 10, SortMastName = sort, ClientId = clientId },
+                new StandardProcess { Id = Unique("B"), Name = "覆膜", BasePrice = 4, SortMastName = Unique("后道"), ClientId = clientId }
+            };
+
+            var dialog = new ApplyDeductionRatioToStandardProcessesDialog(null, processes, "测试客户");
+            bool zeroRefused = false;
+            FormDriver.WhenShown<ApplyDeductionRatioToStandardProcessesDialog>(form =>
+            {
+                form.Find<ComboBoxEdit>("_sortEdit").EditValue = sort;
+                form.Find<TextEdit>("_ratioEdit").EditValue = "0";
+                Click(form, "_okButton");
+                zeroRefused = form.Visible && form.DialogResult == DialogResult.None;
+
+                form.Find<TextEdit>("_ratioEdit").EditValue = "0.8";
+                Click(form, "_okButton");
+            });
+            Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+            Assert.True(zeroRefused);
+
+            // SetNegotiatedPriceDialog: the ratio on the chosen processes, then 确定 saves the prices.
+            Db.BeginTransaction();
+            foreach (StandardProcess stdProcess in processes)
+            {
+                if (dialog.ResultStdProcessIds.Contains(stdProcess.Id))
+                    stdProcess.NegotiatedPrice = stdProcess.BasePrice * dialog.ResultRatio;
+                if (!stdProcess.NegotiatedPrice.Equals(stdProcess.BasePrice))
+                    Db.SaveNegotiatedPrice(clientId, stdProcess.Id, stdProcess.NegotiatedPrice);
+            }
+            Db.Commit();
+
+            NegotiatedPrice price = Db.LoadNegotiatedPrices(clientId).Single();
+            Assert.Equal(processes[0].Id, price.StandardProcessId);
+            Assert.Equal(8, price.Value, 2);
+        }
+
+        [Fact]
+        public void PaymentStandInAnswersUnpaid()
+        {
+            // CashInBillForm 微信/支付宝: only OK counts as paid, and the stand-in never gives it.
+            var pay = new FrmPay { PayMethod = "微信", PayRealAmount = 12.5, PayItemName = "订单", Operator = "admin", StoreId = "YOUR_STORE_ID" };
+            FormDriver.WhenShown<FrmPay>(form => form.Find<Button>("_closeButton").PerformClick());
+            Assert.Equal(DialogResult.Cancel, pay.ShowDialog());
+        }
+    }
+}
