@@ -279,6 +279,9 @@ namespace YgServer
 
         #region login
 
+        /// <summary>Explanation of a LoginSrv refused because the user is online elsewhere; the login form then offers ForceLoginSrv.</summary>
+        public const string AlreadyOnline = "用户已在线";
+
         private Reply Login(Connection connection, RequestHead head, Request request, bool force)
         {
             string intent = force ? "ForceLoginSrv" : "LoginSrv";
@@ -309,7 +312,7 @@ namespace YgServer
                 {
                     Connection other = others[0];
                     Log.Write("{0}: LoginSrv {1} refused: already online on {2}", connection.Describe(), employee.Nickname, other.Describe());
-                    return Reply.To(request, false, "登录失败",
+                    return Reply.To(request, false, AlreadyOnline,
                         string.Format("用户 {0} 已在 {1} 登录（{2}），不能重复登录", employee.Nickname, other.Remote, Format(other.Session.LoginTime)));
                 }
                 foreach (Connection other in others)
@@ -339,40 +342,14 @@ namespace YgServer
         }
 
         /// <summary>
-        /// The rule EvmeZa.Login uses (nickname, password, not locked, not dismissed). NetClient sends
-        /// ASCII, so a non-ASCII nickname or password arrives with '?' for each such character: those
-        /// are matched against the same rows with the same replacement applied (one match only, and the
-        /// head's EmployeeId when the head has one).
+        /// The rule EvmeZa.Login uses: nickname, password, not locked, not dismissed.
         /// </summary>
         private Employee Authenticate(string nickname, string password, string employeeId)
         {
             if (string.IsNullOrEmpty(nickname))
                 return null;
             lock (_dbGate)
-            {
-                Employee employee = _db.Login(nickname, password ?? string.Empty);
-                if (employee != null)
-                    return employee;
-                if (nickname.IndexOf('?') < 0 && (password ?? string.Empty).IndexOf('?') < 0)
-                    return null;
-                List<Employee> matches = _db.LoadEmployees()
-                    .Where(e => !e.IsLocked && !e.IsDimissed && e.Password != null)
-                    .Where(e => !IsAscii(e.Nickname) || !IsAscii(e.Password))
-                    .Where(e => AsAscii(e.Nickname) == nickname && AsAscii(e.Password) == (password ?? string.Empty))
-                    .Where(e => string.IsNullOrEmpty(employeeId) || e.Id == employeeId)
-                    .ToList();
-                return matches.Count == 1 ? matches[0] : null;
-            }
-        }
-
-        private static bool IsAscii(string text)
-        {
-            return text == null || text.All(c => c < 0x80);
-        }
-
-        private static string AsAscii(string text)
-        {
-            return text == null ? null : Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(text));
+                return _db.Login(nickname, password ?? string.Empty);
         }
 
         private static string ProductVersion(string content)
