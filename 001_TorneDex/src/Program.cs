@@ -34,7 +34,9 @@ namespace TorneDex
                 EvmeZa db = DbManager.Database;
                 db.LoadSecurityStrategy();
                 db.LoadSoftConfig();
-                db.InitCustomRemark();
+                // The remarks are kept for the whole run; a second login finds them loaded.
+                if (CustomRemark.List().Count == 0)
+                    db.InitCustomRemark();
                 CashCollect.Instance.Assign(db.LoadCashCollect());
                 DbBuffer.BeginLoadProcesses();
 

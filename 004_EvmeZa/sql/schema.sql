@@ -869,6 +869,10 @@ DEALLOCATE PREPARE stmt;
 INSERT INTO `employee` (`employee_id`, `name`, `nickname`, `password`, `is_locked`, `is_dimissed`)
 VALUES ('0', 'admin', 'admin', 'admin', 0, 0);
 
+-- The four custom process remarks (InitCustomRemark loads tags 1-4; the order form reads each).
+INSERT INTO `custom_remark_type` (`remark_tag`, `custom_remark_name`, `is_showing`, `is_selectitem`)
+VALUES (1, '备注1', 0, 0), (2, '备注2', 0, 0), (3, '备注3', 0, 0), (4, '备注4', 0, 0);
+
 -- LoadSoftConfig reads the ZDYG and OLDZDYG rows: index_limit 天/月/年 (per day/month/year
 -- numbering), config_time NULL means OLDZDYG applies.
 INSERT INTO `soft_config` (`config_id`, `config_time`, `index_limit`, `can_change_hanlder`) VALUES

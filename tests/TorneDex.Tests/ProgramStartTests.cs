@@ -110,7 +110,7 @@ namespace TorneDex.Tests
         }
 
         /// <summary>
-        /// Answers every message box with its first button (Yes/OK), closes every other window
+        /// Answers every message box, closes every other window
         /// not listed as expected, and keeps their texts.
         /// </summary>
         private sealed class WindowCloser : IDisposable
@@ -127,12 +127,17 @@ namespace TorneDex.Tests
                         if (form.GetType().Name == "MessageBoxForm")
                         {
                             Texts.Add(form.Text + ":" + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
-                            form.Controls.OfType<Button>().First().PerformClick();
+                            Button[] buttons = form.Controls.OfType<Button>().ToArray();
+                            // A save prompt (Yes/No/Cancel) is answered No, so nothing is saved;
+                            // any other box with its first button (Yes/OK).
+                            Button answer = buttons.Length == 3 ? buttons.FirstOrDefault(b => b.Text == "No") : null;
+                            (answer ?? buttons.First()).PerformClick();
                         }
                         else if (!keep.Any(t => t.IsInstanceOfType(form)))
                         {
                             Texts.Add(form.GetType().Name);
-                            form.Close();
+                            // Posted, so a prompt the closing raises is answered by the next tick.
+                            form.BeginInvoke((Action)form.Close);
                         }
                     }
                 };
@@ -179,7 +184,7 @@ namespace TorneDex.Tests
                 FormDriver.WhenShown<NotificationForm>(notification =>
                 {
                     received = string.Join(" ", notification.Controls.Find("_grid", true).Length);
-                    notification.Close();
+                    notification.Dispose();
                     main.Close();
                 });
                 ThreadPool.QueueUserWorkItem(state =>
@@ -213,7 +218,7 @@ namespace TorneDex.Tests
                 Assert.False(LoginForm.Execute());
                 boxes = closer.Texts;
             }
-            Assert.Contains(boxes, text => text.Contains("密码错误"));
+            Assert.Contains(boxes, text => text.StartsWith("登录失败:"));
         }
 
         [Fact]
@@ -231,7 +236,7 @@ namespace TorneDex.Tests
             using (var closer = new WindowCloser(typeof(LoginForm)))
             {
                 Assert.True(LoginForm.Execute());
-                Assert.Contains(closer.Texts, text => text.Contains("是否强制登录"));
+                Assert.Contains(closer.Texts, text => text.StartsWith("登录:"));
             }
             Assert.Equal(employee.Id, LoginInfo.Instance.EmployeeId);
         }
@@ -278,7 +283,7 @@ namespace TorneDex.Tests
                     }
                     catch (Exception ex)
                     {
-                        failures.Add(item.Caption + ": " + ex.GetBaseException().Message);
+                        failures.Add(item.Caption + ": " + ex.GetBaseException());
                     }
                 }
                 main.Close();

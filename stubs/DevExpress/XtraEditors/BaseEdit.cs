@@ -86,7 +86,9 @@ namespace DevExpress.XtraEditors
             }
             _editValue = value;
             if (!byUser || !_innerFocused) UpdateInner();
-            OnEditValueChanged();
+            // Like the designer's other settings, a value given between Properties.BeginInit and
+            // EndInit raises no change events.
+            if (!_properties.IsLoading) OnEditValueChanged();
             return true;
         }
 

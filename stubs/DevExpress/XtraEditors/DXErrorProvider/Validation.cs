@@ -93,8 +93,11 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
     }
 
-    public class DXValidationProvider : Component
+    public class DXValidationProvider : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         readonly Dictionary<Control, ValidationRule> _rules = new Dictionary<Control, ValidationRule>();
         readonly List<Control> _invalid = new List<Control>();
         readonly ErrorProvider _errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
