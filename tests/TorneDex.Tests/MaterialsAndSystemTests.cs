@@ -355,5 +355,34 @@ namespace TorneDex.Tests
                 LoginInfo.Instance.AssignFromEmployee(previous);
             }
         }
-    }
+
+        [Fact]
+        public void SettingsFormSavesOrderProgressesAndFeatures()
+        {
+            string progressName = Unique("晒版"), featureName = Unique("加急");
+            string refused = null;
+            FormDriver.WhenShown<SetupParametersForm>(form =>
+            {
+                var progresses = (GridView)form.Find<GridControl>("_progressGrid").MainView;
+                Click(form, "_addProgressButton");
+                progresses.SetRowCellValue(progresses.FocusedRowHandle, "Name", progressName);
+                Click(form, "_addProgressButton");
+                progresses.SetRowCellValue(progresses.FocusedRowHandle, "Name", progressName);
+                Func<string> message = AnswerMessageBox();
+                Click(form, "_okButton");
+                refused = message();
+
+                progresses.SetRowCellValue(progresses.FocusedRowHandle, "Name", progressName + "2");
+                Click(form, "_addFeatureButton");
+                var features = (GridView)form.Find<GridControl>("_featureGrid").MainView;
+                features.SetRowCellValue(features.FocusedRowHandle, "Name", featureName);
+                Click(form, "_okButton");
+            });
+
+            Assert.True(new SetupParametersForm().Execute());
+            Assert.Contains("名称不能重复", refused);
+            Assert.Contains(Db.LoadOrderProgresses().Cast<OrderProgress>(), p => p.Name == progressName + "2");
+            Assert.Contains(Db.LoadOrderFeatures().Cast<OrderFeature>(), f => f.Name == featureName);
+        }
+}
 }

@@ -196,6 +196,7 @@ namespace TorneDex.Tests
             using (new WindowCloser(typeof(LoginForm), typeof(MainForm), typeof(NotificationForm)))
                 RunProgram();
 
+            other.SystemExit();
             Assert.Contains("当前用户[admin]", title);
             Assert.Contains("新建订单", commands);
             Assert.NotNull(received);
@@ -258,6 +259,8 @@ namespace TorneDex.Tests
             a.CloseData(key);
             Thread.Sleep(300);
             Assert.True(Wait(cb => b.OpenData(key, cb)).Success);
+            a.SystemExit();
+            b.SystemExit();
         }
 
         [Fact]
