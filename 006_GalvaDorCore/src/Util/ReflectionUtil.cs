@@ -13,10 +13,5 @@ namespace GalvaDor.Util
         {
             return member.GetCustomAttributes(typeof(T), true).OfType<T>().FirstOrDefault();
         }
-
-        public static T GetAttribute<T>(Type type) where T : Attribute
-        {
-            return GetAttribute<T>((MemberInfo)type);
-        }
     }
 }
