@@ -12,6 +12,7 @@ using TorneDex.Database;
 using TorneDex.Gui.CoreForm;
 using Wuhensoft.Pay;
 using Xunit;
+using static TorneDex.Tests.TestData;
 
 namespace TorneDex.Tests
 {
@@ -23,10 +24,6 @@ namespace TorneDex.Tests
     /// </summary>
     public class BillFormsTests
     {
-        private static EvmeZa Db
-        {
-            get { return DbManager.Database; }
-        }
 
         public BillFormsTests()
         {
@@ -35,21 +32,11 @@ namespace TorneDex.Tests
             Db.LoadSecurityStrategy();
         }
 
-        private static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
-        private static void Click(RibbonForm form, string itemName)
+        private static void ClickCommand(RibbonForm form, string itemName)
         {
             BarItem item = form.Ribbon.Items.Cast<BarItem>().Single(i => i.Name == itemName);
             Assert.True(item.Enabled, itemName + " is disabled");
             item.PerformClick();
-        }
-
-        private static void Click(Form form, string buttonName)
-        {
-            form.Find<SimpleButton>(buttonName).PerformClick();
         }
 
         /// <summary>
@@ -85,12 +72,12 @@ namespace TorneDex.Tests
             FormDriver.WhenShown<CreditBillInForm>(form =>
             {
                 form.Find<TextEdit>("_amountEdit").EditValue = "0";
-                Click(form, "_saveCmd");
+                ClickCommand(form, "_saveCmd");
                 zeroRefused = string.IsNullOrEmpty(creditBill.Id);
 
                 form.Find<TextEdit>("_amountEdit").EditValue = "60";
                 form.Find<MemoEdit>("_remarkEdit").EditValue = "月底结";
-                Click(form, "_saveCmd");
+                ClickCommand(form, "_saveCmd");
                 form.Close();
             });
             Assert.False(CreditBillInForm.ActivateInstance(creditBill.Id));
@@ -111,7 +98,7 @@ namespace TorneDex.Tests
             {
                 Assert.True(CreditBillInForm.ActivateInstance(bill.Id));
                 var auditForm = Application.OpenForms.OfType<CreditBillInForm>().Single();
-                Click(auditForm, "_auditCmd");
+                ClickCommand(auditForm, "_auditCmd");
             }
             finally
             {
@@ -145,7 +132,7 @@ namespace TorneDex.Tests
             FormDriver.WhenShown<CreditBillOutForm>(form =>
             {
                 form.Find<TextEdit>("_amountEdit").EditValue = "250";
-                Click(form, "_saveCmd");
+                ClickCommand(form, "_saveCmd");
                 form.Close();
             });
             Assert.True(new CreditBillOutForm().ExecuteEditFromOutSourcedTask(task.CreditBill));

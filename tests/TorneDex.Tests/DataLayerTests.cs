@@ -7,6 +7,7 @@ using GalvaDor.Database.Filtering;
 using GalvaDor.Database.Query;
 using TorneDex.Database;
 using Xunit;
+using static TorneDex.Tests.TestData;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -18,15 +19,6 @@ namespace TorneDex.Tests
     /// </summary>
     public class DataLayerTests
     {
-        private static EvmeZa Db
-        {
-            get { return DbManager.Database; }
-        }
-
-        private static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
 
         private static Order NewOrder(string name)
         {

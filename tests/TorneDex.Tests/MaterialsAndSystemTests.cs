@@ -21,6 +21,7 @@ using TorneDex.Gui.FilterPanes;
 using TorneDex.Util;
 using Xunit;
 using Task = GalvaDor.Core.Task;
+using static TorneDex.Tests.TestData;
 
 namespace TorneDex.Tests
 {
@@ -30,15 +31,6 @@ namespace TorneDex.Tests
     /// </summary>
     public class MaterialsAndSystemTests
     {
-        private static EvmeZa Db
-        {
-            get { return DbManager.Database; }
-        }
-
-        private static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
 
         private static Material NewMaterial(string name, double marketPrice)
         {
@@ -78,11 +70,6 @@ namespace TorneDex.Tests
             };
             timer.Start();
             return () => text;
-        }
-
-        private static void Click(Form form, string button)
-        {
-            form.Find<SimpleButton>(button).PerformClick();
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using GalvaDor.Core;
 using TorneDex.Database;
 using TorneDex.Gui.CoreForm;
 using Xunit;
+using static TorneDex.Tests.TestData;
 
 namespace TorneDex.Tests
 {
@@ -19,27 +20,14 @@ namespace TorneDex.Tests
     /// </summary>
     public class PeopleFormsTests
     {
-        private static EvmeZa Db
-        {
-            get { return DbManager.Database; }
-        }
 
         /// <summary>
         /// A whole Guid, so that no stored name comes near it (ClientForm warns of near names).
         /// </summary>
-        private static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N");
-        }
 
         private static void Set(Control form, string editName, object value)
         {
             form.Find<BaseEdit>(editName).EditValue = value;
-        }
-
-        private static void Click(Control form, string buttonName)
-        {
-            form.Find<SimpleButton>(buttonName).PerformClick();
         }
 
         private static GridView View(Control form, string gridName)

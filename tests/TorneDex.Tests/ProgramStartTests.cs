@@ -17,6 +17,7 @@ using TorneDex.Database;
 using TorneDex.Gui.CoreForm;
 using TorneDex.Net;
 using Xunit;
+using static TorneDex.Tests.TestData;
 
 namespace TorneDex.Tests
 {
@@ -29,11 +30,6 @@ namespace TorneDex.Tests
     {
         private static readonly object __serverSync = new object();
         private static System.Diagnostics.Process __server;
-
-        private static EvmeZa Db
-        {
-            get { return DbManager.Database; }
-        }
 
         /// <summary>
         /// Starts the server once for the run; it is killed (not stopped, so it pushes no

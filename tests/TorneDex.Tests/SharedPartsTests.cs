@@ -12,6 +12,7 @@ using TorneDex.Database;
 using TorneDex.Gui.Components;
 using TorneDex.Gui.FilterPanes;
 using Xunit;
+using static TorneDex.Tests.TestData;
 
 namespace TorneDex.Tests
 {
@@ -21,15 +22,6 @@ namespace TorneDex.Tests
     /// </summary>
     public class SharedPartsTests
     {
-        private static EvmeZa Db
-        {
-            get { return DbManager.Database; }
-        }
-
-        private static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
 
         private static ToolStripItem ToolbarButton(Control toolbar, string caption)
         {
