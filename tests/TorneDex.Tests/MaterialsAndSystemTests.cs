@@ -263,6 +263,9 @@ namespace TorneDex.Tests
                 p.Workloads.Add(new Workload { Id = employee.Id, Name = employee.Name, Value = 3 });
             });
 
+            TotalEmployeeScoreCollection._processSort = null;
+            TotalEmployeeScoreCollection._processCollection = null;
+            TotalEmployeeScoreCollection._employees = null;
             Control frame;
             using (HostFrame(typeof(EmployeeSalaryFrame), out frame))
             {
