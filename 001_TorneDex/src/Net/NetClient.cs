@@ -68,7 +68,7 @@ namespace TorneDex.Net
 
         public string SerializeNetHead(NetHead head)
         {
-            return BEGIN + Newtonsoft.Json.JsonConvert.SerializeObject(head) + END;
+            return BEGIN + Newtonsoft.Json.JsonConvert.SerializeObject(head, new Newtonsoft.Json.JsonSerializerSettings { StringEscapeHandling = Newtonsoft.Json.StringEscapeHandling.EscapeNonAscii }) + END;
         }
 
         public NetHead DeserializeNetHead(string json)
@@ -183,7 +183,7 @@ namespace TorneDex.Net
                         {
                             _checkServerOnline.Change(-1, 0);
                             UiUtil.mbError(null, "经多次尝试无法连接服务器,当前程序将退出\r\n        请尝试检查，可能原因：\r\n        1.服务器是否已退出 \r\n        2.网络是否稳定", "错误");
-                            Application.Exit();
+                            Environment.Exit(0);
 
                         }
                     };
