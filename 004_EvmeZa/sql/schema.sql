@@ -873,6 +873,16 @@ VALUES ('0', 'admin', 'admin', 'admin', 0, 0);
 INSERT INTO `custom_remark_type` (`remark_tag`, `custom_remark_name`, `is_showing`, `is_selectitem`)
 VALUES (1, '备注1', 0, 0), (2, '备注2', 0, 0), (3, '备注3', 0, 0), (4, '备注4', 0, 0);
 
+-- The walk-in client: client_id '0' (IsDefaultClient), which the order and bill forms load with
+-- LoadClient("0").
+INSERT INTO `client` (`client_id`, `name`) VALUES ('0', '散户');
+
+-- The group every new supplier starts in (Supplier: SupplierCategory("5", "其他")).
+INSERT INTO `supplier_category` (`supplier_category_id`, `name`) VALUES (5, '其他');
+
+-- The invoice types the invoice form offers (XpoBuffer.InvoiceTypeList).
+INSERT INTO `invoice_type` (`invoice_type`) VALUES ('增值税普通发票'), ('增值税专用发票');
+
 -- LoadSoftConfig reads the ZDYG and OLDZDYG rows: index_limit 天/月/年 (per day/month/year
 -- numbering), config_time NULL means OLDZDYG applies.
 INSERT INTO `soft_config` (`config_id`, `config_time`, `index_limit`, `can_change_hanlder`) VALUES
