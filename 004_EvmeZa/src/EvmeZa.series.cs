@@ -375,9 +375,9 @@ namespace TorneDex
             // 加载其他联系人
             using (DataTable table = QueryFormat("SELECT * FROM `order_contact` WHERE `parent_id` = '{0}'", order.Id))
             {
-                if (table.Rows.Count > 0)
+                foreach (DataRow row2 in table.Rows)
                 {
-                    OrderContact orderContact = LoadOrderContact(table.Rows[0]);
+                    OrderContact orderContact = LoadOrderContact(row2);
                     orderContact.Parent = order;
                     order.AddEmbeddedContact(orderContact);
                 }
