@@ -71,9 +71,7 @@ namespace TorneDex.Gui.Components
 
     void _db_Changed(EvmeZa.DbChangeMap changes)
     {
-      // Assigned rather than or-ed: a later change to unwatched tables clears a pending flag from
-      // an earlier one.
-      _isDataChanged = changes.ContainsAny(WatchedTablesForDatabaseChange());
+      _isDataChanged |= changes.ContainsAny(WatchedTablesForDatabaseChange());
       // A background tab only remembers the change; it reloads in full when its page is selected.
       if (_isDataChanged && OwnerTabPage.isForeground()) {
         PartialReload(changes);
