@@ -125,8 +125,8 @@ namespace TorneDex.Gui.CoreForm
         {
             // openData runs from the Shown handler and reads _bill, so _bill must be set before
             // Shown is handled.
-            this.Show();
             this._bill = bill;
+            this.Show();
         }
 
         #region Bar command event handler
