@@ -268,7 +268,7 @@ namespace YgServer
                     Broadcast(connection, Reply.Push(NetIntent.ReloadSoftConfig, null, null), "ReloadSoftConfig");
                     return null;
                 default:
-                    // BroadcastDBChange: NetClient cannot read a non-empty DbChangeMap back (see jobs.md B4),
+                    // BroadcastDBChange: NetClient cannot read a non-empty DbChangeMap back (Json.NET finds no constructor for TableChangeList),
                     // so it is not relayed; ServerExit is the server's own push.
                     Log.Write("{0}: {1} from a client, ignored", connection.Describe(), request.Intent.Value);
                     return null;
