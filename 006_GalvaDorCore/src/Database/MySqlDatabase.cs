@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using GalvaDor.Core;
 using MySqlConnector;
@@ -8,12 +9,12 @@ using MySqlConnector;
 namespace GalvaDor.Database
 {
     /// <summary>
-    /// MySQL/MariaDB 数据库访问基类。事务期间本线程的语句都在同一连接上执行，
-    /// 其余语句各取一个（连接池中的）连接。
+    /// MySQL/MariaDB 数据库访问基类。事务期间开始事务的执行流（连同它 Invoke 到其他线程的调用）
+    /// 的语句都在同一连接上执行，也可在那里结束事务；其余语句各取一个（连接池中的）连接。
     /// </summary>
     public class MySqlDatabase
     {
-        private readonly ThreadLocal<MySqlTransaction> _transaction = new ThreadLocal<MySqlTransaction>();
+        private readonly AsyncLocal<StrongBox<MySqlTransaction>> _transaction = new AsyncLocal<StrongBox<MySqlTransaction>>();
 
         public string ConnectionString { get; set; }
 
@@ -92,11 +93,11 @@ namespace GalvaDor.Database
 
         public virtual void BeginTransaction(CoreObject mastObj = null)
         {
-            if (_transaction.Value != null)
+            if (_transaction.Value?.Value != null)
                 throw new InvalidOperationException("当前线程已有未结束的事务");
             var connection = new MySqlConnection(ConnectionString);
             connection.Open();
-            _transaction.Value = connection.BeginTransaction();
+            _transaction.Value = new StrongBox<MySqlTransaction>(connection.BeginTransaction());
         }
 
         public virtual void Commit()
@@ -111,10 +112,10 @@ namespace GalvaDor.Database
 
         private void EndTransaction(Action<MySqlTransaction> end)
         {
-            MySqlTransaction transaction = _transaction.Value;
+            MySqlTransaction transaction = _transaction.Value?.Value;
             if (transaction == null)
                 throw new InvalidOperationException("当前线程没有进行中的事务");
-            _transaction.Value = null;
+            _transaction.Value.Value = null;
             MySqlConnection connection = transaction.Connection;
             try
             {
@@ -141,7 +142,7 @@ namespace GalvaDor.Database
 
         private T Run<T>(string sql, Func<MySqlCommand, T> action)
         {
-            MySqlTransaction transaction = _transaction.Value;
+            MySqlTransaction transaction = _transaction.Value?.Value;
             if (transaction != null)
             {
                 using (var command = new MySqlCommand(sql, transaction.Connection, transaction))
