@@ -179,14 +179,14 @@ namespace TorneDex.Tests
                 commands = VisibleCommands(main).Select(item => item.Caption).ToList();
                 FormDriver.WhenShown<NotificationForm>(notification =>
                 {
-                    received = string.Join(" ", notification.Controls.Find("_grid", true).Length);
+                    received = notification.Find<MemoEdit>("_textEdit").Text;
                     notification.Dispose();
                     main.Close();
                 });
                 ThreadPool.QueueUserWorkItem(state =>
                 {
                     Assert.True(Wait(cb => other.LoginSrv(sender.Nickname, "pw", cb)).Success);
-                    other.SendNotification(new Notification { SenderId = sender.Id, ReceiverId = LoginInfo.Instance.EmployeeId, Text = "印完了" });
+                    other.SendNotification(new Notification { SenderId = sender.Id, ReceiverId = LoginInfo.Instance.EmployeeId, Text = "任务指派：DD26 印完了" });
                 });
             });
             using (new WindowCloser(typeof(LoginForm), typeof(MainForm), typeof(NotificationForm)))
@@ -195,7 +195,7 @@ namespace TorneDex.Tests
             other.SystemExit();
             Assert.Contains("当前用户[admin]", title);
             Assert.Contains("新建订单", commands);
-            Assert.NotNull(received);
+            Assert.Equal("任务指派：DD26 印完了", received);
         }
 
         [Fact]
