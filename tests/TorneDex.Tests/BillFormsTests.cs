@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using GalvaDor.Core;
 using TorneDex.Database;
 using TorneDex.Gui.CoreForm;
+using TorneDex.Net;
 using Wuhensoft.Pay;
 using Xunit;
 using static TorneDex.Tests.TestData;
@@ -265,6 +266,91 @@ namespace TorneDex.Tests
             NegotiatedPrice price = Db.LoadNegotiatedPrices(clientId).Single();
             Assert.Equal(processes[0].Id, price.StandardProcessId);
             Assert.Equal(8, price.Value, 2);
+        }
+
+        /// <summary>
+        /// Pumps the window messages (the network replies come back through Invoke) until done.
+        /// </summary>
+        private static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 400 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(25);
+            }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void CashOutBillIsDeletedAndItsCashBoxRestored()
+        {
+            ProgramStartTests.EnsureServer();
+            Assert.True(ProgramStartTests.Wait(cb => NetClient.Instance.ForceLoginSrv("admin", "admin", cb)).Success);
+            var box = new CashBox { Name = Unique("箱"), CashAmount = 100 };
+            var task = new OutSourcedTask { Name = Unique("外协"), TotalPrice = 300, SignedDate = DateTime.Now };
+            Db.BeginTransaction();
+            Db.SaveCashBox(box);
+            Db.SaveOutSourcedTask(task);
+            Db.Commit();
+            CashCollect.Instance.Assign(Db.LoadCashCollect());
+
+            // CashOutBillForm 保存: 40 paid from the box.
+            var bill = new CashBill { Name = "外协现付", CashflowDirection = CashflowDirection.Out, TransferAccountType = "外协支付", PayMethod = "现金" };
+            bill.FinancialTarget = CashCollect.Instance.AllCashBoxes.Single(b => b.Id == box.Id);
+            bill.SupposedAmount = 40;
+            bill.ActualAmount = bill.CashOfActualAmount = 40;
+            bill.IsReceived = true;
+            task.AddCashBill(bill);
+            Db.BeginTransaction(global::EvmeZa.KeyOperationType.CreateCashBillOut, bill);
+            Db.SaveCashBill(bill);
+            Db.Commit(bill.Id);
+            Assert.Equal(60, Db.LoadCashBox(box.Id).CashAmount, 2);
+            double cash = Db.LoadCashCollect().AllCashBoxes.Sum(b => b.CashAmount);
+
+            // 现付记录 opens the bill; 删除 asks, and OK deletes it.
+            CashOutBillForm.PerformView(bill.Id);
+            var form = Application.OpenForms.OfType<CashOutBillForm>().Single();
+            using (new ProgramStartTests.WindowCloser(typeof(CashOutBillForm)))
+            {
+                ClickCommand(form, "_deleteAction");
+                PumpUntil(() => form.IsDisposed || !form.Visible);
+            }
+
+            NetClient.Instance.SystemExit();
+            Assert.Null(Db.LoadCashBill(bill.Id));
+            Assert.Equal(cash + 40, Db.LoadCashCollect().AllCashBoxes.Sum(b => b.CashAmount), 2);
+        }
+
+        [Fact]
+        public void TransferIsAudited()
+        {
+            ProgramStartTests.EnsureServer();
+            Assert.True(ProgramStartTests.Wait(cb => NetClient.Instance.ForceLoginSrv("admin", "admin", cb)).Success);
+            var transfer = new TransferAccountBill { TransferAccountType = "银行存款", AccountName = Unique("箱"), TransferName = Unique("行"), PayMent = "转账", Amount = 30, Time = DateTime.Now, HandBy = "admin" };
+            Db.BeginTransaction();
+            Db.SaveTransferAccountBill(transfer);
+            Db.Commit();
+
+            // 转账审核 → 审核 opens the listed bill; 审核 asks, and Yes audits it.
+            var form = new TransferTrustedForm();
+            form.TrustedTransfer(Db.LoadTransferAccountBill(transfer.Id));
+            try
+            {
+                PumpUntil(() => form.Text == "转账审核:独占");
+                using (new ProgramStartTests.WindowCloser(typeof(TransferTrustedForm)))
+                {
+                    form.Find<RibbonControl>("_ribbon").Items.Cast<BarItem>().Single(i => i.Name == "_transferTrustedCmd").PerformClick();
+                }
+            }
+            finally
+            {
+                form.Close();
+                NetClient.Instance.SystemExit();
+            }
+
+            TransferAccountBill stored = Db.LoadTransferAccountBill(transfer.Id);
+            Assert.True(stored.Trusted);
+            Assert.Equal("admin", stored.TrustedBy);
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace TorneDex.Tests
         /// Starts the server once for the run; it is killed (not stopped, so it pushes no
         /// ServerExit that would end this process) when the run ends.
         /// </summary>
-        private static void EnsureServer()
+        internal static void EnsureServer()
         {
             lock (__serverSync)
             {
@@ -77,7 +77,7 @@ namespace TorneDex.Tests
             return (NetClient)Activator.CreateInstance(typeof(NetClient), true);
         }
 
-        private static NetMessage Wait(Action<NetResultCallback> request)
+        internal static NetMessage Wait(Action<NetResultCallback> request)
         {
             NetMessage answer = null;
             using (var done = new ManualResetEvent(false))
@@ -109,7 +109,7 @@ namespace TorneDex.Tests
         /// Answers every message box, closes every other window
         /// not listed as expected, and keeps their texts.
         /// </summary>
-        private sealed class WindowCloser : IDisposable
+        internal sealed class WindowCloser : IDisposable
         {
             private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
             public readonly List<string> Texts = new List<string>();
