@@ -84,7 +84,8 @@ namespace DevExpress.XtraBars
         internal void FitToBars()
         {
             int h = 0, w = 0;
-            foreach (Control c in Controls) if (c.Visible) { h += c.Height; w += c.Width; }
+            // A bar's own visibility: Control.Visible stays false until the form is shown.
+            foreach (Control c in Controls) if (c is CustomBarControl ? ((CustomBarControl)c).Bar.Visible : c.Visible) { h += c.Height; w += c.Width; }
             if (Dock == DockStyle.Left || Dock == DockStyle.Right) Width = w;
             else if (Dock != DockStyle.Fill) Height = h;
         }
@@ -129,7 +130,7 @@ namespace DevExpress.XtraBars
             if (_strip != null) { foreach (ToolStripItem i in new System.Collections.ArrayList(_strip.Items)) i.Dispose(); _strip.Items.Clear(); }
             else
             {
-                _strip = new CustomBarControl { GripStyle = OptionsBar.DrawDragBorder ? ToolStripGripStyle.Visible : ToolStripGripStyle.Hidden, Text = Text, Visible = _visible };
+                _strip = new CustomBarControl { Bar = this, GripStyle = OptionsBar.DrawDragBorder ? ToolStripGripStyle.Visible : ToolStripGripStyle.Hidden, Text = Text, Visible = _visible };
                 BarDockControl host = DockStyle == BarDockStyle.Standalone ? StandaloneBarDockControl : Manager == null ? null : Manager.FindDockControl(DockStyle);
                 if (host != null) host.AddBar(_strip);
                 else if (fallbackHost != null)
@@ -378,6 +379,7 @@ namespace DevExpress.XtraBars.Controls
     public class CustomBarControl : ToolStrip
     {
         public CustomBarControl() { }
+        internal Bar Bar { get; set; }
     }
 }
 

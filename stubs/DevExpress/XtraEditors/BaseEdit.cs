@@ -104,6 +104,7 @@ namespace DevExpress.XtraEditors
         /// <summary>The hosted WinForms control.</summary>
         protected Control InnerControl { get { return _inner; } }
         protected bool IsUpdatingInner { get { return _innerUpdate > 0; } }
+        protected bool IsInnerFocused { get { return _innerFocused; } }
         protected override Control ToolTipTarget { get { return _inner ?? this; } }
 
         /// <summary>Hosts <paramref name="inner"/> (docked to fill) and forwards its input events to this control.</summary>

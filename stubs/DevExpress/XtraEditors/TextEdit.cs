@@ -63,7 +63,13 @@ namespace DevExpress.XtraEditors
         protected override void UpdateInnerCore()
         {
             var t = GetShownText();
-            if (_textControl.Text != t) _textControl.Text = t;
+            // While the user types, a value the typed text already stands for (5.0 given back for "5") leaves text and caret alone.
+            if (_textControl.Text != t && !(IsInnerFocused && IsSameNumber(ParseText(_textControl.Text), EditValue))) _textControl.Text = t;
+        }
+
+        static bool IsSameNumber(object typed, object value)
+        {
+            return typed is decimal && value is IConvertible && !(value is string) && (decimal)typed == CalcEdit.ToDecimal(value);
         }
 
         protected override void ApplyProperties()
@@ -435,7 +441,11 @@ namespace DevExpress.XtraEditors
 
         public decimal Value { get { return CalcEdit.ToDecimal(EditValue); } set { EditValue = value; } }
 
-        protected override void OnInnerTextChanged() { }
+        protected override void OnInnerTextChanged()
+        {
+            decimal d;
+            if (decimal.TryParse(Spin.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out d)) SetEditValue(d, true);
+        }
         protected override void UpdateInnerCore()
         {
             var n = TextControl as NumericUpDown;
