@@ -24,6 +24,9 @@ namespace DevExpress.XtraEditors
             _properties = CreateRepositoryItem();
             _properties.OwnerEdit = this;
             _properties.PropertiesChanged += delegate { OnPropertiesChanged(); };
+            // An empty value goes back as null, as on .NET; Mono's binding writes DBNull, which a property of
+            // a class type refuses, and so fails the editor's validation (and with it every close of its form).
+            DataBindings.CollectionChanged += (s, e) => { var b = e.Element as Binding; if (b != null && e.Action == CollectionChangeAction.Add) b.Parse += (s2, e2) => { if (e2.Value is DBNull) e2.Value = null; }; };
             InitializeDefaultProperties();
         }
 
