@@ -125,11 +125,24 @@ namespace DevExpress.XtraEditors
             inner.MouseClick += (s, e) => OnMouseClick(e);
             inner.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
             inner.MouseMove += (s, e) => OnMouseMove(e);
-            inner.GotFocus += (s, e) => { _innerFocused = true; UpdateInner(); base.OnGotFocus(e); };
-            inner.LostFocus += (s, e) => { _innerFocused = false; UpdateInner(); base.OnLostFocus(e); };
+            inner.GotFocus += (s, e) => { _innerFocused = true; _focusedEdit = this; UpdateInner(); base.OnGotFocus(e); };
+            inner.LostFocus += (s, e) => { _innerFocused = false; if (_focusedEdit == this) _focusedEdit = null; UpdateInner(); base.OnLostFocus(e); };
             inner.Validating += (s, e) => _properties.RaiseValidating(this, e);
             Controls.Add(inner);
             UpdateInner();
+        }
+
+        static BaseEdit _focusedEdit;
+
+        /// <summary>
+        /// Writes the value in the editor holding the focus to its bound object, as a command needs before it runs:
+        /// a bar or ribbon click takes no focus, and Mono's BindingSource.EndEdit, unlike .NET's, pulls no value.
+        /// </summary>
+        internal static void PostFocusedEdit()
+        {
+            var edit = _focusedEdit;
+            if (edit == null || edit.IsDisposed) return;
+            foreach (Binding b in edit.DataBindings) if (b.PropertyName == "EditValue" && b.DataSourceUpdateMode != DataSourceUpdateMode.Never) b.WriteValue();
         }
 
         protected override void OnGotFocus(EventArgs e)

@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors
                 DisposeDrop();
                 _hosted = pc;
                 _host = new ToolStripControlHost(pc) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
-                _drop = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = true };
+                _drop = new PopupDropDown { Padding = Padding.Empty, AutoSize = true };
                 _drop.Items.Add(_host);
                 _drop.Closed += (s, e) => { if (e.CloseReason != ToolStripDropDownCloseReason.CloseCalled) OnPopupClosedByUser(); };
             }
@@ -48,8 +48,15 @@ namespace DevExpress.XtraEditors
 
         protected override void ClosePopupCore()
         {
-            if (_drop != null && _drop.Visible) _drop.Close(ToolStripDropDownCloseReason.CloseCalled);
+            if (_drop != null && _drop.Visible) { _drop.Close(ToolStripDropDownCloseReason.CloseCalled); ((PopupDropDown)_drop).ReleaseKeyboard(); }
             if (IsHandleCreated && TextControl.CanFocus) TextControl.Focus();
+        }
+
+        /// <summary>Mono's drop-down keeps the keyboard after Close() (only its own dismissals release it), and every key
+        /// typed in the form went to it; an item click is what releases it.</summary>
+        sealed class PopupDropDown : ToolStripDropDown
+        {
+            public void ReleaseKeyboard() { OnItemClicked(new ToolStripItemClickedEventArgs(null)); }
         }
 
         void DisposeDrop()
