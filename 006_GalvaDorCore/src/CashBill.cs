@@ -440,10 +440,11 @@ namespace GalvaDor.Core
         public string PayMethod
         {
             get { return _payMethod; }
-            // Setting the pay method always replaces the financial target with a default, so
+            // Setting another pay method replaces the financial target with a default, so
             // assign FinancialTarget after PayMethod or the chosen account is overwritten.
             set
             {
+                if (_payMethod == value) return;
                 _payMethod = value;
                 if (GalvaDor.Core.PayMethod.IsCash(_payMethod))
                 {

@@ -128,9 +128,10 @@ namespace GalvaDor.Core {
         [DecoratedName("支付方式")]
         public string PayMethod {
             get { return _payMethod; }
-            // Choosing a pay method resets the financial target to the first cash box for cash,
+            // Choosing another pay method resets the financial target to the first cash box for cash,
             // the first bank for transfer, and null otherwise.
             set {
+                if (_payMethod == value) return;
                 _payMethod = value;
                 if (GalvaDor.Core.PayMethod.IsCash(_payMethod)) {
                     _finacialTarget = CashCollect.Instance.AllCashBoxes.FirstOrDefault();

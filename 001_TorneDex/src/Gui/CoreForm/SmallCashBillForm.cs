@@ -412,7 +412,7 @@ namespace TorneDex.Gui.CoreForm {
             _cashBill.Remark = _remarkMemo.Text;
             _cashBill.PayMethod = _payMethodEdit.Text;
             // Anything in the combo that is not a CoreObject is stored as null.
-            _cashBill.FinancialTarget = _financialTargetCombo.SelectedItem as CoreObject;
+            _cashBill.FinancialTarget = _financialTargetCombo.EditValue as CoreObject;
         }
 
         private void setupValidationRules() {
