@@ -75,8 +75,8 @@ namespace TorneDex.Tests
                 ClickCommand(form, "_saveCmd");
                 zeroRefused = string.IsNullOrEmpty(creditBill.Id);
 
-                form.Find<TextEdit>("_amountEdit").EditValue = "60";
-                form.Find<MemoEdit>("_remarkEdit").EditValue = "月底结";
+                Type(form, "_amountEdit", "60");
+                Type(form, "_remarkEdit", "月底结");
                 ClickCommand(form, "_saveCmd");
                 form.Close();
             });

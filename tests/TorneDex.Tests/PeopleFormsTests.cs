@@ -113,7 +113,7 @@ namespace TorneDex.Tests
             FormDriver.WhenShown<ClientForm>(form =>
             {
                 Set(form, "_phoneEdit", "5550001");
-                Set(form, "_creditLimitEdit", 3000m);
+                Type(form, "_creditLimitEdit", "3000");
                 form.Find<CheckEdit>("_canBorrowAccountEdit").Checked = true;
                 refused = RefusedOk(form);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using TorneDex.Database;
@@ -24,6 +25,16 @@ namespace TorneDex.Tests
         public static void Click(Control form, string buttonName)
         {
             form.Find<SimpleButton>(buttonName).PerformClick();
+        }
+
+        /// <summary>
+        /// Types into the editor's own text box, as a user does, leaving the focus there.
+        /// </summary>
+        public static void Type(Control form, string editName, string text)
+        {
+            Control box = form.Find<BaseEdit>(editName).Controls.Cast<Control>().First(c => c is TextBoxBase || c is UpDownBase);
+            box.Focus();
+            box.Text = text;
         }
     }
 }
