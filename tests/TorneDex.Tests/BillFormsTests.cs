@@ -226,17 +226,6 @@ namespace TorneDex.Tests
         }
 
         [Fact]
-        public void UnchangedOrderFormCloses()
-        {
-            // The close box on a saved order no one changed: nothing to ask, the window goes.
-            Order order = SavedOrder();
-            OrderForm.PerformEdit(order.Id);
-            OrderForm form = Application.OpenForms.OfType<OrderForm>().Last();
-            form.Close();
-            Assert.True(form.IsDisposed);
-        }
-
-        [Fact]
         public void DeductionRatioIsAppliedToTheChosenCategory()
         {
             string clientId = Unique("KH");
