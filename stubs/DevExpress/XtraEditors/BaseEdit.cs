@@ -24,6 +24,9 @@ namespace DevExpress.XtraEditors
             _properties = CreateRepositoryItem();
             _properties.OwnerEdit = this;
             _properties.PropertiesChanged += delegate { OnPropertiesChanged(); };
+            // An empty value goes back as null, as on .NET; Mono's binding writes DBNull, which a property of
+            // a class type refuses, and so fails the editor's validation (and with it every close of its form).
+            DataBindings.CollectionChanged += (s, e) => { var b = e.Element as Binding; if (b != null && e.Action == CollectionChangeAction.Add) b.Parse += (s2, e2) => { if (e2.Value is DBNull) e2.Value = null; }; };
             InitializeDefaultProperties();
         }
 
@@ -104,6 +107,7 @@ namespace DevExpress.XtraEditors
         /// <summary>The hosted WinForms control.</summary>
         protected Control InnerControl { get { return _inner; } }
         protected bool IsUpdatingInner { get { return _innerUpdate > 0; } }
+        protected bool IsInnerFocused { get { return _innerFocused; } }
         protected override Control ToolTipTarget { get { return _inner ?? this; } }
 
         /// <summary>Hosts <paramref name="inner"/> (docked to fill) and forwards its input events to this control.</summary>
@@ -121,11 +125,24 @@ namespace DevExpress.XtraEditors
             inner.MouseClick += (s, e) => OnMouseClick(e);
             inner.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
             inner.MouseMove += (s, e) => OnMouseMove(e);
-            inner.GotFocus += (s, e) => { _innerFocused = true; UpdateInner(); base.OnGotFocus(e); };
-            inner.LostFocus += (s, e) => { _innerFocused = false; UpdateInner(); base.OnLostFocus(e); };
+            inner.GotFocus += (s, e) => { _innerFocused = true; _focusedEdit = this; UpdateInner(); base.OnGotFocus(e); };
+            inner.LostFocus += (s, e) => { _innerFocused = false; if (_focusedEdit == this) _focusedEdit = null; UpdateInner(); base.OnLostFocus(e); };
             inner.Validating += (s, e) => _properties.RaiseValidating(this, e);
             Controls.Add(inner);
             UpdateInner();
+        }
+
+        static BaseEdit _focusedEdit;
+
+        /// <summary>
+        /// Writes the value in the editor holding the focus to its bound object, as a command needs before it runs:
+        /// a bar or ribbon click takes no focus, and Mono's BindingSource.EndEdit, unlike .NET's, pulls no value.
+        /// </summary>
+        internal static void PostFocusedEdit()
+        {
+            var edit = _focusedEdit;
+            if (edit == null || edit.IsDisposed) return;
+            foreach (Binding b in edit.DataBindings) if (b.PropertyName == "EditValue" && b.DataSourceUpdateMode != DataSourceUpdateMode.Never) b.WriteValue();
         }
 
         protected override void OnGotFocus(EventArgs e)
