@@ -305,7 +305,6 @@ namespace TorneDex.Tests
             Db.SaveCashBill(bill);
             Db.Commit(bill.Id);
             Assert.Equal(60, Db.LoadCashBox(box.Id).CashAmount, 2);
-            double cash = Db.LoadCashCollect().AllCashBoxes.Sum(b => b.CashAmount);
 
             // 现付记录 opens the bill; 删除 asks, and OK deletes it.
             CashOutBillForm.PerformView(bill.Id);
@@ -318,7 +317,7 @@ namespace TorneDex.Tests
 
             NetClient.Instance.SystemExit();
             Assert.Null(Db.LoadCashBill(bill.Id));
-            Assert.Equal(cash + 40, Db.LoadCashCollect().AllCashBoxes.Sum(b => b.CashAmount), 2);
+            Assert.Equal(100, Db.LoadCashBox(box.Id).CashAmount, 2);
         }
 
         [Fact]
