@@ -52,13 +52,19 @@ namespace DevExpress.XtraEditors
             if (IsHandleCreated && TextControl.CanFocus) TextControl.Focus();
         }
 
+        /// <summary>Mono keeps the drop-down shown last as its keyboard capture, closed or not, until a click or another drop-down shows.</summary>
+        static ToolStripDropDown _closedDrop;
+
         void DisposeDrop()
         {
             if (_drop == null) return;
             // The popup control belongs to its owner, not to the drop-down: take it out before disposing.
             if (_hosted != null && _hosted.Parent != null) _hosted.Parent.Controls.Remove(_hosted);
             _drop.Items.Clear();
-            _drop.Dispose();
+            // Closed now, disposed when the next one is put by: Mono has let go of it by then.
+            _drop.Close(ToolStripDropDownCloseReason.CloseCalled);
+            if (_closedDrop != null) _closedDrop.Dispose();
+            _closedDrop = _drop;
             _drop = null; _host = null; _hosted = null;
         }
 

@@ -82,6 +82,7 @@ namespace DevExpress.XtraGrid.Views.Base
         readonly List<object> _rows = new List<object>();
         readonly List<int> _rowSourceIndex = new List<int>();
         int _focusedRowHandle = GridControl.InvalidRowHandle;
+        object _newRow; // the row AddNewRow added, at NewItemRowHandle until it is posted
         CriteriaOperator _filterCriteria;
         readonly Dictionary<object, Dictionary<string, object>> _unbound = new Dictionary<object, Dictionary<string, object>>(RefComparer.Instance);
         readonly Dictionary<string, string> _columnErrors = new Dictionary<string, string>();
@@ -139,7 +140,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearColumnsFilter() { _filterCriteria = null; ActiveFilter.Clear(); OnFilterChanged(); }
 
         // ---- rows ----
-        public int RowCount { get { EnsureRows(); return _rows.Count; } }
+        /// <summary>The data rows, and the new row while it is being added.</summary>
+        public int RowCount { get { EnsureRows(); return _rows.Count + (_newRow == null ? 0 : 1); } }
+        internal int DataRowsShown { get { EnsureRows(); return _rows.Count; } }
         public int DataRowCount { get { return RowCount; } }
         /// <summary>The first GroupCount SortInfo entries are group columns; rows are shown flat, sorted by them.</summary>
         public int GroupCount { get; set; }
@@ -147,6 +150,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual object GetRow(int rowHandle)
         {
             EnsureRows();
+            if (rowHandle == GridControl.NewItemRowHandle) return _newRow;
             return rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : null;
         }
         public DataRow GetDataRow(int rowHandle)
@@ -157,7 +161,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
         public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle ? _newRow != null : rowHandle >= 0 && rowHandle < DataRowsShown; }
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
         public bool IsGroupRow(int rowHandle) { return false; }
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
@@ -190,7 +194,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 EnsureRows();
                 int h = value;
-                if (_rows.Count == 0) h = GridControl.InvalidRowHandle;
+                if (_rows.Count == 0 && h != GridControl.NewItemRowHandle) h = GridControl.InvalidRowHandle;
                 else if (h != GridControl.InvalidRowHandle && h != GridControl.NewItemRowHandle)
                     h = Math.Max(0, Math.Min(h, _rows.Count - 1));
                 SetFocusedRowHandleCore(h, true);
@@ -198,6 +202,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         protected internal void SetFocusedRowHandleCore(int handle, bool updateGrid)
         {
+            // Leaving the new row posts it.
+            if (_newRow != null && _focusedRowHandle == GridControl.NewItemRowHandle && handle != _focusedRowHandle) { UpdateCurrentRow(); updateGrid = true; }
             int prev = _focusedRowHandle;
             _focusedRowHandle = handle;
             if (updateGrid) OnFocusedRowShown();
@@ -375,6 +381,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var row = GetRow(rowHandle);
             if (row == null) return;
+            if (ReferenceEquals(row, _newRow)) _newRow = null;
             var drv = row as DataRowView;
             if (drv != null) drv.Delete();
             else
@@ -390,13 +397,15 @@ namespace DevExpress.XtraGrid.Views.Base
             EnsureList();
             if (_bindingList != null && _bindingList.AllowNew)
             {
+                BeginUpdate(); // the list's ItemAdded would show the row as a data row for a moment
                 var obj = _bindingList.AddNew();
                 var ce = _bindingList as ICancelAddNew;
                 if (ce != null) ce.EndNew(_bindingList.IndexOf(obj));
+                _newRow = obj;
+                CancelUpdate();
                 RefreshData();
-                int h = FindRow(obj);
-                FocusedRowHandle = h;
-                OnNewRowAdded(h);
+                FocusedRowHandle = GridControl.NewItemRowHandle;
+                OnNewRowAdded(GridControl.NewItemRowHandle);
             }
         }
         protected virtual void OnNewRowAdded(int rowHandle) { }
@@ -404,13 +413,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual bool UpdateCurrentRow()
         {
             var h = ValidateRow;
-            if (h != null && IsValidRowHandle(FocusedRowHandle))
+            var e = new ValidateRowEventArgs(FocusedRowHandle, GetFocusedRow());
+            if (h != null && IsValidRowHandle(FocusedRowHandle)) h(this, e);
+            if (e.Valid && _newRow != null && FocusedRowHandle == GridControl.NewItemRowHandle)
             {
-                var e = new ValidateRowEventArgs(FocusedRowHandle, GetFocusedRow());
-                h(this, e);
-                return e.Valid;
+                // Posted, the new row takes its place among the data rows.
+                var row = _newRow;
+                _newRow = null;
+                RefreshData();
+                FocusedRowHandle = FindRow(row);
             }
-            return true;
+            return e.Valid;
         }
         public virtual void ShowEditor() { }
         public virtual void HideEditor() { }
@@ -486,6 +499,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             DetachList();
             _unbound.Clear();
+            _newRow = null;
             EnsureList();
             if (Columns.Count == 0 && _list != null) PopulateColumns();
             columnsDirty = true;
@@ -522,7 +536,8 @@ namespace DevExpress.XtraGrid.Views.Base
             int prevHandle = _focusedRowHandle;
             BuildRows();
             int h;
-            if (_rows.Count == 0) h = GridControl.InvalidRowHandle;
+            if (prevHandle == GridControl.NewItemRowHandle) h = prevHandle;
+            else if (_rows.Count == 0) h = GridControl.InvalidRowHandle;
             else
             {
                 h = focused == null ? -1 : _rows.IndexOf(focused);
@@ -548,6 +563,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 object row;
                 try { row = _list[i]; } catch (Exception) { continue; }
+                if (ReferenceEquals(row, _newRow)) continue;
                 if (Fits(criteria, row) && FitsAutoFilter(row)) { _rows.Add(row); _rowSourceIndex.Add(i); }
             }
             if (SortInfo.Count > 0)

@@ -90,7 +90,8 @@ namespace DevExpress.XtraGrid.Views.Base
             _view.OnFilterChanged();
         }
         public void Remove(GridColumn column) { if (_items.RemoveAll(p => p.Key == column) > 0) _view.OnFilterChanged(); }
-        public void Clear() { if (_items.Count == 0) return; _items.Clear(); _view.OnFilterChanged(); }
+        /// <summary>Clears every filter of the view, ActiveFilterCriteria too.</summary>
+        public void Clear() { if (_items.Count == 0 && ReferenceEquals(_view.ActiveFilterCriteria, null)) return; _items.Clear(); _view.ActiveFilterCriteria = null; }
         public ColumnFilterInfo this[GridColumn column]
         {
             get { foreach (var p in _items) if (p.Key == column) return p.Value; return null; }

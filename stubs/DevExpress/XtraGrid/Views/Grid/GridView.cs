@@ -107,12 +107,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 case DataGridViewHitTestType.Cell:
                     info.HitTest = GridHitTest.Row;
-                    info.RowHandle = ht.RowIndex;
+                    info.RowHandle = HandleAt(ht.RowIndex);
                     info.Column = ColumnAt(ht.ColumnIndex);
                     break;
                 case DataGridViewHitTestType.RowHeader:
                     info.HitTest = GridHitTest.RowIndicator;
-                    info.RowHandle = ht.RowIndex;
+                    info.RowHandle = HandleAt(ht.RowIndex);
                     break;
                 case DataGridViewHitTestType.ColumnHeader:
                     info.HitTest = GridHitTest.Column;
@@ -135,17 +135,32 @@ namespace DevExpress.XtraGrid.Views.Grid
             return _dgv != null && dgvIndex >= 0 && dgvIndex < _dgv.Columns.Count ? _dgv.Columns[dgvIndex].Tag as GridColumn : null;
         }
 
+        /// <summary>The DataGridView row of the new item row (Top or Bottom; at the bottom for a row AddNewRow added), else -1.</summary>
+        int NewRowIndex
+        {
+            get
+            {
+                var pos = OptionsView.NewItemRowPosition;
+                if (pos == NewItemRowPosition.None && GetRow(GridControl.NewItemRowHandle) == null) return -1;
+                return pos == NewItemRowPosition.Top ? 0 : DataRowsShown;
+            }
+        }
+        int HandleAt(int index) { int n = NewRowIndex; return index == n ? GridControl.NewItemRowHandle : n == 0 ? index - 1 : index; }
+        int IndexOf(int handle) { int n = NewRowIndex; return handle == GridControl.NewItemRowHandle ? n : n == 0 ? handle + 1 : handle; }
+        /// <summary>Editing a cell of the new item row adds the new row first.</summary>
+        void AddNewRowAt(int rowHandle) { if (rowHandle == GridControl.NewItemRowHandle && GetRow(rowHandle) == null) AddNewRow(); }
+
         public override int[] GetSelectedRows()
         {
             if (_dgv == null) return base.GetSelectedRows();
             var list = new List<int>();
-            foreach (DataGridViewRow r in _dgv.SelectedRows) list.Add(r.Index);
+            foreach (DataGridViewRow r in _dgv.SelectedRows) list.Add(HandleAt(r.Index));
             if (list.Count == 0) return base.GetSelectedRows();
             list.Sort();
             return list.ToArray();
         }
-        public override void SelectRow(int rowHandle) { if (_dgv != null && rowHandle >= 0 && rowHandle < _dgv.Rows.Count) _dgv.Rows[rowHandle].Selected = true; }
-        public override void UnselectRow(int rowHandle) { if (_dgv != null && rowHandle >= 0 && rowHandle < _dgv.Rows.Count) _dgv.Rows[rowHandle].Selected = false; }
+        public override void SelectRow(int rowHandle) { int i = IndexOf(rowHandle); if (_dgv != null && i >= 0 && i < _dgv.Rows.Count) _dgv.Rows[i].Selected = true; }
+        public override void UnselectRow(int rowHandle) { int i = IndexOf(rowHandle); if (_dgv != null && i >= 0 && i < _dgv.Rows.Count) _dgv.Rows[i].Selected = false; }
         public override void ClearSelection() { if (_dgv != null) _dgv.ClearSelection(); }
         public override void SelectAll() { if (_dgv != null && OptionsSelection.MultiSelect) _dgv.SelectAll(); }
 
@@ -156,7 +171,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void Invalidate() { if (_dgv != null) _dgv.Invalidate(); }
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
-        public void MakeRowVisible(int rowHandle) { if (_dgv != null && rowHandle >= 0 && rowHandle < _dgv.RowCount && _dgv.Rows[rowHandle].Displayed == false) try { _dgv.FirstDisplayedScrollingRowIndex = rowHandle; } catch (Exception) { } }
+        public void MakeRowVisible(int rowHandle) { int i = IndexOf(rowHandle); if (_dgv != null && i >= 0 && i < _dgv.RowCount && _dgv.Rows[i].Displayed == false) try { _dgv.FirstDisplayedScrollingRowIndex = i; } catch (Exception) { } }
         public int TopRowIndex
         {
             get { return _dgv == null ? 0 : Math.Max(0, _dgv.FirstDisplayedScrollingRowIndex); }
@@ -251,6 +266,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellContentClick += Dgv_CellContentClick;
             dgv.CellClick += Dgv_CellClick;
             dgv.CellBeginEdit += Dgv_CellBeginEdit;
+            dgv.CellValidating += Dgv_CellValidating;
             dgv.DataError += (s, e) => { e.ThrowException = false; };
             dgv.Scroll += Dgv_LayoutFilterRow;
             dgv.Resize += Dgv_LayoutFilterRow;
@@ -277,6 +293,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellContentClick -= Dgv_CellContentClick;
             dgv.CellClick -= Dgv_CellClick;
             dgv.CellBeginEdit -= Dgv_CellBeginEdit;
+            dgv.CellValidating -= Dgv_CellValidating;
             dgv.Scroll -= Dgv_LayoutFilterRow;
             dgv.Resize -= Dgv_LayoutFilterRow;
             dgv.RowHeadersWidthChanged -= Dgv_LayoutFilterRow;
@@ -320,7 +337,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 ApplyIndicator();
                 if (columnsDirty) RebuildColumns(dgv);
-                int count = RowCount;
+                int count = DataRowsShown + (NewRowIndex >= 0 ? 1 : 0);
                 if (dgv.Columns.Count == 0) count = 0;
                 if (dgv.RowCount != count)
                 {
@@ -413,7 +430,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void ShowFocusedRowCore()
         {
             var dgv = _dgv;
-            int h = FocusedRowHandle;
+            int h = IndexOf(FocusedRowHandle);
             if (h < 0 || h >= dgv.RowCount || dgv.Columns.Count == 0) { try { dgv.CurrentCell = null; } catch (Exception) { } return; }
             int colIndex = dgv.CurrentCell != null ? dgv.CurrentCell.ColumnIndex : 0;
             try
@@ -428,24 +445,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         void Dgv_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             var gc = ColumnAt(e.ColumnIndex);
-            var row = GetRow(e.RowIndex);
+            var row = GetRow(HandleAt(e.RowIndex));
             if (gc == null || row == null) return;
             var value = GetRowValue(row, gc.FieldName);
             if (_dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
                 e.Value = value is bool ? value : (object)(value != null && value != DBNull.Value && SafeBool(value));
-            else e.Value = GetDisplayText(e.RowIndex, gc, value);
+            else e.Value = GetDisplayText(HandleAt(e.RowIndex), gc, value);
         }
         static bool SafeBool(object v) { try { return Convert.ToBoolean(v); } catch (Exception) { return false; } }
 
         void Dgv_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             var gc = ColumnAt(e.ColumnIndex);
-            var row = GetRow(e.RowIndex);
+            var row = GetRow(HandleAt(e.RowIndex));
             if (gc == null || row == null) return;
             object value = e.Value;
             var type = GetColumnType(gc);
             if (type != typeof(object)) { try { value = ConvertTo(value, type); } catch (Exception) { return; } }
-            SetRowCellValue(e.RowIndex, gc, value);
+            SetRowCellValue(HandleAt(e.RowIndex), gc, value);
         }
 
         void Dgv_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -463,12 +480,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (rowStyle == null && cellStyle == null && draw == null && string.IsNullOrEmpty(GetColumnError(gc))) return;
             var app = new AppearanceObject();
             object value = null;
-            if (cellStyle != null || draw != null) value = GetRowValue(GetRow(e.RowIndex), gc.FieldName);
-            if (rowStyle != null) rowStyle(this, new RowStyleEventArgs(e.RowIndex, app));
-            if (cellStyle != null) cellStyle(this, new RowCellStyleEventArgs(e.RowIndex, gc, value, app));
+            int h = HandleAt(e.RowIndex);
+            if (cellStyle != null || draw != null) value = GetRowValue(GetRow(h), gc.FieldName);
+            if (rowStyle != null) rowStyle(this, new RowStyleEventArgs(h, app));
+            if (cellStyle != null) cellStyle(this, new RowCellStyleEventArgs(h, gc, value, app));
             if (draw != null && isText)
             {
-                var args = new RowCellCustomDrawEventArgs(e.RowIndex, gc, value, Convert.ToString(e.Value), app, null, Rectangle.Empty);
+                var args = new RowCellCustomDrawEventArgs(h, gc, value, Convert.ToString(e.Value), app, null, Rectangle.Empty);
                 draw(this, args);
                 e.Value = args.DisplayText;
                 e.FormattingApplied = true;
@@ -477,7 +495,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (app.ForeColor != Color.Empty) e.CellStyle.ForeColor = app.ForeColor;
             if (app.Options.UseFont && app.Font != null) e.CellStyle.Font = app.Font;
             var err = GetColumnError(gc);
-            if (!string.IsNullOrEmpty(err) && e.RowIndex == FocusedRowHandle) _dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = err;
+            if (!string.IsNullOrEmpty(err) && h == FocusedRowHandle) _dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = err;
         }
 
         void Dgv_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -486,7 +504,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (h == null || !_dgv.RowHeadersVisible) return;
             var info = new IndicatorObjectInfoArgs();
             var bounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, _dgv.RowHeadersWidth, e.RowBounds.Height);
-            var args = new RowIndicatorCustomDrawEventArgs(e.RowIndex, info, e.Graphics, bounds);
+            var args = new RowIndicatorCustomDrawEventArgs(HandleAt(e.RowIndex), info, e.Graphics, bounds);
             h(this, args);
             if (!string.IsNullOrEmpty(info.DisplayText))
                 TextRenderer.DrawText(e.Graphics, info.DisplayText, _dgv.RowHeadersDefaultCellStyle.Font ?? _dgv.Font, new Rectangle(bounds.Left + 14, bounds.Top, bounds.Width - 16, bounds.Height),
@@ -496,7 +514,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void Dgv_CurrentCellChanged(object sender, EventArgs e)
         {
             if (_syncing || _dgv.CurrentCell == null) return;
-            int h = _dgv.CurrentCell.RowIndex;
+            int h = HandleAt(_dgv.CurrentCell.RowIndex);
             if (h != FocusedRowHandle) SetFocusedRowHandleCore(h, false);
         }
 
@@ -507,8 +525,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             var gc = ColumnAt(e.ColumnIndex);
             var link = gc == null ? null : gc.ColumnEdit as RepositoryItemHyperLinkEdit;
             if (link == null) return;
-            if (FocusedRowHandle != e.RowIndex) FocusedRowHandle = e.RowIndex;
-            link.RaiseOpenLink(this, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(GetRowCellValue(e.RowIndex, gc)));
+            int h = HandleAt(e.RowIndex);
+            if (FocusedRowHandle != h) FocusedRowHandle = h;
+            link.RaiseOpenLink(this, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(GetRowCellValue(h, gc)));
         }
 
         bool IsCellEditable(GridColumn gc)
@@ -521,8 +540,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0) return;
             var gc = ColumnAt(e.ColumnIndex);
             if (gc == null || !IsCellEditable(gc)) return;
-            if (gc.ColumnEdit is RepositoryItemPopupContainerEdit) ShowInplacePopup(e.RowIndex, gc);
-            else if (IsButtonItem(gc.ColumnEdit)) ShowInplaceButtonEdit(e.RowIndex, gc);
+            if (gc.ColumnEdit is RepositoryItemPopupContainerEdit) ShowInplacePopup(HandleAt(e.RowIndex), gc);
+            else if (IsButtonItem(gc.ColumnEdit)) ShowInplaceButtonEdit(HandleAt(e.RowIndex), gc);
         }
 
         static bool IsButtonItem(RepositoryItem item)
@@ -533,6 +552,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Places a ButtonEdit/ComboBoxEdit over the cell: its text is written to the row, its buttons raise the column item's ButtonClick.</summary>
         void ShowInplaceButtonEdit(int rowHandle, GridColumn gc)
         {
+            if (_inplace == null) AddNewRowAt(rowHandle);
             if (_dgv == null || !IsValidRowHandle(rowHandle) || _inplace != null) return;
             if (FocusedRowHandle != rowHandle) FocusedRowHandle = rowHandle;
             int colIndex = -1;
@@ -559,7 +579,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Properties.Buttons.Clear();
             editor.Properties.Buttons.AddRange(new List<DevExpress.XtraEditors.Controls.EditorButton>(src.Buttons).ToArray());
             editor.EditValue = GetRowCellValue(rowHandle, gc);
-            editor.Bounds = _dgv.GetCellDisplayRectangle(colIndex, rowHandle, false);
+            editor.Bounds = _dgv.GetCellDisplayRectangle(colIndex, IndexOf(rowHandle), false);
             _inplace = editor;
             _dgv.Controls.Add(editor);
             editor.EditValueChanged += (s, e) =>
@@ -577,15 +597,29 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var gc = ColumnAt(e.ColumnIndex);
             if (!IsCellEditable(gc)) { e.Cancel = true; return; }
-            if (!(gc.ColumnEdit is RepositoryItemPopupContainerEdit)) return;
+            if (!(gc.ColumnEdit is RepositoryItemPopupContainerEdit)) { AddNewRowAt(HandleAt(e.RowIndex)); return; }
             e.Cancel = true;
-            if (IsCellEditable(gc)) { int row = e.RowIndex; _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc))); }
+            if (IsCellEditable(gc)) { int row = HandleAt(e.RowIndex); _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc))); }
+        }
+
+        /// <summary>Leaving an edited cell raises its column editor's Validating with a TextEdit holding the text; refused, the cell stays in edit.</summary>
+        void Dgv_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            var gc = ColumnAt(e.ColumnIndex);
+            if (!_dgv.IsCurrentCellInEditMode || gc == null || gc.ColumnEdit == null) return;
+            using (var editor = new TextEdit { EditValue = e.FormattedValue })
+            {
+                var args = new System.ComponentModel.CancelEventArgs();
+                gc.ColumnEdit.RaiseValidating(editor, args);
+                e.Cancel = args.Cancel;
+            }
         }
 
         /// <summary>Places a PopupContainerEdit over the cell and opens its popup; an accepted value is written to the row.</summary>
         void ShowInplacePopup(int rowHandle, GridColumn gc)
         {
             var item = gc.ColumnEdit as RepositoryItemPopupContainerEdit;
+            if (_inplace == null && item != null) AddNewRowAt(rowHandle);
             if (_dgv == null || item == null || !IsValidRowHandle(rowHandle) || _inplace != null) return;
             if (FocusedRowHandle != rowHandle) FocusedRowHandle = rowHandle;
             int colIndex = -1;
@@ -597,7 +631,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Properties.ShowPopupCloseButton = item.ShowPopupCloseButton;
             editor.Forwarding.Target = item;
             editor.EditValue = GetRowCellValue(rowHandle, gc);
-            editor.Bounds = _dgv.GetCellDisplayRectangle(colIndex, rowHandle, false);
+            editor.Bounds = _dgv.GetCellDisplayRectangle(colIndex, IndexOf(rowHandle), false);
             _inplace = editor;
             _dgv.Controls.Add(editor);
             editor.EditValueChanged += (s, e) =>
