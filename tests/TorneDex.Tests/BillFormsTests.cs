@@ -30,6 +30,9 @@ namespace TorneDex.Tests
             // As the program's login does: the administrator, with every global permission.
             LoginInfo.Instance.AssignFromEmployee(Db.Login("admin", "admin"));
             Db.LoadSecurityStrategy();
+            Db.LoadSoftConfig();
+            if (CustomRemark.List().Count == 0)
+                Db.InitCustomRemark();
         }
 
         private static void ClickCommand(RibbonForm form, string itemName)
@@ -52,6 +55,43 @@ namespace TorneDex.Tests
             Db.SaveOrder(order);
             Db.Commit();
             return Db.LoadOrder(order.Id);
+        }
+
+        /// <summary>
+        /// An order of one process, 20 × 5 = 100 yuan, entered in OrderForm (新建订单) as a user does:
+        /// the line typed into the grid's new item row, a wrong quantity expression refused first;
+        /// saved, and loaded back as the work list (TaskAssignFrame) loads it.
+        /// </summary>
+        private static Order EnteredOrder()
+        {
+            var before = Db.LoadWorkOrders(null, null).Select(o => o.Id).ToList();
+            OrderForm.PerformCreate();
+            OrderForm form = Application.OpenForms.OfType<OrderForm>().Last();
+            Application.DoEvents();
+            DataGridView cells = form.Find<GridControl>("_processGrid").Controls.OfType<DataGridView>().Single();
+            Func<string, string, bool> type = (caption, text) =>
+            {
+                DataGridViewColumn column = cells.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == caption);
+                cells.CurrentCell = cells.Rows[cells.RowCount - 1].Cells[column.Index];
+                cells.BeginEdit(true);
+                cells.EditingControl.Text = text;
+                return cells.EndEdit();
+            };
+            Assert.True(type("单价", "20"));
+            Assert.False(type("数量表达式", "3*x"));
+            var view = (GridView)form.Find<GridControl>("_processGrid").MainView;
+            Assert.Contains("3*x", view.GetColumnError(view.Columns.ColumnByFieldName("ConsumeExpression")));
+            Assert.True(type("数量表达式", "5"));
+            Assert.Equal(100, Convert.ToDouble(form.Find<TextEdit>("_订单实售Edit").EditValue), 2);
+            ClickCommand(form, "_saveOrderCmd");
+            form.Close();
+
+            Order order = Db.LoadWorkOrders(null, null).Single(o => !before.Contains(o.Id));
+            Process line = Db.LoadOrder(order.Id).AllTasks.SelectMany(t => t.AllProcesses.Cast<Process>()).Single();
+            Assert.Equal(20, line.Price, 2);
+            Assert.Equal(5, line.Consume, 2);
+            Assert.Equal(100, line.TotalPrice, 2);
+            return order;
         }
 
         [Fact]
@@ -209,9 +249,8 @@ namespace TorneDex.Tests
         [Fact]
         public void OrderProcessesAreAssignedToAnEmployee()
         {
-            Order saved = SavedOrder();
             // TaskAssignFrame lists the open orders and opens the double-clicked one.
-            Order order = Db.LoadWorkOrders(null, null).Single(o => o.Id == saved.Id);
+            Order order = EnteredOrder();
 
             FormDriver.WhenShown<SelectTaskAssignForm>(form =>
             {
