@@ -60,7 +60,8 @@ namespace TorneDex.Tests
 
         /// <summary>
         /// An order of one process, 20 × 5 = 100 yuan, entered in OrderForm (新建订单) as a user does:
-        /// the line typed into the grid's new item row, a wrong quantity expression refused first;
+        /// the line typed into the grid's new item row, a wrong quantity expression refused first,
+        /// the line's price in the amount still to be received;
         /// saved, and loaded back as the work list (TaskAssignFrame) loads it.
         /// </summary>
         private static Order EnteredOrder()
@@ -84,6 +85,7 @@ namespace TorneDex.Tests
             Assert.Contains("3*x", view.GetColumnError(view.Columns.ColumnByFieldName("ConsumeExpression")));
             Assert.True(type("数量表达式", "5"));
             Assert.Equal(100, Convert.ToDouble(form.Find<TextEdit>("_订单实售Edit").EditValue), 2);
+            Assert.Equal(100, Convert.ToDouble(form.Find<TextEdit>("_订单未收Edit").EditValue), 2);
             ClickCommand(form, "_saveOrderCmd");
             form.Close();
 

@@ -70,6 +70,7 @@ namespace DevExpress.XtraEditors
             _drop.Items.Clear();
             // Closed now, disposed when the next one is put by: Mono has let go of it by then.
             _drop.Close(ToolStripDropDownCloseReason.CloseCalled);
+            ((PopupDropDown)_drop).ReleaseKeyboard();
             if (_closedDrop != null) _closedDrop.Dispose();
             _closedDrop = _drop;
             _drop = null; _host = null; _hosted = null;

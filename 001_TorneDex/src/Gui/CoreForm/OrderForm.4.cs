@@ -88,6 +88,8 @@ namespace TorneDex.Gui.CoreForm
             _processGridView.KeyDown += _processGridView_KeyDown;
             _processGridView.CustomDrawCell += _processGridView_CustomDrawCell;
             _processGridView.CellValueChanged += _processGridView_CellValueChanged;
+            // A line entered in the new item row joins the order's task, so its price reaches the totals.
+            _processGridView.InitNewRow += (sender, e) => _order.AllTasks[0].RegisterProcessAdded(_processGridView.GetRow(e.RowHandle) as Process);
 
             _repoWorkloadsEdit.PopupControl = _workloadsPopup;
             _repoWorkloadsEdit.QueryPopUp += _repoWorkloadsEdit_QueryPopUp;
