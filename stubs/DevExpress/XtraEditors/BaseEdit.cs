@@ -2,6 +2,8 @@
 // EditValue and Text stay in step both ways; EditValueChanged is raised on every change (by code or by the user),
 // so DataBindings.Add("EditValue", ...) works both ways. EditValueChanging is raised for the user's changes and may cancel them.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -26,7 +28,8 @@ namespace DevExpress.XtraEditors
             _properties.PropertiesChanged += delegate { OnPropertiesChanged(); };
             // An empty value goes back as null, as on .NET; Mono's binding writes DBNull, which a property of
             // a class type refuses, and so fails the editor's validation (and with it every close of its form).
-            DataBindings.CollectionChanged += (s, e) => { var b = e.Element as Binding; if (b != null && e.Action == CollectionChangeAction.Add) b.Parse += (s2, e2) => { if (e2.Value is DBNull) e2.Value = null; }; };
+            // A value the binding did not bring stays to be posted until the binding writes it (see PostFocusedEdit).
+            DataBindings.CollectionChanged += (s, e) => { var b = e.Element as Binding; if (b != null && e.Action == CollectionChangeAction.Add) { b.Parse += (s2, e2) => { _unposted.Remove(this); if (e2.Value is DBNull) e2.Value = null; }; b.Format += (s2, e2) => _bindingPush = true; } };
             InitializeDefaultProperties();
         }
 
@@ -77,6 +80,8 @@ namespace DevExpress.XtraEditors
         /// <summary>Sets the value; a user change first asks EditValueChanging (false when cancelled).</summary>
         protected bool SetEditValue(object value, bool byUser)
         {
+            bool pushed = _bindingPush;
+            _bindingPush = false;
             if (ValuesEqual(_editValue, value)) return true;
             if (byUser)
             {
@@ -88,6 +93,7 @@ namespace DevExpress.XtraEditors
                 IsModified = true;
             }
             _editValue = value;
+            if (!pushed && DataBindings.Count > 0) _unposted.Add(this);
             if (!byUser || !_innerFocused) UpdateInner();
             // Like the designer's other settings, a value given between Properties.BeginInit and
             // EndInit raises no change events.
@@ -133,16 +139,22 @@ namespace DevExpress.XtraEditors
         }
 
         static BaseEdit _focusedEdit;
+        static readonly HashSet<BaseEdit> _unposted = new HashSet<BaseEdit>();
+        bool _bindingPush;
 
         /// <summary>
-        /// Writes the value in the editor holding the focus to its bound object, as a command needs before it runs:
-        /// a bar or ribbon click takes no focus, and Mono's BindingSource.EndEdit, unlike .NET's, pulls no value.
+        /// Writes the value in the editor holding the focus, and every value not yet written, to its bound object, as a
+        /// command needs before it runs: a bar or ribbon click takes no focus, and Mono's BindingSource.EndEdit, unlike
+        /// .NET's, pulls no value.
         /// </summary>
         internal static void PostFocusedEdit()
         {
             var edit = _focusedEdit;
-            if (edit == null || edit.IsDisposed) return;
-            foreach (Binding b in edit.DataBindings) if (b.PropertyName == "EditValue" && b.DataSourceUpdateMode != DataSourceUpdateMode.Never) b.WriteValue();
+            if (edit != null) _unposted.Add(edit);
+            foreach (var e in _unposted.ToList())
+                if (!e.IsDisposed)
+                    foreach (Binding b in e.DataBindings) if (b.PropertyName == "EditValue" && b.DataSourceUpdateMode != DataSourceUpdateMode.Never) b.WriteValue();
+            _unposted.Clear();
         }
 
         protected override void OnGotFocus(EventArgs e)
