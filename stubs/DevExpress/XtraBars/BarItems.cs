@@ -82,7 +82,7 @@ namespace DevExpress.XtraBars
         public void PerformClick() { OnClick(null); }
         protected internal virtual void OnClick(BarItemLink link)
         {
-            DevExpress.XtraEditors.BaseEdit.PostFocusedEdit();
+            DevExpress.XtraEditors.BaseEdit.PostUnwrittenEdits();
             var p = ItemPress;
             if (p != null) p(this, new ItemClickEventArgs(this, link));
             var h = ItemClick;

@@ -28,7 +28,7 @@ namespace DevExpress.XtraEditors
             _properties.PropertiesChanged += delegate { OnPropertiesChanged(); };
             // An empty value goes back as null, as on .NET; Mono's binding writes DBNull, which a property of
             // a class type refuses, and so fails the editor's validation (and with it every close of its form).
-            // A value the binding did not bring stays to be posted until the binding writes it (see PostFocusedEdit).
+            // A value the binding did not bring stays to be posted until the binding writes it (see PostUnwrittenEdits).
             DataBindings.CollectionChanged += (s, e) => { var b = e.Element as Binding; if (b != null && e.Action == CollectionChangeAction.Add) { b.Parse += (s2, e2) => { _unposted.Remove(this); if (e2.Value is DBNull) e2.Value = null; }; b.Format += (s2, e2) => _bindingPush = true; } };
             InitializeDefaultProperties();
         }
@@ -147,7 +147,7 @@ namespace DevExpress.XtraEditors
         /// command needs before it runs: a bar or ribbon click takes no focus, and Mono's BindingSource.EndEdit, unlike
         /// .NET's, pulls no value.
         /// </summary>
-        internal static void PostFocusedEdit()
+        internal static void PostUnwrittenEdits()
         {
             var edit = _focusedEdit;
             if (edit != null) _unposted.Add(edit);

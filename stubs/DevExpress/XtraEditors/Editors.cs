@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A text box whose drop-down shows Properties.PopupControl (in a ToolStripDropDown).</summary>
     public class PopupContainerEdit : PopupBaseEdit
     {
-        ToolStripDropDown _drop;
+        PopupDropDown _drop;
         ToolStripControlHost _host;
         PopupContainerControl _hosted;
 
@@ -48,7 +48,7 @@ namespace DevExpress.XtraEditors
 
         protected override void ClosePopupCore()
         {
-            if (_drop != null && _drop.Visible) { _drop.Close(ToolStripDropDownCloseReason.CloseCalled); ((PopupDropDown)_drop).ReleaseKeyboard(); }
+            if (_drop != null && _drop.Visible) _drop.CloseAndReleaseKeyboard();
             if (IsHandleCreated && TextControl.CanFocus) TextControl.Focus();
         }
 
@@ -56,11 +56,8 @@ namespace DevExpress.XtraEditors
         /// typed in the form went to it; an item click is what releases it.</summary>
         sealed class PopupDropDown : ToolStripDropDown
         {
-            public void ReleaseKeyboard() { OnItemClicked(new ToolStripItemClickedEventArgs(null)); }
+            public void CloseAndReleaseKeyboard() { Close(ToolStripDropDownCloseReason.CloseCalled); OnItemClicked(new ToolStripItemClickedEventArgs(null)); }
         }
-
-        /// <summary>Mono keeps the drop-down shown last as its keyboard capture, closed or not, until a click or another drop-down shows.</summary>
-        static ToolStripDropDown _closedDrop;
 
         void DisposeDrop()
         {
@@ -68,11 +65,9 @@ namespace DevExpress.XtraEditors
             // The popup control belongs to its owner, not to the drop-down: take it out before disposing.
             if (_hosted != null && _hosted.Parent != null) _hosted.Parent.Controls.Remove(_hosted);
             _drop.Items.Clear();
-            // Closed now, disposed when the next one is put by: Mono has let go of it by then.
-            _drop.Close(ToolStripDropDownCloseReason.CloseCalled);
-            ((PopupDropDown)_drop).ReleaseKeyboard();
-            if (_closedDrop != null) _closedDrop.Dispose();
-            _closedDrop = _drop;
+            // Mono lets go of the drop-down only once it has given the keyboard back.
+            _drop.CloseAndReleaseKeyboard();
+            _drop.Dispose();
             _drop = null; _host = null; _hosted = null;
         }
 
