@@ -153,7 +153,10 @@ namespace DevExpress.XtraEditors
             if (edit != null) _unposted.Add(edit);
             foreach (var e in _unposted.ToList())
                 if (!e.IsDisposed)
-                    foreach (Binding b in e.DataBindings) if (b.PropertyName == "EditValue" && b.DataSourceUpdateMode != DataSourceUpdateMode.Never) b.WriteValue();
+                    foreach (Binding b in e.DataBindings)
+                        if (b.PropertyName == "EditValue" && b.DataSourceUpdateMode != DataSourceUpdateMode.Never)
+                            try { b.WriteValue(); }
+                            catch (Exception) { } // a value the binding cannot write stays unwritten, as .NET keeps the error in the binding
             _unposted.Clear();
         }
 

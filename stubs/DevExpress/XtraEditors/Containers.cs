@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -107,6 +108,26 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
         }
         protected override void Dispose(bool disposing) { if (disposing && _tip != null) { _tip.Dispose(); _tip = null; } base.Dispose(disposing); }
+
+        static readonly FieldInfo FormResult = typeof(Form).GetField("dialog_result", BindingFlags.NonPublic | BindingFlags.Instance);
+        static readonly FieldInfo FormClosing = typeof(Form).GetField("closing", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>
+        /// .NET's order for a modal form: the button's result is the form's before Click is raised, and the form closes
+        /// after the handlers with what they leave, so a handler that sets None keeps it open. Mono's setter closes the
+        /// form at once; here the result is put in place without closing, and the form closes after the handlers.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            var form = FindForm();
+            var result = DialogResult;
+            if (form == null || !form.Modal || result == DialogResult.None || FormResult == null || FormClosing == null) { base.OnClick(e); return; }
+            FormResult.SetValue(form, result);
+            DialogResult = DialogResult.None;
+            try { base.OnClick(e); }
+            finally { DialogResult = result; }
+            if (form.DialogResult != DialogResult.None && !(bool)FormClosing.GetValue(form)) form.DialogResult = form.DialogResult;
+        }
     }
 
     public enum ButtonStyles { Default, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003, Skin }
