@@ -60,7 +60,7 @@ namespace TorneDex.Tests
 
         /// <summary>
         /// An order of one process, 20 × 5 = 100 yuan, entered in OrderForm (新建订单) as a user does:
-        /// the line typed into the grid's new item row, a wrong quantity expression refused first,
+        /// the line, its name too, typed into the grid's new item row, a wrong quantity expression refused first,
         /// the line's price in the amount still to be received;
         /// saved, and loaded back as the work list (TaskAssignFrame) loads it.
         /// </summary>
@@ -79,6 +79,7 @@ namespace TorneDex.Tests
                 cells.EditingControl.Text = text;
                 return cells.EndEdit();
             };
+            Assert.True(type("名称", "Hand1"));
             Assert.True(type("单价", "20"));
             Assert.False(type("数量表达式", "3*x"));
             var view = (GridView)form.Find<GridControl>("_processGrid").MainView;
@@ -91,6 +92,7 @@ namespace TorneDex.Tests
 
             Order order = Db.LoadWorkOrders(null, null).Single(o => !before.Contains(o.Id));
             Process line = Db.LoadOrder(order.Id).AllTasks.SelectMany(t => t.AllProcesses.Cast<Process>()).Single();
+            Assert.Equal("Hand1", line.Name);
             Assert.Equal(20, line.Price, 2);
             Assert.Equal(5, line.Consume, 2);
             Assert.Equal(100, line.TotalPrice, 2);

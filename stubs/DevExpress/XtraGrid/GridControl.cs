@@ -157,6 +157,11 @@ namespace DevExpress.XtraGrid
         sealed class InnerGrid : DataGridView
         {
             public InnerGrid() { DoubleBuffered = true; }
+            protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+            {
+                var view = ((GridControl)Parent).MainView as GridView;
+                return view != null && view.ProcessGridKey(keyData) || base.ProcessCmdKey(ref msg, keyData);
+            }
         }
     }
 

@@ -59,6 +59,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
         public BaseEdit ActiveEditor { get { return _inplace; } }
         BaseEdit _inplace;
+        MethodInvoker _closeInplace;
         public object EditingValue { get; set; }
         public GridColumn FocusedColumn
         {
@@ -477,10 +478,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (gc == null) return;
             bool isText = !(_dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn);
             var rowStyle = RowStyle; var cellStyle = RowCellStyle; var draw = CustomDrawCell;
-            if (rowStyle == null && cellStyle == null && draw == null && string.IsNullOrEmpty(GetColumnError(gc))) return;
+            int h = HandleAt(e.RowIndex);
+            var err = h == FocusedRowHandle ? GetColumnError(gc) : "";
+            var cell = _dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (cell.ErrorText != err) cell.ErrorText = err;
+            if (rowStyle == null && cellStyle == null && draw == null) return;
             var app = new AppearanceObject();
             object value = null;
-            int h = HandleAt(e.RowIndex);
             if (cellStyle != null || draw != null) value = GetRowValue(GetRow(h), gc.FieldName);
             if (rowStyle != null) rowStyle(this, new RowStyleEventArgs(h, app));
             if (cellStyle != null) cellStyle(this, new RowCellStyleEventArgs(h, gc, value, app));
@@ -494,8 +498,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (app.BackColor != Color.Empty) e.CellStyle.BackColor = app.BackColor;
             if (app.ForeColor != Color.Empty) e.CellStyle.ForeColor = app.ForeColor;
             if (app.Options.UseFont && app.Font != null) e.CellStyle.Font = app.Font;
-            var err = GetColumnError(gc);
-            if (!string.IsNullOrEmpty(err) && h == FocusedRowHandle) _dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = err;
         }
 
         void Dgv_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -540,8 +542,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0) return;
             var gc = ColumnAt(e.ColumnIndex);
             if (gc == null || !IsCellEditable(gc)) return;
-            if (gc.ColumnEdit is RepositoryItemPopupContainerEdit) ShowInplacePopup(HandleAt(e.RowIndex), gc);
+            if (gc.ColumnEdit is RepositoryItemPopupContainerEdit) ShowInplacePopup(HandleAt(e.RowIndex), gc, !TakesText(gc.ColumnEdit));
             else if (IsButtonItem(gc.ColumnEdit)) ShowInplaceButtonEdit(HandleAt(e.RowIndex), gc);
+        }
+
+        /// <summary>A popup editor that keeps its text box and opens only from its button (or F4 / Alt+Down) takes typed text.</summary>
+        static bool TakesText(RepositoryItem item)
+        {
+            var popup = item as RepositoryItemPopupContainerEdit;
+            return popup != null && popup.ShowDropDown == DevExpress.XtraEditors.Controls.ShowDropDown.Never && popup.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
         }
 
         static bool IsButtonItem(RepositoryItem item)
@@ -588,7 +597,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 try { SetRowCellValue(rowHandle, gc, editor.EditValue); } catch (Exception) { RefreshRow(rowHandle); }
             };
             editor.Leave += (s, e) => _dgv.BeginInvoke(new MethodInvoker(() => CloseInplaceEditor(editor)));
-            editor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) { e.Handled = true; CloseInplaceEditor(editor); _dgv.Focus(); } };
+            _closeInplace = () => CloseInplaceEditor(editor);
             RaiseShownEditor();
             editor.Focus();
         }
@@ -597,9 +606,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var gc = ColumnAt(e.ColumnIndex);
             if (!IsCellEditable(gc)) { e.Cancel = true; return; }
-            if (!(gc.ColumnEdit is RepositoryItemPopupContainerEdit)) { AddNewRowAt(HandleAt(e.RowIndex)); return; }
+            // A popup column that takes text is edited here when a key begins the edit; a click (on the current cell it
+            // begins an edit too) places its editor in CellClick.
+            bool text = TakesText(gc.ColumnEdit);
+            if (!(gc.ColumnEdit is RepositoryItemPopupContainerEdit) || text && Control.MouseButtons == MouseButtons.None) { AddNewRowAt(HandleAt(e.RowIndex)); return; }
             e.Cancel = true;
-            if (IsCellEditable(gc)) { int row = HandleAt(e.RowIndex); _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc))); }
+            if (!text) { int row = HandleAt(e.RowIndex); _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc, true))); }
         }
 
         /// <summary>Leaving an edited cell raises its column editor's Validating with a TextEdit holding the text; refused, the cell stays in edit.</summary>
@@ -615,11 +627,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>Places a PopupContainerEdit over the cell and opens its popup; an accepted value is written to the row.</summary>
-        void ShowInplacePopup(int rowHandle, GridColumn gc)
+        /// <summary>
+        /// Places a PopupContainerEdit over the cell and, when <paramref name="open"/>, opens its popup; an accepted or typed value
+        /// is written to the row. A new row added for it is cancelled when it closes with nothing changed.
+        /// </summary>
+        void ShowInplacePopup(int rowHandle, GridColumn gc, bool open)
         {
             var item = gc.ColumnEdit as RepositoryItemPopupContainerEdit;
-            if (_inplace == null && item != null) AddNewRowAt(rowHandle);
+            object added = null;
+            bool changed = false;
+            if (_inplace == null && item != null && GetRow(rowHandle) == null) { AddNewRowAt(rowHandle); added = GetRow(rowHandle); }
             if (_dgv == null || item == null || !IsValidRowHandle(rowHandle) || _inplace != null) return;
             if (FocusedRowHandle != rowHandle) FocusedRowHandle = rowHandle;
             int colIndex = -1;
@@ -636,12 +653,56 @@ namespace DevExpress.XtraGrid.Views.Grid
             _dgv.Controls.Add(editor);
             editor.EditValueChanged += (s, e) =>
             {
+                changed = true;
                 try { SetRowCellValue(rowHandle, gc, editor.EditValue); } catch (Exception) { RefreshRow(rowHandle); }
             };
-            editor.Closed += (s, e) => _dgv.BeginInvoke(new MethodInvoker(() => CloseInplaceEditor(editor)));
+            MethodInvoker close = () =>
+            {
+                CloseInplaceEditor(editor);
+                if (added != null && !changed && GetRow(GridControl.NewItemRowHandle) == added) DeleteRow(GridControl.NewItemRowHandle);
+            };
+            editor.Closed += (s, e) => _dgv.BeginInvoke(close);
+            editor.Leave += (s, e) => _dgv.BeginInvoke(new MethodInvoker(() => { if (!editor.IsPopupOpen) close(); }));
+            _closeInplace = close;
             RaiseShownEditor();
+            if (!open) { editor.Focus(); return; }
             editor.ShowPopup();
-            if (!editor.IsPopupOpen) CloseInplaceEditor(editor);
+            if (!editor.IsPopupOpen) close();
+        }
+
+        /// <summary>
+        /// Keys the view takes before the DataGridView and its form: Enter or Escape closes an in-place editor whose popup is not
+        /// open; F4 or Alt+Down opens a popup column's editor; Down, or Enter in the last column, posts a new row still being
+        /// added, and the empty new item row takes the focus.
+        /// </summary>
+        internal bool ProcessGridKey(Keys keyData)
+        {
+            if (_inplace != null)
+            {
+                var popup = _inplace as PopupBaseEdit;
+                if (keyData != Keys.Enter && keyData != Keys.Escape || popup != null && popup.IsPopupOpen) return false;
+                _closeInplace();
+                _dgv.Focus();
+                return true;
+            }
+            var cell = _dgv == null ? null : _dgv.CurrentCell;
+            if (cell == null) return false;
+            var gc = ColumnAt(cell.ColumnIndex);
+            int row = HandleAt(cell.RowIndex);
+            if ((keyData == Keys.F4 || keyData == (Keys.Alt | Keys.Down)) && gc != null && gc.ColumnEdit is RepositoryItemPopupContainerEdit && IsCellEditable(gc))
+            {
+                if (_dgv.EndEdit()) _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc, true)));
+                return true;
+            }
+            if (keyData != Keys.Down && (keyData != Keys.Enter || cell.ColumnIndex != _dgv.Columns.Count - 1) || row != GridControl.NewItemRowHandle || GetRow(row) == null) return false;
+            if (PostNewRow()) FocusedRowHandle = GridControl.NewItemRowHandle;
+            return true;
+        }
+
+        /// <summary>Posts a new row still being added: it takes its place among the data rows, and the empty new item row shows again.</summary>
+        bool PostNewRow()
+        {
+            return _inplace == null && FocusedRowHandle == GridControl.NewItemRowHandle && GetRow(FocusedRowHandle) != null && _dgv.EndEdit() && UpdateCurrentRow();
         }
 
         void CloseInplaceEditor(BaseEdit editor)
@@ -696,6 +757,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void Dgv_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left && _dgv.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.None) PostNewRow();
             if (e.Button != MouseButtons.Right || GridControl == null) return;
             var gp = GridControl.PointToClient(_dgv.PointToScreen(e.Location));
             var hit = CalcHitInfo(gp);
