@@ -216,6 +216,35 @@ namespace TorneDex.Tests
             Assert.Equal(88, stored.CashAmount, 2);
         }
 
+        /// <summary>
+        /// 零星收入 (SmallCashBillForm.PerformCreate, as the main ribbon opens it): a fresh form lists every cash
+        /// box under 现金, and a bill saved to a box other than the default adds its amount to that box.
+        /// </summary>
+        [Fact]
+        public void SmallIncomeListsTheCashBoxesAndIsSavedToTheChosenOne()
+        {
+            Db.BeginTransaction();
+            Db.SaveCashBox(new CashBox { Name = Unique("箱"), CashAmount = 10 });
+            Db.SaveCashBox(new CashBox { Name = Unique("箱"), CashAmount = 20 });
+            Db.Commit();
+            CashCollect.Instance.Assign(Db.LoadCashCollect());
+
+            SmallCashBillForm.PerformCreate(CashflowDirection.In);
+            SmallCashBillForm form = Application.OpenForms.OfType<SmallCashBillForm>().Last();
+            Application.DoEvents();
+            var accounts = form.Find<ComboBoxEdit>("_financialTargetCombo");
+            Assert.Equal(CashCollect.Instance.AllCashBoxes, accounts.Properties.Items.Cast<CashBox>());
+            CashBox chosen = CashCollect.Instance.AllCashBoxes.First(b => !ReferenceEquals(b, accounts.EditValue));
+            double before = Db.LoadCashBox(chosen.Id).CashAmount;
+            accounts.EditValue = chosen;
+            form.Find<TextEdit>("_amountEdit").EditValue = 15;
+            form.Find<MemoEdit>("_remarkMemo").EditValue = "零星";
+            ClickCommand(form, "_saveCashBillCmd");
+            form.Close();
+
+            Assert.Equal(before + 15, Db.LoadCashBox(chosen.Id).CashAmount, 2);
+        }
+
         [Fact]
         public void MoneyMovesFromACashBoxToABankAndNotToItself()
         {

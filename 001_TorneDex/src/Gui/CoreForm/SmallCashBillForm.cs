@@ -366,6 +366,7 @@ namespace TorneDex.Gui.CoreForm {
             // Direction comes from the bill, so a viewed bill's labels follow the bill rather than
             // the form's previous mode.
             switchEditMode(_cashBill.CashflowDirection);
+            _payMethodEdit_SelectedValueChanged(this, null); // the account list follows the pay method the binding wrote
             // A new bill gets defaults: the direction label as name, the logged-in user, the
             // system date and a zero amount that fails the greater-than-zero rule until changed.
             if (!_isSave) {
