@@ -86,6 +86,7 @@ namespace DevExpress.XtraGrid.Views.Base
         CriteriaOperator _filterCriteria;
         readonly Dictionary<object, Dictionary<string, object>> _unbound = new Dictionary<object, Dictionary<string, object>>(RefComparer.Instance);
         readonly Dictionary<string, string> _columnErrors = new Dictionary<string, string>();
+        readonly Dictionary<string, int> _columnErrorRows = new Dictionary<string, int>(); // the row focused when each error was set
         protected bool columnsDirty = true;
         bool _rowsValid;
 
@@ -442,13 +443,19 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetColumnError(GridColumn column, string errorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType errorType)
         {
             string key = column == null ? "" : column.FieldName;
-            if (string.IsNullOrEmpty(errorText)) _columnErrors.Remove(key); else _columnErrors[key] = errorText;
+            if (string.IsNullOrEmpty(errorText)) _columnErrors.Remove(key); else { _columnErrors[key] = errorText; _columnErrorRows[key] = FocusedRowHandle; }
             Invalidate();
         }
         public string GetColumnError(GridColumn column)
         {
             string s;
             return _columnErrors.TryGetValue(column == null ? "" : column.FieldName, out s) ? s : "";
+        }
+        /// <summary>A column's error belongs to the row that had the focus when it was set, and is drawn there.</summary>
+        internal string GetColumnErrorAt(int rowHandle, GridColumn column)
+        {
+            int h;
+            return _columnErrorRows.TryGetValue(column == null ? "" : column.FieldName, out h) && h == rowHandle ? GetColumnError(column) : "";
         }
         public bool HasColumnErrors { get { return _columnErrors.Count > 0; } }
         public void ClearColumnErrors() { _columnErrors.Clear(); Invalidate(); }

@@ -59,7 +59,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
         public BaseEdit ActiveEditor { get { return _inplace; } }
         BaseEdit _inplace;
-        MethodInvoker _closeInplace;
+        Action<bool> _closeInplace; // closes the in-place editor; true cancels its edit
+        object _editAdded; // the new row the grid's own cell edit added, if it did
         public object EditingValue { get; set; }
         public GridColumn FocusedColumn
         {
@@ -148,8 +149,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         int HandleAt(int index) { int n = NewRowIndex; return index == n ? GridControl.NewItemRowHandle : n == 0 ? index - 1 : index; }
         int IndexOf(int handle) { int n = NewRowIndex; return handle == GridControl.NewItemRowHandle ? n : n == 0 ? handle + 1 : handle; }
-        /// <summary>Editing a cell of the new item row adds the new row first.</summary>
-        void AddNewRowAt(int rowHandle) { if (rowHandle == GridControl.NewItemRowHandle && GetRow(rowHandle) == null) AddNewRow(); }
+        /// <summary>Editing a cell of the new item row adds the new row first; returns the row it added, or null.</summary>
+        object AddNewRowAt(int rowHandle)
+        {
+            if (rowHandle != GridControl.NewItemRowHandle || GetRow(rowHandle) != null) return null;
+            AddNewRow();
+            return GetRow(rowHandle);
+        }
 
         public override int[] GetSelectedRows()
         {
@@ -479,7 +485,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool isText = !(_dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn);
             var rowStyle = RowStyle; var cellStyle = RowCellStyle; var draw = CustomDrawCell;
             int h = HandleAt(e.RowIndex);
-            var err = h == FocusedRowHandle ? GetColumnError(gc) : "";
+            var err = GetColumnErrorAt(h, gc);
             var cell = _dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
             if (cell.ErrorText != err) cell.ErrorText = err;
             if (rowStyle == null && cellStyle == null && draw == null) return;
@@ -558,10 +564,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             return item is RepositoryItemComboBox || (item != null && item.GetType() == typeof(RepositoryItemButtonEdit));
         }
 
-        /// <summary>Places a ButtonEdit/ComboBoxEdit over the cell: its text is written to the row, its buttons raise the column item's ButtonClick.</summary>
+        /// <summary>
+        /// Places a ButtonEdit/ComboBoxEdit over the cell: its text is written to the row, its buttons raise the column item's
+        /// ButtonClick. Cancelled, the cell gets back its value, and a new row added for it is not kept.
+        /// </summary>
         void ShowInplaceButtonEdit(int rowHandle, GridColumn gc)
         {
-            if (_inplace == null) AddNewRowAt(rowHandle);
+            object added = _inplace == null ? AddNewRowAt(rowHandle) : null;
             if (_dgv == null || !IsValidRowHandle(rowHandle) || _inplace != null) return;
             if (FocusedRowHandle != rowHandle) FocusedRowHandle = rowHandle;
             int colIndex = -1;
@@ -587,7 +596,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Properties.TextEditStyle = src.TextEditStyle;
             editor.Properties.Buttons.Clear();
             editor.Properties.Buttons.AddRange(new List<DevExpress.XtraEditors.Controls.EditorButton>(src.Buttons).ToArray());
-            editor.EditValue = GetRowCellValue(rowHandle, gc);
+            object old = GetRowCellValue(rowHandle, gc);
+            editor.EditValue = old;
             editor.Bounds = _dgv.GetCellDisplayRectangle(colIndex, IndexOf(rowHandle), false);
             _inplace = editor;
             _dgv.Controls.Add(editor);
@@ -597,7 +607,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 try { SetRowCellValue(rowHandle, gc, editor.EditValue); } catch (Exception) { RefreshRow(rowHandle); }
             };
             editor.Leave += (s, e) => _dgv.BeginInvoke(new MethodInvoker(() => CloseInplaceEditor(editor)));
-            _closeInplace = () => CloseInplaceEditor(editor);
+            _closeInplace = cancel => { CloseInplaceEditor(editor); if (cancel) CancelInplaceEdit(rowHandle, gc, old, added); };
             RaiseShownEditor();
             editor.Focus();
         }
@@ -606,10 +616,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var gc = ColumnAt(e.ColumnIndex);
             if (!IsCellEditable(gc)) { e.Cancel = true; return; }
-            // A popup column that takes text is edited here when a key begins the edit; a click (on the current cell it
-            // begins an edit too) places its editor in CellClick.
-            bool text = TakesText(gc.ColumnEdit);
-            if (!(gc.ColumnEdit is RepositoryItemPopupContainerEdit) || text && Control.MouseButtons == MouseButtons.None) { AddNewRowAt(HandleAt(e.RowIndex)); return; }
+            // A popup column that takes text, or a button column, is edited here when a key begins the edit; a click (on the
+            // current cell it begins an edit too) places its editor in CellClick.
+            bool text = TakesText(gc.ColumnEdit), clicked = Control.MouseButtons != MouseButtons.None;
+            if (IsButtonItem(gc.ColumnEdit) && clicked) { e.Cancel = true; return; }
+            if (!(gc.ColumnEdit is RepositoryItemPopupContainerEdit) || text && !clicked) { _editAdded = AddNewRowAt(HandleAt(e.RowIndex)); return; }
             e.Cancel = true;
             if (!text) { int row = HandleAt(e.RowIndex); _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc, true))); }
         }
@@ -629,14 +640,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>
         /// Places a PopupContainerEdit over the cell and, when <paramref name="open"/>, opens its popup; an accepted or typed value
-        /// is written to the row. A new row added for it is cancelled when it closes with nothing changed.
+        /// is written to the row. A new row added for it is cancelled when it closes with nothing changed, or when its edit is.
         /// </summary>
         void ShowInplacePopup(int rowHandle, GridColumn gc, bool open)
         {
             var item = gc.ColumnEdit as RepositoryItemPopupContainerEdit;
-            object added = null;
             bool changed = false;
-            if (_inplace == null && item != null && GetRow(rowHandle) == null) { AddNewRowAt(rowHandle); added = GetRow(rowHandle); }
+            object added = _inplace == null && item != null ? AddNewRowAt(rowHandle) : null;
             if (_dgv == null || item == null || !IsValidRowHandle(rowHandle) || _inplace != null) return;
             if (FocusedRowHandle != rowHandle) FocusedRowHandle = rowHandle;
             int colIndex = -1;
@@ -647,7 +657,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Properties.PopupControl = item.PopupControl;
             editor.Properties.ShowPopupCloseButton = item.ShowPopupCloseButton;
             editor.Forwarding.Target = item;
-            editor.EditValue = GetRowCellValue(rowHandle, gc);
+            object old = GetRowCellValue(rowHandle, gc);
+            editor.EditValue = old;
             editor.Bounds = _dgv.GetCellDisplayRectangle(colIndex, IndexOf(rowHandle), false);
             _inplace = editor;
             _dgv.Controls.Add(editor);
@@ -663,7 +674,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             editor.Closed += (s, e) => _dgv.BeginInvoke(close);
             editor.Leave += (s, e) => _dgv.BeginInvoke(new MethodInvoker(() => { if (!editor.IsPopupOpen) close(); }));
-            _closeInplace = close;
+            _closeInplace = cancel => { close(); if (cancel) CancelInplaceEdit(rowHandle, gc, old, added); };
             RaiseShownEditor();
             if (!open) { editor.Focus(); return; }
             editor.ShowPopup();
@@ -671,9 +682,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>
-        /// Keys the view takes before the DataGridView and its form: Enter or Escape closes an in-place editor whose popup is not
-        /// open; F4 or Alt+Down opens a popup column's editor; Down, or Enter in the last column, posts a new row still being
-        /// added, and the empty new item row takes the focus.
+        /// Keys the view takes before the DataGridView and its form: Enter closes an in-place editor whose popup is not open, and
+        /// Escape cancels its edit, or the new row the grid's own edit added; F4 or Alt+Down opens a popup column's editor; Down,
+        /// or Enter in the last column, posts a new row still being added, and the empty new item row takes the focus.
         /// </summary>
         internal bool ProcessGridKey(Keys keyData)
         {
@@ -681,7 +692,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var popup = _inplace as PopupBaseEdit;
                 if (keyData != Keys.Enter && keyData != Keys.Escape || popup != null && popup.IsPopupOpen) return false;
-                _closeInplace();
+                _closeInplace(keyData == Keys.Escape);
                 _dgv.Focus();
                 return true;
             }
@@ -689,6 +700,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (cell == null) return false;
             var gc = ColumnAt(cell.ColumnIndex);
             int row = HandleAt(cell.RowIndex);
+            // Escape in the grid's own edit that added the new row: the grid cancels the edit, and the row is not kept.
+            object added = _editAdded;
+            if (keyData == Keys.Escape && added != null && _dgv.IsCurrentCellInEditMode && GetRow(row) == added)
+                _dgv.BeginInvoke(new MethodInvoker(() => { if (GetRow(GridControl.NewItemRowHandle) == added) { DeleteRow(GridControl.NewItemRowHandle); _dgv.Focus(); } }));
             if ((keyData == Keys.F4 || keyData == (Keys.Alt | Keys.Down)) && gc != null && gc.ColumnEdit is RepositoryItemPopupContainerEdit && IsCellEditable(gc))
             {
                 if (_dgv.EndEdit()) _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc, true)));
@@ -703,6 +718,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool PostNewRow()
         {
             return _inplace == null && FocusedRowHandle == GridControl.NewItemRowHandle && GetRow(FocusedRowHandle) != null && _dgv.EndEdit() && UpdateCurrentRow();
+        }
+
+        /// <summary>A cancelled in-place edit: the new row the editor added is deleted, or else the cell gets back its old value.</summary>
+        void CancelInplaceEdit(int rowHandle, GridColumn gc, object old, object added)
+        {
+            if (added != null) { if (GetRow(GridControl.NewItemRowHandle) == added) DeleteRow(GridControl.NewItemRowHandle); }
+            else if (IsValidRowHandle(rowHandle) && !Equals(GetRowCellValue(rowHandle, gc), old)) SetRowCellValue(rowHandle, gc, old);
         }
 
         void CloseInplaceEditor(BaseEdit editor)
