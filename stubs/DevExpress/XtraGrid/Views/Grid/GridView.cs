@@ -670,7 +670,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             MethodInvoker close = () =>
             {
                 CloseInplaceEditor(editor);
-                if (added != null && !changed && GetRow(GridControl.NewItemRowHandle) == added) DeleteRow(GridControl.NewItemRowHandle);
+                if (!changed) DeleteAddedRow(added);
             };
             editor.Closed += (s, e) => _dgv.BeginInvoke(close);
             editor.Leave += (s, e) => _dgv.BeginInvoke(new MethodInvoker(() => { if (!editor.IsPopupOpen) close(); }));
@@ -703,7 +703,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             // Escape in the grid's own edit that added the new row: the grid cancels the edit, and the row is not kept.
             object added = _editAdded;
             if (keyData == Keys.Escape && added != null && _dgv.IsCurrentCellInEditMode && GetRow(row) == added)
-                _dgv.BeginInvoke(new MethodInvoker(() => { if (GetRow(GridControl.NewItemRowHandle) == added) { DeleteRow(GridControl.NewItemRowHandle); _dgv.Focus(); } }));
+                _dgv.BeginInvoke(new MethodInvoker(() => { if (DeleteAddedRow(added)) _dgv.Focus(); }));
             if ((keyData == Keys.F4 || keyData == (Keys.Alt | Keys.Down)) && gc != null && gc.ColumnEdit is RepositoryItemPopupContainerEdit && IsCellEditable(gc))
             {
                 if (_dgv.EndEdit()) _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc, true)));
@@ -723,8 +723,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>A cancelled in-place edit: the new row the editor added is deleted, or else the cell gets back its old value.</summary>
         void CancelInplaceEdit(int rowHandle, GridColumn gc, object old, object added)
         {
-            if (added != null) { if (GetRow(GridControl.NewItemRowHandle) == added) DeleteRow(GridControl.NewItemRowHandle); }
+            if (added != null) DeleteAddedRow(added);
             else if (IsValidRowHandle(rowHandle) && !Equals(GetRowCellValue(rowHandle, gc), old)) SetRowCellValue(rowHandle, gc, old);
+        }
+
+        /// <summary>Deletes the new row an edit added, if it is still the row being added.</summary>
+        bool DeleteAddedRow(object added)
+        {
+            if (added == null || GetRow(GridControl.NewItemRowHandle) != added) return false;
+            DeleteRow(GridControl.NewItemRowHandle);
+            return true;
         }
 
         void CloseInplaceEditor(BaseEdit editor)
