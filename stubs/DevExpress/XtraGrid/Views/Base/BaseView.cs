@@ -86,7 +86,7 @@ namespace DevExpress.XtraGrid.Views.Base
         CriteriaOperator _filterCriteria;
         readonly Dictionary<object, Dictionary<string, object>> _unbound = new Dictionary<object, Dictionary<string, object>>(RefComparer.Instance);
         readonly Dictionary<string, string> _columnErrors = new Dictionary<string, string>();
-        readonly Dictionary<string, int> _columnErrorRows = new Dictionary<string, int>(); // the row focused when each error was set
+        readonly Dictionary<string, object> _columnErrorRows = new Dictionary<string, object>(); // the row focused when each error was set
         protected bool columnsDirty = true;
         bool _rowsValid;
 
@@ -383,6 +383,8 @@ namespace DevExpress.XtraGrid.Views.Base
             var row = GetRow(rowHandle);
             if (row == null) return;
             if (ReferenceEquals(row, _newRow)) _newRow = null;
+            // The errors of a deleted row go with it.
+            foreach (var key in new List<string>(_columnErrorRows.Keys)) if (Equals(_columnErrorRows[key], row)) { _columnErrors.Remove(key); _columnErrorRows.Remove(key); }
             var drv = row as DataRowView;
             if (drv != null) drv.Delete();
             else
@@ -443,7 +445,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetColumnError(GridColumn column, string errorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType errorType)
         {
             string key = column == null ? "" : column.FieldName;
-            if (string.IsNullOrEmpty(errorText)) _columnErrors.Remove(key); else { _columnErrors[key] = errorText; _columnErrorRows[key] = FocusedRowHandle; }
+            if (string.IsNullOrEmpty(errorText)) _columnErrors.Remove(key); else { _columnErrors[key] = errorText; _columnErrorRows[key] = GetRow(FocusedRowHandle); }
             Invalidate();
         }
         public string GetColumnError(GridColumn column)
@@ -451,11 +453,11 @@ namespace DevExpress.XtraGrid.Views.Base
             string s;
             return _columnErrors.TryGetValue(column == null ? "" : column.FieldName, out s) ? s : "";
         }
-        /// <summary>A column's error belongs to the row that had the focus when it was set, and is drawn there.</summary>
+        /// <summary>A column's error belongs to the row that had the focus when it was set, and is drawn on that row wherever it moves.</summary>
         internal string GetColumnErrorAt(int rowHandle, GridColumn column)
         {
-            int h;
-            return _columnErrorRows.TryGetValue(column == null ? "" : column.FieldName, out h) && h == rowHandle ? GetColumnError(column) : "";
+            object row;
+            return _columnErrorRows.TryGetValue(column == null ? "" : column.FieldName, out row) && row != null && Equals(row, GetRow(rowHandle)) ? GetColumnError(column) : "";
         }
         public bool HasColumnErrors { get { return _columnErrors.Count > 0; } }
         public void ClearColumnErrors() { _columnErrors.Clear(); Invalidate(); }

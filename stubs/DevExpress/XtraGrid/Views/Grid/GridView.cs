@@ -172,7 +172,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void SelectAll() { if (_dgv != null && OptionsSelection.MultiSelect) _dgv.SelectAll(); }
 
         public override void PostEditor() { if (_dgv != null && _dgv.IsCurrentCellInEditMode) _dgv.EndEdit(); }
-        // ShownEditor/HiddenEditor are not raised: cells are edited by the DataGridView's own editors, so ActiveEditor is null.
+        // ShownEditor is not raised for the DataGridView's own cell editors (ActiveEditor is null); HiddenEditor is, when their edit ends.
         public override void ShowEditor() { if (_dgv != null && _dgv.CurrentCell != null && !_dgv.CurrentCell.ReadOnly) _dgv.BeginEdit(true); }
         public override void HideEditor() { if (_dgv != null) _dgv.CancelEdit(); }
         public override void Invalidate() { if (_dgv != null) _dgv.Invalidate(); }
@@ -273,6 +273,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellContentClick += Dgv_CellContentClick;
             dgv.CellClick += Dgv_CellClick;
             dgv.CellBeginEdit += Dgv_CellBeginEdit;
+            dgv.CellEndEdit += Dgv_CellEndEdit;
             dgv.CellValidating += Dgv_CellValidating;
             dgv.DataError += (s, e) => { e.ThrowException = false; };
             dgv.Scroll += Dgv_LayoutFilterRow;
@@ -300,6 +301,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellContentClick -= Dgv_CellContentClick;
             dgv.CellClick -= Dgv_CellClick;
             dgv.CellBeginEdit -= Dgv_CellBeginEdit;
+            dgv.CellEndEdit -= Dgv_CellEndEdit;
             dgv.CellValidating -= Dgv_CellValidating;
             dgv.Scroll -= Dgv_LayoutFilterRow;
             dgv.Resize -= Dgv_LayoutFilterRow;
@@ -343,6 +345,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dgv.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
                 dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 ApplyIndicator();
+                int column = dgv.CurrentCell == null ? -1 : dgv.CurrentCell.ColumnIndex; // the rebuilt rows keep the current column
                 if (columnsDirty) RebuildColumns(dgv);
                 int count = DataRowsShown + (NewRowIndex >= 0 ? 1 : 0);
                 if (dgv.Columns.Count == 0) count = 0;
@@ -352,7 +355,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (count > 0) dgv.RowCount = count;
                 }
                 dgv.Invalidate();
-                ShowFocusedRowCore();
+                ShowFocusedRowCore(column);
             }
             finally { _syncing = false; }
             UpdateFooter();
@@ -434,15 +437,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             _syncing = true;
             try { ShowFocusedRowCore(); } finally { _syncing = was; }
         }
-        void ShowFocusedRowCore()
+        void ShowFocusedRowCore(int column = -1)
         {
             var dgv = _dgv;
             int h = IndexOf(FocusedRowHandle);
             if (h < 0 || h >= dgv.RowCount || dgv.Columns.Count == 0) { try { dgv.CurrentCell = null; } catch (Exception) { } return; }
-            int colIndex = dgv.CurrentCell != null ? dgv.CurrentCell.ColumnIndex : 0;
+            int colIndex = Math.Min(column >= 0 ? column : dgv.CurrentCell != null ? dgv.CurrentCell.ColumnIndex : 0, dgv.Columns.Count - 1);
             try
             {
-                if (dgv.CurrentCell == null || dgv.CurrentCell.RowIndex != h) dgv.CurrentCell = dgv.Rows[h].Cells[Math.Min(colIndex, dgv.Columns.Count - 1)];
+                if (dgv.CurrentCell == null || dgv.CurrentCell.RowIndex != h || dgv.CurrentCell.ColumnIndex != colIndex) dgv.CurrentCell = dgv.Rows[h].Cells[colIndex];
                 if (!OptionsSelection.MultiSelect || dgv.SelectedRows.Count <= 1) { dgv.ClearSelection(); dgv.Rows[h].Selected = true; }
             }
             catch (Exception) { }
@@ -625,6 +628,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!text) { int row = HandleAt(e.RowIndex); _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc, true))); }
         }
 
+        void Dgv_CellEndEdit(object sender, DataGridViewCellEventArgs e) { RaiseHiddenEditor(); }
+
         /// <summary>Leaving an edited cell raises its column editor's Validating with a TextEdit holding the text; refused, the cell stays in edit.</summary>
         void Dgv_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
@@ -700,10 +705,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (cell == null) return false;
             var gc = ColumnAt(cell.ColumnIndex);
             int row = HandleAt(cell.RowIndex);
-            // Escape in the grid's own edit that added the new row: the grid cancels the edit, and the row is not kept.
-            object added = _editAdded;
-            if (keyData == Keys.Escape && added != null && _dgv.IsCurrentCellInEditMode && GetRow(row) == added)
-                _dgv.BeginInvoke(new MethodInvoker(() => { if (DeleteAddedRow(added)) _dgv.Focus(); }));
+            // Escape in the grid's own edit: the grid cancels the edit and keeps the keyboard; a new row the edit added is not kept.
+            // The edit has ended, but the DataGridView's CancelEdit raises no CellEndEdit.
+            object added = GetRow(row) == _editAdded ? _editAdded : null;
+            if (keyData == Keys.Escape && _dgv.IsCurrentCellInEditMode)
+                _dgv.BeginInvoke(new MethodInvoker(() => { DeleteAddedRow(added); _dgv.Focus(); RaiseHiddenEditor(); }));
             if ((keyData == Keys.F4 || keyData == (Keys.Alt | Keys.Down)) && gc != null && gc.ColumnEdit is RepositoryItemPopupContainerEdit && IsCellEditable(gc))
             {
                 if (_dgv.EndEdit()) _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc, true)));
