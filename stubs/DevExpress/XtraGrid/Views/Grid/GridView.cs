@@ -734,11 +734,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Deletes the new row an edit added, if it is still the row being added.</summary>
-        bool DeleteAddedRow(object added)
+        void DeleteAddedRow(object added)
         {
-            if (added == null || GetRow(GridControl.NewItemRowHandle) != added) return false;
-            DeleteRow(GridControl.NewItemRowHandle);
-            return true;
+            if (added != null && GetRow(GridControl.NewItemRowHandle) == added) DeleteRow(GridControl.NewItemRowHandle);
         }
 
         void CloseInplaceEditor(BaseEdit editor)
