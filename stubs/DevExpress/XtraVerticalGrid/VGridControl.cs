@@ -39,7 +39,7 @@ namespace DevExpress.XtraVerticalGrid
                 SelectionMode = DataGridViewSelectionMode.CellSelect, MultiSelect = false, EditMode = DataGridViewEditMode.EditOnEnter,
             };
             _dgv.CellValueChanged += Dgv_CellValueChanged;
-            _dgv.CurrentCellDirtyStateChanged += (s, e) => { if (_dgv.IsCurrentCellDirty && _dgv.CurrentCell is DataGridViewCheckBoxCell) _dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            _dgv.CellContentClick += Dgv_CellContentClick;
             _dgv.DataError += (s, e) => { e.ThrowException = false; };
             _dgv.CellBeginEdit += (s, e) => { if (!OptionsBehavior.Editable) e.Cancel = true; };
             Controls.Add(_dgv);
@@ -50,13 +50,13 @@ namespace DevExpress.XtraVerticalGrid
         public VGridOptionsBehavior OptionsBehavior { get; private set; }
         public int RecordWidth { get; set; } = 80;
         public int RowHeaderWidth { get { return _dgv.RowHeadersWidth; } set { _dgv.RowHeadersWidth = Math.Max(value, 20); } }
-        public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return null; } }
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor { get; private set; }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public int FocusedRecord { get; set; }
         public object MenuManager { get; set; }
         public event CellValueChangedEventHandler CellValueChanged;
         public event CustomDrawRowHeaderCellEventHandler CustomDrawRowHeaderCell;
-        /// <summary>Not raised: cells use the DataGridView's own editors, so ActiveEditor is null.</summary>
+        /// <summary>Raised for a check cell only, when it is ticked; text cells use the DataGridView's own editors.</summary>
         public event EventHandler ShownEditor;
 
         public object DataSource
@@ -88,6 +88,7 @@ namespace DevExpress.XtraVerticalGrid
         {
             if (_initializing) return;
             _filling = true;
+            var current = _dgv.CurrentCellAddress;
             try
             {
                 int records = _list == null ? 0 : _list.Count;
@@ -121,6 +122,9 @@ namespace DevExpress.XtraVerticalGrid
                         if (app.BackColor != Color.Empty) dgvRow.HeaderCell.Style.BackColor = app.BackColor;
                     }
                 }
+                // The cells filled, the current cell is set again: its edit began on the first row's placeholder cell.
+                _dgv.CurrentCell = null;
+                if (_dgv.RowCount > 0) _dgv.CurrentCell = _dgv[Math.Max(0, Math.Min(current.X, records - 1)), Math.Max(0, Math.Min(current.Y, _dgv.RowCount - 1))];
             }
             finally { _filling = false; }
         }
@@ -128,6 +132,28 @@ namespace DevExpress.XtraVerticalGrid
         static PropertyDescriptor FindProperty(object record, string field)
         {
             return record == null || string.IsNullOrEmpty(field) ? null : TypeDescriptor.GetProperties(record).Find(field, true);
+        }
+
+        /// <summary>
+        /// A tick shows the check cell's editor (ShownEditor) and raises the editor's EditValueChanged; the value is written when
+        /// the edit is posted. This runs once the click is done, as a handler may fill the cells again.
+        /// </summary>
+        void Dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var cell = _dgv.CurrentCell as DataGridViewCheckBoxCell;
+            if (cell != null && cell.IsInEditMode) BeginInvoke(new MethodInvoker(() => ShowCheckEditor(cell)));
+        }
+        void ShowCheckEditor(DataGridViewCheckBoxCell cell)
+        {
+            if (_dgv.CurrentCell != cell || !cell.IsInEditMode) return;
+            using (var editor = new DevExpress.XtraEditors.CheckEdit { EditValue = cell.Value })
+            {
+                ActiveEditor = editor;
+                var h = ShownEditor;
+                if (h != null) h(this, EventArgs.Empty);
+                editor.EditValue = cell.EditedFormattedValue;
+                ActiveEditor = null;
+            }
         }
 
         void Dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)

@@ -85,8 +85,7 @@ namespace DevExpress.XtraGrid.Views.Base
         object _newRow; // the row AddNewRow added, at NewItemRowHandle until it is posted
         CriteriaOperator _filterCriteria;
         readonly Dictionary<object, Dictionary<string, object>> _unbound = new Dictionary<object, Dictionary<string, object>>(RefComparer.Instance);
-        readonly Dictionary<string, string> _columnErrors = new Dictionary<string, string>();
-        readonly Dictionary<string, object> _columnErrorRows = new Dictionary<string, object>(); // the row focused when each error was set
+        readonly Dictionary<object, Dictionary<string, string>> _columnErrors = new Dictionary<object, Dictionary<string, string>>(RefComparer.Instance); // each row's errors by field
         protected bool columnsDirty = true;
         bool _rowsValid;
 
@@ -383,8 +382,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var row = GetRow(rowHandle);
             if (row == null) return;
             if (ReferenceEquals(row, _newRow)) _newRow = null;
-            // The errors of a deleted row go with it.
-            foreach (var key in new List<string>(_columnErrorRows.Keys)) if (Equals(_columnErrorRows[key], row)) { _columnErrors.Remove(key); _columnErrorRows.Remove(key); }
             var drv = row as DataRowView;
             if (drv != null) drv.Delete();
             else
@@ -444,23 +441,34 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetColumnError(GridColumn column, string errorText) { SetColumnError(column, errorText, default(DevExpress.XtraEditors.DXErrorProvider.ErrorType)); }
         public void SetColumnError(GridColumn column, string errorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType errorType)
         {
+            object row = GetRow(FocusedRowHandle) ?? this;
+            Dictionary<string, string> errors;
+            if (!_columnErrors.TryGetValue(row, out errors)) _columnErrors[row] = errors = new Dictionary<string, string>();
             string key = column == null ? "" : column.FieldName;
-            if (string.IsNullOrEmpty(errorText)) _columnErrors.Remove(key); else { _columnErrors[key] = errorText; _columnErrorRows[key] = GetRow(FocusedRowHandle); }
+            if (string.IsNullOrEmpty(errorText)) errors.Remove(key); else errors[key] = errorText;
+            if (errors.Count == 0) _columnErrors.Remove(row);
             Invalidate();
         }
+        /// <summary>The focused row's error, else that of another row that has one: the stand-in's Enter leaves a refused row.</summary>
         public string GetColumnError(GridColumn column)
         {
-            string s;
-            return _columnErrors.TryGetValue(column == null ? "" : column.FieldName, out s) ? s : "";
+            string s = GetColumnErrorAt(FocusedRowHandle, column);
+            foreach (var errors in _columnErrors.Values) { if (s.Length > 0) break; s = GetColumnErrorOf(errors, column); }
+            return s;
         }
-        /// <summary>A column's error belongs to the row that had the focus when it was set, and is drawn on that row wherever it moves.</summary>
+        /// <summary>The error a row holds in a column.</summary>
         internal string GetColumnErrorAt(int rowHandle, GridColumn column)
         {
-            object row;
-            return _columnErrorRows.TryGetValue(column == null ? "" : column.FieldName, out row) && row != null && Equals(row, GetRow(rowHandle)) ? GetColumnError(column) : "";
+            Dictionary<string, string> errors;
+            return _columnErrors.TryGetValue(GetRow(rowHandle) ?? this, out errors) ? GetColumnErrorOf(errors, column) : "";
+        }
+        static string GetColumnErrorOf(Dictionary<string, string> errors, GridColumn column)
+        {
+            string s;
+            return errors.TryGetValue(column == null ? "" : column.FieldName, out s) ? s : "";
         }
         public bool HasColumnErrors { get { return _columnErrors.Count > 0; } }
-        public void ClearColumnErrors() { _columnErrors.Clear(); Invalidate(); }
+        public void ClearColumnErrors() { _columnErrors.Remove(GetRow(FocusedRowHandle) ?? this); Invalidate(); }
 
         public void ClearSorting() { SortInfo.Clear(); }
 
@@ -566,6 +574,7 @@ namespace DevExpress.XtraGrid.Views.Base
             EnsureList();
             _rows.Clear();
             _rowSourceIndex.Clear();
+            DropLostRowErrors();
             if (_list == null) return;
             var criteria = ActiveFilterEnabled ? CollectCriteria() : new List<CriteriaOperator>();
             for (int i = 0; i < _list.Count; i++)
@@ -600,6 +609,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 var src = new List<int>(_rowSourceIndex);
                 for (int i = 0; i < idx.Length; i++) { _rows[i] = rows[idx[i]]; _rowSourceIndex[i] = src[idx[i]]; }
             }
+        }
+
+        /// <summary>A row that has left the data takes its column errors with it.</summary>
+        void DropLostRowErrors()
+        {
+            if (_columnErrors.Count == 0) return;
+            var rows = new HashSet<object>(RefComparer.Instance) { this };
+            if (_list != null) foreach (var row in _list) rows.Add(row);
+            foreach (var row in new List<object>(_columnErrors.Keys)) if (!rows.Contains(row)) _columnErrors.Remove(row);
         }
 
         static int CompareValues(object a, object b)

@@ -57,8 +57,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHeight { get; set; } = -1;
         public string ViewCaption { get; set; }
         public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
-        public BaseEdit ActiveEditor { get { return _inplace; } }
-        BaseEdit _inplace;
+        public BaseEdit ActiveEditor { get { return _inplace ?? _checkEdit; } }
+        BaseEdit _inplace, _checkEdit;
         Action<bool> _closeInplace; // closes the in-place editor; true cancels its edit
         object _editAdded; // the new row the grid's own cell edit added, if it did
         public object EditingValue { get; set; }
@@ -172,7 +172,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void SelectAll() { if (_dgv != null && OptionsSelection.MultiSelect) _dgv.SelectAll(); }
 
         public override void PostEditor() { if (_dgv != null && _dgv.IsCurrentCellInEditMode) _dgv.EndEdit(); }
-        // ShownEditor is not raised for the DataGridView's own cell editors (ActiveEditor is null); HiddenEditor is, when their edit ends.
+        // ShownEditor is not raised for the DataGridView's own text cell editors (ActiveEditor is null); HiddenEditor is, when their edit ends.
         public override void ShowEditor() { if (_dgv != null && _dgv.CurrentCell != null && !_dgv.CurrentCell.ReadOnly) _dgv.BeginEdit(true); }
         public override void HideEditor() { if (_dgv != null) _dgv.CancelEdit(); }
         public override void Invalidate() { if (_dgv != null) _dgv.Invalidate(); }
@@ -262,7 +262,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellValuePushed += Dgv_CellValuePushed;
             dgv.CellFormatting += Dgv_CellFormatting;
             dgv.CurrentCellChanged += Dgv_CurrentCellChanged;
-            dgv.CurrentCellDirtyStateChanged += Dgv_CurrentCellDirtyStateChanged;
             dgv.RowPostPaint += Dgv_RowPostPaint;
             dgv.ColumnHeaderMouseClick += Dgv_ColumnHeaderMouseClick;
             dgv.ColumnWidthChanged += Dgv_ColumnLayoutChanged;
@@ -290,7 +289,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellValuePushed -= Dgv_CellValuePushed;
             dgv.CellFormatting -= Dgv_CellFormatting;
             dgv.CurrentCellChanged -= Dgv_CurrentCellChanged;
-            dgv.CurrentCellDirtyStateChanged -= Dgv_CurrentCellDirtyStateChanged;
             dgv.RowPostPaint -= Dgv_RowPostPaint;
             dgv.ColumnHeaderMouseClick -= Dgv_ColumnHeaderMouseClick;
             dgv.ColumnWidthChanged -= Dgv_ColumnLayoutChanged;
@@ -475,11 +473,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             SetRowCellValue(HandleAt(e.RowIndex), gc, value);
         }
 
-        void Dgv_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            if (_dgv.IsCurrentCellDirty && _dgv.CurrentCell is DataGridViewCheckBoxCell) _dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
-        }
-
         void Dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex < 0) return;
@@ -529,10 +522,22 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (h != FocusedRowHandle) SetFocusedRowHandleCore(h, false);
         }
 
-        /// <summary>A click on a hyperlink cell raises the column editor's OpenLink with the cell value.</summary>
+        /// <summary>
+        /// A click on a hyperlink cell raises the column editor's OpenLink with the cell value. A tick in a check cell shows its
+        /// editor (ShownEditor) and raises the editor's EditValueChanged; the value is written when the edit is posted.
+        /// </summary>
         void Dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
+            var check = _dgv.CurrentCell as DataGridViewCheckBoxCell;
+            if (check != null && check.IsInEditMode)
+                using (var editor = new CheckEdit { EditValue = check.Value })
+                {
+                    _checkEdit = editor;
+                    RaiseShownEditor();
+                    editor.EditValue = check.EditedFormattedValue;
+                    _checkEdit = null;
+                }
             var gc = ColumnAt(e.ColumnIndex);
             var link = gc == null ? null : gc.ColumnEdit as RepositoryItemHyperLinkEdit;
             if (link == null) return;
