@@ -42,6 +42,7 @@ namespace DevExpress.XtraVerticalGrid
             _dgv.CellContentClick += Dgv_CellContentClick;
             _dgv.DataError += (s, e) => { e.ThrowException = false; };
             _dgv.CellBeginEdit += (s, e) => { if (!OptionsBehavior.Editable) e.Cancel = true; };
+            _dgv.CellClick += (s, e) => { _dgv.ReadOnly = !OptionsBehavior.Editable; }; // a read-only check cell takes no tick
             Controls.Add(_dgv);
             Size = new Size(300, 200);
         }
@@ -169,6 +170,7 @@ namespace DevExpress.XtraVerticalGrid
             {
                 var t = Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType;
                 if (value != null && !t.IsInstanceOfType(value)) value = t.IsEnum ? Enum.Parse(t, value.ToString()) : Convert.ChangeType(value, t);
+                if (Equals(pd.GetValue(record), value)) return; // an edit that ends with the value unchanged writes nothing
                 pd.SetValue(record, value);
             }
             catch (Exception) { return; }

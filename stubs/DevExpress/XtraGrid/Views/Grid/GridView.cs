@@ -383,7 +383,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 col.Width = Math.Max(gc.Width, 5);
                 col.Tag = gc;
                 col.ValueType = col is DataGridViewCheckBoxColumn ? typeof(bool) : typeof(string);
-                col.ReadOnly = false; // whether a cell may be edited is asked in CellBeginEdit, so option changes apply at once
+                col.ReadOnly = false; // whether a cell may be edited is asked in CellBeginEdit (a check cell: in CellClick), so option changes apply at once
                 col.SortMode = DataGridViewColumnSortMode.Programmatic;
                 col.Resizable = gc.OptionsColumn.FixedWidth ? DataGridViewTriState.False : DataGridViewTriState.NotSet;
                 if (gc.MaxWidth > 0 && col.Width > gc.MaxWidth) col.Width = gc.MaxWidth;
@@ -466,10 +466,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var gc = ColumnAt(e.ColumnIndex);
             var row = GetRow(HandleAt(e.RowIndex));
-            if (gc == null || row == null) return;
+            if (gc == null || row == null || !IsCellEditable(gc)) return;
             object value = e.Value;
             var type = GetColumnType(gc);
             if (type != typeof(object)) { try { value = ConvertTo(value, type); } catch (Exception) { return; } }
+            if (Equals(GetRowValue(row, gc.FieldName), value)) return; // an edit that ends with the value unchanged writes nothing
             SetRowCellValue(HandleAt(e.RowIndex), gc, value);
         }
 
@@ -555,6 +556,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.RowIndex < 0) return;
             var gc = ColumnAt(e.ColumnIndex);
+            if (gc != null) _dgv.Columns[e.ColumnIndex].ReadOnly = _dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && !IsCellEditable(gc); // a check cell that can't be edited takes no tick
             if (gc == null || !IsCellEditable(gc)) return;
             if (gc.ColumnEdit is RepositoryItemPopupContainerEdit) ShowInplacePopup(HandleAt(e.RowIndex), gc, !TakesText(gc.ColumnEdit));
             else if (IsButtonItem(gc.ColumnEdit)) ShowInplaceButtonEdit(HandleAt(e.RowIndex), gc);
