@@ -254,7 +254,7 @@ namespace DevExpress.XtraEditors
             var args = new CloseUpEventArgs(GetPopupValue(mode), mode == PopupCloseMode.Normal || mode == PopupCloseMode.Immediate, mode);
             Properties.RaiseCloseUp(this, args);
             if (CloseUp != null) CloseUp(this, args);
-            if (args.AcceptValue) SetEditValue(args.Value, true);
+            if (args.AcceptValue) { SetEditValue(args.Value, true); UpdateInner(); } // an accepted value shows, though the text box has the focus
             var closed = new ClosedEventArgs(mode);
             Properties.RaiseClosed(this, closed);
             if (Closed != null) Closed(this, closed);

@@ -22,6 +22,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         DataGridView _dgv;
         bool _syncing;
+        bool _clickOnCheckEditor;
         int _indicatorWidth = -1;
 
         public GridView()
@@ -173,7 +174,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public override void PostEditor() { if (_dgv != null && _dgv.IsCurrentCellInEditMode) _dgv.EndEdit(); }
         // ShownEditor is not raised for the DataGridView's own text cell editors (ActiveEditor is null); HiddenEditor is, when their edit ends.
-        public override void ShowEditor() { if (_dgv != null && _dgv.CurrentCell != null && !_dgv.CurrentCell.ReadOnly) _dgv.BeginEdit(true); }
+        public override void ShowEditor()
+        {
+            var cell = _dgv == null ? null : _dgv.CurrentCell;
+            if (cell == null || !IsCellEditable(ColumnAt(cell.ColumnIndex))) return;
+            _dgv.Columns[cell.ColumnIndex].ReadOnly = false; // a check column a click marked read-only
+            _dgv.BeginEdit(true);
+        }
         public override void HideEditor() { if (_dgv != null) _dgv.CancelEdit(); }
         public override void Invalidate() { if (_dgv != null) _dgv.Invalidate(); }
         public void ExpandAllGroups() { }
@@ -267,6 +274,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.ColumnWidthChanged += Dgv_ColumnLayoutChanged;
             dgv.ColumnDisplayIndexChanged += Dgv_ColumnLayoutChanged;
             dgv.CellMouseClick += Dgv_CellMouseClick;
+            dgv.MouseDown += Dgv_MouseDown;
             dgv.MouseUp += Dgv_MouseUp;
             dgv.SelectionChanged += Dgv_SelectionChanged;
             dgv.CellContentClick += Dgv_CellContentClick;
@@ -294,6 +302,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.ColumnWidthChanged -= Dgv_ColumnLayoutChanged;
             dgv.ColumnDisplayIndexChanged -= Dgv_ColumnLayoutChanged;
             dgv.CellMouseClick -= Dgv_CellMouseClick;
+            dgv.MouseDown -= Dgv_MouseDown;
             dgv.MouseUp -= Dgv_MouseUp;
             dgv.SelectionChanged -= Dgv_SelectionChanged;
             dgv.CellContentClick -= Dgv_CellContentClick;
@@ -370,6 +379,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void RebuildColumns(DataGridView dgv)
         {
             columnsDirty = false;
+            try { dgv.CurrentCell = null; } catch (Exception) { } // a current cell in a read-only check column would be drawn after its column is gone
             dgv.Columns.Clear();
             foreach (var gc in VisibleColumnsInOrder())
             {
@@ -635,7 +645,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!text) { int row = HandleAt(e.RowIndex); _dgv.BeginInvoke(new MethodInvoker(() => ShowInplacePopup(row, gc, true))); }
         }
 
-        void Dgv_CellEndEdit(object sender, DataGridViewCellEventArgs e) { RaiseHiddenEditor(); }
+        /// <summary>
+        /// A click on the check cell being edited goes to its editor, which stays shown: the DataGridView ends the edit on each
+        /// mouse down, so no HiddenEditor is raised for that, and the edit begins again on mouse up, before the click ticks.
+        /// </summary>
+        void Dgv_MouseDown(object sender, MouseEventArgs e)
+        {
+            var cell = _dgv.CurrentCell;
+            var hit = _dgv.HitTest(e.X, e.Y);
+            _clickOnCheckEditor = cell is DataGridViewCheckBoxCell && cell.IsInEditMode && hit.RowIndex == cell.RowIndex && hit.ColumnIndex == cell.ColumnIndex;
+        }
+        void Dgv_CellEndEdit(object sender, DataGridViewCellEventArgs e) { if (!_clickOnCheckEditor) RaiseHiddenEditor(); }
 
         /// <summary>Leaving an edited cell raises its column editor's Validating with a TextEdit holding the text; refused, the cell stays in edit.</summary>
         void Dgv_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -798,6 +818,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void Dgv_MouseUp(object sender, MouseEventArgs e)
         {
+            if (_clickOnCheckEditor) { _clickOnCheckEditor = false; if (!_dgv.IsCurrentCellInEditMode) _dgv.BeginEdit(false); }
             if (e.Button == MouseButtons.Left && _dgv.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.None) PostNewRow();
             if (e.Button != MouseButtons.Right || GridControl == null) return;
             var gp = GridControl.PointToClient(_dgv.PointToScreen(e.Location));
