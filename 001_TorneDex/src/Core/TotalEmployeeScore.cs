@@ -293,7 +293,7 @@ namespace TorneDex.Core
 
         /// <summary>
         /// consume is this employee's share from the workload. The ratio score applies both ratios,
-        /// while the ratio price uses the raw user price and only the odd ratio. Example: score 10,
+        /// while the ratio price uses the user price (base price when unset) and only the odd ratio. Example: score 10,
         /// share 0.5, ratios 0.8 and 0.9 give 5 standard and 3.6 ratio.
         /// </summary>
         public void CollectWorkScoreAndWorkPrice(DataRow row, double consume)
@@ -310,7 +310,7 @@ namespace TorneDex.Core
                 process.TotalStandardScore += workScore * consume;
                 process.TotalRatioScore += workScore * consume * ratio1 * ratio2;
                 process.TotalStandardPrice += basePrice * consume;
-                process.TotalRatioPrice += userPrice * consume * ratio2;
+                process.TotalRatioPrice += (userPrice.isEqualTo(-1) ? basePrice : userPrice) * consume * ratio2;
                 // Each new row overwrites the coefficient, so the last row collected for the
                 // process wins.
                 process.DefualtCoefficient = Convert.ToDouble(row["default_coefficient"]);
