@@ -127,8 +127,8 @@ namespace TorneDex.Gui.Box
 
 			set
 			{
-				// An id that is not in the list leaves index at -1, which is not a valid row
-				// handle, so the focus stays where it was.
+				// An id that is not in the list or is filtered out has no valid row handle, so
+				// the focus stays where it was.
 				if (null != value) {
 					int index = -1;
 					int i = 0;
@@ -140,8 +140,9 @@ namespace TorneDex.Gui.Box
 						++i;
 					}
 
-					if (this._clientGridView.IsValidRowHandle(index)) {
-						this._clientGridView.FocusedRowHandle = index;
+					int handle = index >= 0 ? this._clientGridView.GetRowHandle(index) : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+					if (this._clientGridView.IsValidRowHandle(handle)) {
+						this._clientGridView.FocusedRowHandle = handle;
 					}
 				}
 				else {
