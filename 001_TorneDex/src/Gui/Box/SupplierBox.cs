@@ -73,14 +73,15 @@ namespace TorneDex.Gui.Box
                     }
                 };
 
-            _db.Changed +=
-                tables =>
-                    {
-                        if (tables.Contains("supplier"))
-                        {
-                            forceRefreshData();
-                        }
-                    };
+            _db.Changed += onDbChanged;
+        }
+
+        private void onDbChanged(EvmeZa.DbChangeMap tables)
+        {
+            if (tables.Contains("supplier"))
+            {
+                forceRefreshData();
+            }
         }
 
         /// <summary>
@@ -213,6 +214,10 @@ namespace TorneDex.Gui.Box
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _db.Changed -= onDbChanged;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
