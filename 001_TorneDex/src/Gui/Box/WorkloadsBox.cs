@@ -66,6 +66,7 @@ namespace TorneDex.Gui.Box
                         workload.Name = _employee.Name;
                         workload.Value = 0;
                         _colNameEdit.Tag = null;
+                        _employee = null;
                         _gridView.UpdateCurrentRow();
                     }
                 };
@@ -180,7 +181,7 @@ namespace TorneDex.Gui.Box
                         }
                         else
                         {
-                            result.Add(workload);
+                            result.Add(new Workload { Id = workload.Id, Name = workload.Name, Value = workload.Value });
                         }
                     }
 
