@@ -76,6 +76,9 @@ namespace TorneDex.Gui.Components {
         /// Applies the number filter (based on the combo selection) to the target column.
         /// </summary>
         public void TriggerFilter() {
+            if (this.TargetColumn == null) {
+                return;
+            }
             string strCond = this.EditValue.ToString();
             if (string.IsNullOrEmpty(strCond) || _buddy == null || _buddy.EditValue == null) {
                 this.TargetColumn.View.ActiveFilter.Remove(this.TargetColumn);
