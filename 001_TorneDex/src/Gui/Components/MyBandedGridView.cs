@@ -98,7 +98,7 @@ namespace TorneDex.Gui.Components
 			GridHitInfo hitInfo = src.CalcHitInfo(src.GridControl.PointToClient(Cursor.Position));
 			// A double-click counts only when it lands on the focused row, so double-clicks on
 			// headers or other rows do not start an edit.
-			if (hitInfo.RowHandle == src.FocusedRowHandle)
+			if (hitInfo.InRow && hitInfo.RowHandle == src.FocusedRowHandle)
 			{
 				// 触发双击事件处理
 				this.handleFocusedRowDoubleClicked();
