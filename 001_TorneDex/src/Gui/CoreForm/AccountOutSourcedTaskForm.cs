@@ -31,10 +31,19 @@ namespace TorneDex.Gui.CoreForm
 
             _gridView.FocusedRowChanged += _gridView_FocusedRowChanged;
 
-            // Access rights are applied on Load and again whenever the database's security
-            // strategy changes.
+            // Access rights are applied on Load, each time the form is shown, and whenever the
+            // database's security strategy changes while the form is visible.
             this.Load += (sender, e) => applySecurityStrategy();
-            _db.SecurityStrategyChanged += applySecurityStrategy;
+            this.VisibleChanged += (sender, e) =>
+            {
+                _db.SecurityStrategyChanged -= applySecurityStrategy;
+                if (Visible)
+                {
+                    _db.SecurityStrategyChanged += applySecurityStrategy;
+                    applySecurityStrategy();
+                }
+            };
+            this.Disposed += (sender, e) => _db.SecurityStrategyChanged -= applySecurityStrategy;
         }
 
         private void _gridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
