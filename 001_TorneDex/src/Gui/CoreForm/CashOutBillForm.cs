@@ -112,6 +112,7 @@ namespace TorneDex.Gui.CoreForm
             };
 
             Closed += (sender, args) => {
+                _db.SecurityStrategyChanged -= applySecurityStrategy;
                 // Only an exclusive holder releases the server-side open marker on the bill id; a
                 // read-only viewer leaves it to its owner.
                 if (_isExclusive) {
