@@ -800,7 +800,7 @@ namespace TorneDex.Gui.CoreForm
             _oddControlItem.show(direction == CashflowDirection.In);
 
             _deleteCmd.Enabled = !_isCreate && _isExclusive;
-            _saveCmd.Enabled = _isSave && _cashBill.Persistence.IsTransient;
+            _saveCmd.Enabled = !_isSave && _cashBill.Persistence.IsTransient;
             _printPreviewCmd.Enabled = _isSave;
             _printCmd.Enabled = _isSave;
             _designReportCmd.Enabled = _isSave;
@@ -840,6 +840,7 @@ namespace TorneDex.Gui.CoreForm
             }
             UiUtil.showWaitForm(this);
             // IsReceived is set inside the transaction and reset to false if any step fails.
+            double originReceived = _cashBill.Order != null ? _cashBill.Order.实收 : 0;
             _db.BeginTransaction(_cashBill);
             try
             {
@@ -857,6 +858,10 @@ namespace TorneDex.Gui.CoreForm
             {
                 UiUtil.hideWaitForm(this);
                 _cashBill.IsReceived = false;
+                if (_cashBill.Order != null)
+                {
+                    _cashBill.Order.实收 = originReceived;
+                }
                 _db.Rollback();
                 _log.Error(@"保存失败", ex);
                 UiUtil.mbError(this, ex.Message, @"保存失败");
@@ -1140,11 +1145,11 @@ namespace TorneDex.Gui.CoreForm
         {
             var employees = _db.LoadSafeEmployees().ToList();
             _handleByEdit.fillCombo(employees);
-            // FindIndex returns -1 when the logged-in name is not among the employees, which
+            // FindIndex returns -1 when the handler's name is not among the employees, which
             // leaves no handler selected.
-            _handleByEdit.SelectedIndex = employees.FindIndex(emp => emp.Name == LoginInfo.Instance.Name);
-            // The date comes from LoginInfo.SystemDateTime, not the local clock.
-            _dateEdit.EditValue = LoginInfo.Instance.SystemDateTime;
+            _handleByEdit.SelectedIndex = employees.FindIndex(emp => emp.Name == (_isCreate ? LoginInfo.Instance.Name : _cashBill.HandledBy));
+            // For a new bill the date comes from LoginInfo.SystemDateTime, not the local clock.
+            _dateEdit.EditValue = _isCreate ? (object)LoginInfo.Instance.SystemDateTime : _cashBill.Time;
             _amountEdit.EditValue = _cashBill.ActualAmount;
             _remarkMemo.EditValue = _cashBill.Remark;
             // The error texts use NAME_STRS and AMOUNT_STRS for the current direction, so those
