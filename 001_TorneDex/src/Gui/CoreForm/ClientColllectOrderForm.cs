@@ -349,12 +349,12 @@ namespace TorneDex.Gui.CoreForm {
 			// 
 			// _chartControl
 			// 
-			xyDiagram.AxisX.Range.Auto = false;
 			xyDiagram.AxisX.Range.MaxValueSerializable = "4.26666666666667";
 			xyDiagram.AxisX.Range.MinValueSerializable = "-0.266666666666667";
-			xyDiagram.AxisX.Range.ScrollingRange.Auto = false;
+			xyDiagram.AxisX.Range.Auto = true;
 			xyDiagram.AxisX.Range.ScrollingRange.MaxValueSerializable = "4.26666666666667";
 			xyDiagram.AxisX.Range.ScrollingRange.MinValueSerializable = "-0.266666666666667";
+			xyDiagram.AxisX.Range.ScrollingRange.Auto = true;
 			xyDiagram.AxisX.Range.ScrollingRange.SideMarginsEnabled = true;
 			xyDiagram.AxisX.Range.SideMarginsEnabled = true;
 			xyDiagram.AxisX.VisibleInPanesSerializable = "-1";
