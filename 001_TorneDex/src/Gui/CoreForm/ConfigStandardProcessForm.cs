@@ -813,11 +813,10 @@ namespace TorneDex.Gui.CoreForm
 
         private void DeleteComboBox_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            // Only the right-hand button deletes. The row index comes from the data source, not
-            // the view.
+            // Only the right-hand button deletes. The focused row handle of the view is used.
             if (e.Button.Kind == ButtonPredefines.Right)
             {
-                _selectItemView.DeleteRow(_selectItemView.GetFocusedDataSourceRowIndex());
+                _selectItemView.DeleteRow(_selectItemView.FocusedRowHandle);
             }
         }
 
@@ -825,7 +824,7 @@ namespace TorneDex.Gui.CoreForm
         {
             if (e.Button.Kind == ButtonPredefines.Right)
             {
-                _selectListView.DeleteRow(_selectListView.GetFocusedDataSourceRowIndex());
+                _selectListView.DeleteRow(_selectListView.FocusedRowHandle);
             }
         }
 
