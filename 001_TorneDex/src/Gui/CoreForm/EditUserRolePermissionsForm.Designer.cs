@@ -235,6 +235,7 @@ namespace TorneDex.Gui.CoreForm
                 userRoleId = Math.Max(userRoleId, Convert.ToInt32(dr["user_role_id", version]));
             }
             userRoleId++;
+            _deletedUserRoles.Remove(userRoleId);
 
             string name = string.Format("新建员工组{0}", userRoleId);
             if (!_modifiedUserRoles.ContainsKey(userRoleId)) {
@@ -313,6 +314,10 @@ namespace TorneDex.Gui.CoreForm
             }
             int userRoleId = Convert.ToInt32(currRow["user_role_id"]);
             _modifiedUserRoles.Remove(userRoleId);
+            _modifiedGaps.Remove(userRoleId);
+            _modifiedOaps.Remove(userRoleId);
+            _modifiedPaps.Remove(userRoleId);
+            _modifiedMaps.Remove(userRoleId);
             if (!_deletedUserRoles.Contains(new KeyValuePair<int, string>(userRoleId, currRow["name"].ToString()))) {
                 _deletedUserRoles.Add(userRoleId, currRow["name"].ToString());
             }
@@ -352,8 +357,10 @@ namespace TorneDex.Gui.CoreForm
 
 				(_db as MySqlDatabase).Commit();
 			}
-			catch (Exception) {
+			catch (Exception ex) {
 				(_db as MySqlDatabase).Rollback();
+				this.DialogResult = System.Windows.Forms.DialogResult.None;
+				UiUtil.mbError(this, ex.Message, "保存失败");
 			}
         }
 
