@@ -59,6 +59,7 @@ namespace TorneDex.Gui.CoreForm {
                 }
             };
             Closed += (sender, e) => {
+                _db.SecurityStrategyChanged -= applySecurityStrategy;
                 // The server lock is released only when this form holds it.
                 if (_isExclusive) {
                     NetClient.Instance.CloseData(_invoice.Id, null);
@@ -213,6 +214,7 @@ namespace TorneDex.Gui.CoreForm {
                     _db.BeginTransaction();
                     _db.DeleteInvoice(_invoice);
                     _db.Commit();
+                    _isModified = false;
                     Close();
                 } catch (Exception ex) {
                     _db.Rollback();
@@ -291,9 +293,10 @@ namespace TorneDex.Gui.CoreForm {
                 _deleteAction.Enabled = false;
             }
             var permission = SecurityStrategy.GetObjectPermission(typeof(Invoice));
-            // Fields are editable only while the invoice is kept and the user may write or create.
+            // Fields are editable only while this form holds the lock, the invoice is kept and the
+            // user may write or create.
             // The remark stays editable in every state, and the handler is never editable.
-            var editable = _invoice.InvoiceState == InvoiceState.KeepState && (permission.CanWrite || permission.CanCreate);
+            var editable = _isExclusive && _invoice.InvoiceState == InvoiceState.KeepState && (permission.CanWrite || permission.CanCreate);
             _clientPopupContainerEdit.setEditable(editable);
             _invoiceNameEdit.setEditable(editable);
             _invoiceKeyEdit.setEditable(editable);
@@ -302,7 +305,7 @@ namespace TorneDex.Gui.CoreForm {
             _invoiceAmountEdit.setEditable(editable);
             _handledByEdit.setEditable(false);
             _memoEdit.setEditable(editable);
-            _remarkEdit.setEditable(permission.CanWrite  || permission.CanCreate);
+            _remarkEdit.setEditable(_isExclusive && (permission.CanWrite  || permission.CanCreate));
 
             // Visibility follows permission alone, while the Enabled flags above follow state and
             // lock.
@@ -364,6 +367,8 @@ namespace TorneDex.Gui.CoreForm {
                 _invoiceKeyEdit,
                 _invoiceAmountEdit,
                 _remarkEdit,
+                _memoEdit,
+                _invoiceTypeEdit,
             });
             _editorWatcher.onValueChanged += (sender, e) => {
                 setModified(true);
