@@ -748,6 +748,8 @@ namespace TorneDex.Gui.CoreForm {
             // Clearing the cached instance makes Instance build a new MainForm next time instead
             // of handing back a disposed one.
             _coreForm = null;
+            _db.Changed -= _db_Changed;
+            _db.SecurityStrategyChanged -= applySecurityStrategy;
             if(disposing && (components != null)) {
                 components.Dispose();
             }
