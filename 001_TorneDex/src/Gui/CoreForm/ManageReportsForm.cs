@@ -224,7 +224,16 @@ namespace TorneDex.Gui.CoreForm
 
                 // The layout is listed only when its report type name matches the current one.
                 // Files for other types add nothing.
-                var customReport = ReportDefinition.CreateFromFile(openDialog.FileName);
+                ReportDefinition customReport;
+                try
+                {
+                    customReport = ReportDefinition.CreateFromFile(openDialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    UiUtil.mbError(this, "打开自定义样式文件失败，原因：" + ex.Message, "错误");
+                    return;
+                }
 
                 if (customReport.ReportType.Name == _currentReportDefinition.ReportType.Name)
                 {
