@@ -153,10 +153,10 @@ namespace TorneDex.Gui.CoreForm {
       this._inventorySpanEdit.Name = "_inventorySpanEdit";
       this._inventorySpanEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-      this._inventorySpanEdit.Properties.DisplayFormat.FormatString = "d";
-      this._inventorySpanEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-      this._inventorySpanEdit.Properties.EditFormat.FormatString = "d";
-      this._inventorySpanEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+      this._inventorySpanEdit.Properties.DisplayFormat.FormatString = "g";
+      this._inventorySpanEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+      this._inventorySpanEdit.Properties.EditFormat.FormatString = "g";
+      this._inventorySpanEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
       this._inventorySpanEdit.Size = new System.Drawing.Size(410, 20);
       this._inventorySpanEdit.StyleController = this._centralLayout;
       this._inventorySpanEdit.TabIndex = 29;
