@@ -55,14 +55,14 @@ namespace TorneDex.Gui.CoreForm {
                                               }
                                             };
       // Count stock is raised only, never lowered, and only when isLessThan reports it below pack
-      // stock × ratio. The cast truncates pack stock before multiplying: 2.5 packs at ratio 12
-      // gives 24, not 30.
+      // stock × ratio. The cast truncates pack stock before both the check and the product: 2.5
+      // packs at ratio 12 gives 24, not 30.
       _packRatioEdit.EditValueChanged += (sender, args) => {
                                            int packRatio = System.Convert.ToInt16(_packRatioEdit.EditValue);
                                           if (packRatio > 0) {
                                              double consume = System.Convert.ToDouble(_consumeEdit.EditValue);
                                              double countConsume = System.Convert.ToDouble(_countConsumeEdit.EditValue);
-                                            if (countConsume.isLessThan(consume * packRatio)) {
+                                            if (countConsume.isLessThan((int)consume * packRatio)) {
                                                _material.CountConsume = (int)consume * packRatio;
                                              }
                                            }
