@@ -79,12 +79,13 @@ namespace TorneDex.Gui.CoreForm {
 
                 // Prompts only when the user closed the window, the order is dirty, this window
                 // holds the data lock and saving is currently allowed. Otherwise it closes without
-                // asking. Cancel keeps the window open. Choosing Yes closes even if the save
-                // fails.
+                // asking. Cancel keeps the window open. Choosing Yes keeps the window open if the
+                // save fails.
                 if (_isModified && _isExclusive && _saveOrderCmd.Enabled) {
                     DialogResult dialogResult = UiUtil.mbYesNoCancel(this, "是否保存修改?", "确认");
                     if (dialogResult == DialogResult.Yes) {
-                        saveOrder();
+                        e.Cancel = !saveOrder();
+                        return;
                     }
                     e.Cancel = DialogResult.Cancel == dialogResult;
                 }
