@@ -181,7 +181,7 @@ namespace TorneDex.Gui.CoreForm {
 			if (e.Button.Kind == ButtonPredefines.Glyph 
 			    && "mark_all" == Convert.ToString(e.Button.Tag)) {
 				Employee employee = _workLoadEdit.EditValue as Employee;
-				Task task = _order.AllTasks[0];
+				Task task = _order.AllTasks.Count > 0 ? _order.AllTasks[0] : null;
 				if (employee != null && task != null) {
 					foreach (Process process in task.AllProcesses) {
 						// Only steps with no output recorded yet and a quantity above zero get
