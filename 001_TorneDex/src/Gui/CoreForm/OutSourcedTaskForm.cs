@@ -837,7 +837,7 @@ namespace TorneDex.Gui.CoreForm {
                     if(DialogResult.Yes == r) {
                         _saveAction.PerformClick();
                     }
-                    e.Cancel = (DialogResult.Cancel == r);
+                    e.Cancel = (DialogResult.Cancel == r) || (DialogResult.Yes == r && _isModified);
                 }
             };
 
@@ -934,6 +934,7 @@ namespace TorneDex.Gui.CoreForm {
                 _db.Rollback();
                 _log.Error(("保存失败"), ex);
                 UiUtil.mbError(this, ex.Message, "保存失败");
+                return;
             } finally {
                 _saveAction.Enabled = true;
                 UiUtil.hideWaitForm(this);
