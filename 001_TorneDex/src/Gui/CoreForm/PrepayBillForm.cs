@@ -67,17 +67,19 @@ namespace TorneDex.Gui.CoreForm
                 if (this._isModified && this._isExclusive)
                 {
                     var result = UiUtil.mbYesNoCancel(this, "是否保存修改?", "确认");
+                    bool saveFailed = false;
                     if (DialogResult.Yes == result)
                     {
-                        this.savePrepayBill();
+                        saveFailed = !this.savePrepayBill();
                     }
-                    // Cancel keeps the form open. Yes and No both let it close.
-                    e.Cancel = DialogResult.Cancel == result;
+                    // Cancel, or Yes with a save that did not succeed, keeps the form open. Otherwise it closes.
+                    e.Cancel = DialogResult.Cancel == result || saveFailed;
                 }
             };
 
             this.Closed += (object sender, System.EventArgs args) =>
             {
+                _db.SecurityStrategyChanged -= invalidateStates;
                 // Releases the lock only when this form holds it.
                 if (this._isExclusive)
                     NetClient.Instance.CloseData(this._prepayBill.Id, null);
