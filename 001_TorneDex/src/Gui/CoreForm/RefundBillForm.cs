@@ -127,20 +127,22 @@ namespace TorneDex.Gui.CoreForm
                                    if (_isModified && _isExclusive)
                                    {
                                        var r = UiUtil.mbYesNoCancel(this, "是否保存修改?", "确认");
+                                       var saved = true;
                                        if (DialogResult.Yes == r)
                                        {
-                                           saveRefundBill();
+                                           saved = saveRefundBill();
                                        }
 
-                                       // Only Cancel keeps the window open. No discards the
-                                       // changes.
-                                       e.Cancel = DialogResult.Cancel == r;
+                                       // Cancel, or a save that does not succeed, keeps the
+                                       // window open. No discards the changes.
+                                       e.Cancel = DialogResult.Cancel == r || !saved;
                                    }
                                };
 
             // ReSharper disable EventExceptionNotDocumented
             this.Closed += (sender, e) =>
                                {
+                                   _db.SecurityStrategyChanged -= invalidateStates;
                                    // 对独占的退款单，退出时关闭可能的编辑
                                    if (_isExclusive)
                                    {
