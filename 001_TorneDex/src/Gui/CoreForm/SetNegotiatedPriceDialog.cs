@@ -254,6 +254,7 @@ namespace TorneDex.Gui.CoreForm
                 catch (Exception ex)
                 {
                     _db.Rollback();
+                    DialogResult = DialogResult.None;
                     _log.Error("保存失败", ex);
                     UiUtil.mbError(this, ex.Message, "保存失败");
                 }
