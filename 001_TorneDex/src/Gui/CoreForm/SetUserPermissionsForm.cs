@@ -25,7 +25,7 @@ namespace TorneDex.Gui.CoreForm {
 
         /// <summary>
         /// Returns true only after a successful save; employeePosition then holds the in-memory
-        /// position, which a group copy may have replaced, and is null otherwise.
+        /// position of a loaded employee, which a group copy may have replaced, and is null otherwise.
         /// </summary>
         public static bool Execute(string userId, out string employeePosition) {
             var form = new SetUserPermissionsForm {
@@ -35,7 +35,7 @@ namespace TorneDex.Gui.CoreForm {
             form._permissionsFrame.LoadPermissions(CoreFrame.PermissionsFrame.Context.ForUser, userId);
 
             var result = form.ShowDialog() == DialogResult.OK;
-            employeePosition = result ? form._employee.Position : null;
+            employeePosition = result && form._employee != null ? form._employee.Position : null;
             return result;
         }
 
