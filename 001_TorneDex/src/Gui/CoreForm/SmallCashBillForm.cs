@@ -134,6 +134,7 @@ namespace TorneDex.Gui.CoreForm {
             // Rerun when permissions change so the ribbon follows the current grant.
             _db.SecurityStrategyChanged += applySecurityStrategy;
             Closed += (sender, e) => {
+                _db.SecurityStrategyChanged -= applySecurityStrategy;
                 // Releases the lock only if it was granted, so a read-only viewer never frees
                 // another user's lock.
                 if (_isExclusive) {
@@ -174,6 +175,7 @@ namespace TorneDex.Gui.CoreForm {
             if (_isExclusive && _cashBill != null) {
                 TorneDex.Net.NetClient.Instance.CloseData(_cashBill.Id);
             }
+            _isExclusive = false;
             _isSave = false;
             _cashBill = new CashBill();
             _cashBill.CashflowDirection = _direction;
