@@ -49,7 +49,7 @@ namespace TorneDex.Gui.CoreForm {
         /// </summary>
         public bool SmallCreditBill(CreditBill bill) {
             _creditBill = bill;
-            this.Show();
+            this.ShowDialog();
             return _saved;
         }
 
@@ -74,9 +74,9 @@ namespace TorneDex.Gui.CoreForm {
             UiUtil.showWaitForm(this);
             _db.BeginTransaction(_creditBill);
             try {
-                _db.Commit();
                 prepareSave();
                 _db.SaveCreditBill(_creditBill);
+                _db.Commit();
                 // Set only once SaveCreditBill returns without throwing.
                 _saved = true;
                 switchEditState();
