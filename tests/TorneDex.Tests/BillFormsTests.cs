@@ -398,20 +398,30 @@ namespace TorneDex.Tests
             ProgramStartTests.EnsureServer();
             Assert.True(ProgramStartTests.Wait(cb => NetClient.Instance.ForceLoginSrv("admin", "admin", cb)).Success);
             var transfer = new TransferAccountBill { TransferAccountType = "银行存款", AccountName = Unique("箱"), TransferName = Unique("行"), PayMent = "转账", Amount = 30, Time = DateTime.Now, HandBy = "admin" };
+            var doomed = new TransferAccountBill { TransferAccountType = "银行存款", AccountId = Unique("箱"), AccountName = Unique("箱"), TransferId = Unique("行"), TransferName = Unique("行"), PayMent = "转账", Amount = 5, Time = DateTime.Now, HandBy = "admin" };
             Db.BeginTransaction();
             Db.SaveTransferAccountBill(transfer);
+            Db.SaveTransferAccountBill(doomed);
             Db.Commit();
 
-            // 转账审核 → 审核 opens the listed bill; 审核 asks, and Yes audits it.
+            // 转账审核 → 审核 opens the listed bill; 审核 asks, and Yes audits it. 删除 asks too.
             var form = new TransferTrustedForm();
             form.TrustedTransfer(Db.LoadTransferAccountBill(transfer.Id));
+            var other = new TransferTrustedForm();
+            other.TrustedTransfer(Db.LoadTransferAccountBill(doomed.Id));
             try
             {
-                PumpUntil(() => form.Text == "转账审核:独占");
+                PumpUntil(() => form.Text == "转账审核:独占" && other.Text == "转账审核:独占");
                 using (new ProgramStartTests.WindowCloser(typeof(TransferTrustedForm)))
                 {
                     form.Find<RibbonControl>("_ribbon").Items.Cast<BarItem>().Single(i => i.Name == "_transferTrustedCmd").PerformClick();
                 }
+                using (var closer = new ProgramStartTests.WindowCloser(typeof(TransferTrustedForm)))
+                {
+                    other.Find<RibbonControl>("_ribbon").Items.Cast<BarItem>().Single(i => i.Name == "_deleteCmd").PerformClick();
+                    Assert.Contains("确认:Yes No", closer.Texts);
+                }
+                Assert.Null(Db.LoadTransferAccountBill(doomed.Id));
             }
             finally
             {

@@ -72,6 +72,7 @@ namespace TorneDex.Gui.CoreForm
                 };
             this.Closed += (sender, e) =>
             {
+                _db.SecurityStrategyChanged -= applySecurityStrategy;
                 // The lock is released only when this window acquired it, so a read-only window
                 // never releases another user's lock.
                 if (_isExclusive && _bill != null)
@@ -225,6 +226,10 @@ namespace TorneDex.Gui.CoreForm
         void _deleteCmd_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!this.mbNonExclusiveError(_isExclusive))
+            {
+                return;
+            }
+            if (!this.mbYesNo("是否删除当前转账单?", "确认"))
             {
                 return;
             }
