@@ -60,8 +60,8 @@ namespace TorneDex.Gui.CoreFrame
             // Hooked after the restore, so restoring cannot write the layout straight back.
             _cashGridView.Layout += this._cashGridView_Layout;
             
-            // Must run before the category filter below, because that filter is only set when the
-            // view already has rows.
+            // Must run before the category filter below, because that filter is only set when
+            // rows are already loaded.
             ReloadFrame();
             _db.Changed += _db_Changed;
             
@@ -140,9 +140,9 @@ namespace TorneDex.Gui.CoreFrame
             {
                 transferType = "银行取款";
             }
-            // When the view shows no rows, the filter is cleared instead of set. Selecting a
+            // When no rows are loaded, the filter is cleared instead of set. Selecting a
             // category replaces any date filter.
-            _cashGridView.ActiveFilterCriteria = _cashGridView.RowCount > 0 ? CriteriaOperator.Parse("transfer_type = ?", transferType) : null;
+            _cashGridView.ActiveFilterCriteria = (_bills != null && _bills.Rows.Count > 0) ? CriteriaOperator.Parse("transfer_type = ?", transferType) : null;
         }
 
         // 显示现支命令
@@ -170,7 +170,7 @@ namespace TorneDex.Gui.CoreFrame
             {
                 transferType = "银行存款";
             }
-            _cashGridView.ActiveFilterCriteria = _cashGridView.RowCount > 0 ? CriteriaOperator.Parse("transfer_type = ?", transferType) : null;
+            _cashGridView.ActiveFilterCriteria = (_bills != null && _bills.Rows.Count > 0) ? CriteriaOperator.Parse("transfer_type = ?", transferType) : null;
         }
     }
 }
