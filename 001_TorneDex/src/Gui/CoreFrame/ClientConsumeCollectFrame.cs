@@ -67,6 +67,7 @@ namespace TorneDex.Gui.CoreFrame
             if (e.AcceptValue)
             {
                 e.Value = _clientPopup.Result;
+                _clientEdit.EditValue = e.Value;
                 ReloadFrame();
             }
         }
@@ -91,9 +92,10 @@ namespace TorneDex.Gui.CoreFrame
             // Lets the disabled state and loading icon paint before the background load starts.
             Application.DoEvents();
 
+            Client client = _clientEdit.EditValue as Client;
             Action load = () =>
             {
-                Client c = _clientPopup.Result;
+                Client c = client;
                 // With no client chosen, nothing is loaded and the previous result is bound again.
                 if (c != null)
                 {
