@@ -361,7 +361,7 @@ namespace TorneDex.Gui.CoreFrame
             // _colUnConsuemRemind
             // 
             this._colUnConsuemRemind.Caption = "未消费天数";
-            this._colUnConsuemRemind.DisplayFormat.FormatString = "{天:0}n";
+            this._colUnConsuemRemind.DisplayFormat.FormatString = "{0:0}天";
             this._colUnConsuemRemind.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this._colUnConsuemRemind.FieldName = "UnConsumeDayCount";
             this._colUnConsuemRemind.Name = "_colUnConsuemRemind";
