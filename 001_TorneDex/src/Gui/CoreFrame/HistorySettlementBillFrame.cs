@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
@@ -647,6 +648,12 @@ namespace TorneDex.Gui.CoreFrame
                     case EvmeZa.TableChange.ActionCode.Add:
                         {
                             var add = XpoBuffer.SettlementBuff.QuerySettlementBill(change.RecordId);
+                            // Bills outside the current filters do not belong on this page.
+                            if(!new ExpressionEvaluator(TypeDescriptor.GetProperties(typeof(XpoSettlementBill)),
+                                getCriteriaOperator()).Fit(add))
+                            {
+                                break;
+                            }
                             // A new bill goes to the top of the page. When the page is already
                             // full, the last row is dropped so the page never grows past PageSize.
                             // For example, with PageSize 50 and 50 rows shown, row 50 leaves and
