@@ -214,6 +214,7 @@ namespace TorneDex.Gui.CoreFrame
 
         void _colOstIdEdit_OpenLink (object sender,DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
+            e.Handled = true;
             var cb = _gridView.GetFocusedRow() as CreditBill;
             if (cb != null)
             {
