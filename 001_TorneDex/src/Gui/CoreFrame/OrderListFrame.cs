@@ -136,10 +136,11 @@ namespace TorneDex.Gui.CoreFrame {
 						}
 						else {
 							// An order that was not on this page but is now active is added like
-							// an insert.
+							// an insert, but only while this page holds every active order: with
+							// more pages it may be an order of another page.
 							var unlistedOrder = XpoBuffer.OrderBuffer.QueryOrder(change.RecordId);
 							unlistedOrder.Refresh();
-							if(unlistedOrder.IsFinished==false&&unlistedOrder.IsDiscarded==false) {
+							if(_pagingToolbar.Paging.ResultRecordCount<=_orders.Count&&unlistedOrder.IsFinished==false&&unlistedOrder.IsDiscarded==false) {
 								_pagingToolbar.Paging.ResultRecordCount += 1;
 								Int32 lastRowIndex = _orders.Count - 1;
 								if(_orders.Count>=_pagingToolbar.Paging.PageSize&&lastRowIndex>=0&&lastRowIndex<_orders.Count)
