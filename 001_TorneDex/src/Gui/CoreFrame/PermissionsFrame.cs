@@ -331,6 +331,8 @@ namespace TorneDex.Gui.CoreFrame
                     foreach (var oap in _oaps)
                     {
                         oap.CanWrite = !oldValue;
+                        if (oap.CanWrite)
+                            oap.CanRead = true;
                         FireOapModifiedEvent(oap);
                     }
                     gridView.RefreshData();
@@ -383,6 +385,8 @@ namespace TorneDex.Gui.CoreFrame
                     foreach (var pap in _paps)
                     {
                         pap.CanWrite = !oldValue;
+                        if (pap.CanWrite)
+                            pap.CanRead = true;
                         FirePapModifiedEvent(pap);
                     }
                     gridView.RefreshData();
@@ -394,9 +398,9 @@ namespace TorneDex.Gui.CoreFrame
         {
             if (_isEditable && sender == _globalPermissionVerticalGrid)
             {
-                // The global permission is found by UserRoleId, which is String.Empty unless the
-                // frame was loaded for a user role.
-                var gap = _gaps.FirstOrDefault(it => it.UserId == UserRoleId);
+                // The global permission is found by the id the frame was loaded for, whether a
+                // user or a user role.
+                var gap = _gaps.FirstOrDefault(it => it.UserId == _userOrUserRoleId);
                 if (gap != null)
                     FireGapModifiedEvent(gap);
             }
