@@ -143,6 +143,12 @@ namespace TorneDex.Gui.CoreFrame
             {
                 if (e.Item == _colPrepayAmount.SummaryItem)
                 {
+                    if (!SecurityStrategy.IsGranted(
+                        typeof(PrepayBill), "PrepayAmount", PropertyAccess.Read))
+                    {
+                        e.TotalValue = "*****";
+                        return;
+                    }
                     double sum = 0;
                     for (int i = 0; i < _gridView.DataRowCount; ++i)
                     {
