@@ -60,6 +60,10 @@ namespace TorneDex.Gui.CoreFrame
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _db.Changed -= _db_Changed;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
