@@ -477,6 +477,10 @@ namespace TorneDex.Gui.CoreFrame
 
             // Reads the bound list, not the grid's visible rows, so bills hidden by the
             // auto-filter row still count.
+            if (_localCreditBills == null)
+            {
+                return selecteCreditBills;
+            }
             var selCreditBills = _localCreditBills.Where(it =>
             {
                 return it.Selected;
