@@ -112,11 +112,13 @@ namespace TorneDex.Net
                 {
                 }
 
-                _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 ServerSettings settings = ServerSettings.Instance;
 
                 IPAddress[] ipaddress = Dns.GetHostAddresses(settings.Host);
-                IPEndPoint serverEndPoint = new IPEndPoint(IPAddress.Parse(ipaddress[0].ToString()), settings.Port);
+                // An IPv4 address is taken where the name has one; the socket follows the address's family.
+                IPAddress address = Array.Find(ipaddress, it => it.AddressFamily == AddressFamily.InterNetwork) ?? ipaddress[0];
+                IPEndPoint serverEndPoint = new IPEndPoint(address, settings.Port);
+                _socket = new Socket(serverEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                 _socket.BeginConnect(serverEndPoint, new AsyncCallback(BeginConnect_Callback), _socket);
             }
             catch
@@ -274,23 +276,31 @@ namespace TorneDex.Net
                     }
                     if (!String.IsNullOrEmpty(head))
                     {
-                        if (head.Contains(BEGIN))
+                        _messageBuffer.Append(head);
+                        Array.Clear(_readBuffer, 0, BUFFER_SIZE);
+                        String buffered = _messageBuffer.ToString();
+                        int endIndex = buffered.IndexOf(END, StringComparison.Ordinal);
+                        while (endIndex >= 0)
                         {
-                            _messageBuffer.Clear();
-                            _messageBuffer.Append(head);
+                            int beginIndex = buffered.Substring(0, endIndex).LastIndexOf(BEGIN, StringComparison.Ordinal);
+                            if (beginIndex >= 0)
+                            {
+                                String str = buffered.Substring(beginIndex + BEGIN.Length, endIndex - beginIndex - BEGIN.Length);
+                                try
+                                {
+                                    NetHead netHead = DeserializeNetHead(str);
+                                    HandleResponse(netHead);
+                                }
+                                catch (Exception ex)
+                                {
+                                    _log.Error(String.Format("[{0}.{1}]", GetType().Name, MethodInfo.GetCurrentMethod().Name), ex);
+                                }
+                            }
+                            buffered = buffered.Substring(endIndex + END.Length);
+                            endIndex = buffered.IndexOf(END, StringComparison.Ordinal);
                         }
-                        else
-                        {
-                            _messageBuffer.Append(head);
-                        }
-
-                        if (head.Contains(END))
-                        {
-                            Array.Clear(_readBuffer, 0, BUFFER_SIZE);
-                            String str = TextUtil.findStr(_messageBuffer.ToString(), BEGIN, END);
-                            NetHead netHead = DeserializeNetHead(str);
-                            HandleResponse(netHead);
-                        }
+                        _messageBuffer.Clear();
+                        _messageBuffer.Append(buffered);
                     }
                 }
 
@@ -526,6 +536,10 @@ namespace TorneDex.Net
         private void Request(NetIntent intent, String content, NetResultCallback callback)
         {
             DateTime requestTime = LoginInfo.Instance.SystemDateTime;
+            while (callback != null && _callbacks.ContainsKey(requestTime))
+            {
+                requestTime = requestTime.AddTicks(1);
+            }
             if (callback != null && !_callbacks.ContainsKey(requestTime))
             {
                 _callbacks.Add(requestTime, callback);
