@@ -64,6 +64,8 @@ namespace DevExpress.XtraReports.UserDesigner
             var h = DesignerHostLoaded; if (h != null) h(this, new DesignerLoadedEventArgs(null));
         }
         public void CloseReport() { Report = null; _label.Text = ""; _state = ReportState.None; }
+        /// <summary>A service of the designer; this stand-in has no designer host, so only the site's.</summary>
+        public new object GetService(Type serviceType) { return base.GetService(serviceType); }
         /// <summary>Runs the command through the handlers of the controller that owns this panel.</summary>
         public void ExecCommand(ReportCommand command) { if (Controller != null) Controller.Exec(command, new object[0]); }
         internal XRDesignMdiController Controller { get; set; }

@@ -8,6 +8,7 @@ using DevExpress.Xpo;
 using TorneDex.Properties;
 using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
+using System.ComponentModel.Design;
 using EvmeZa;
 namespace TorneDex.Reports.Gui
 {
@@ -109,6 +110,7 @@ namespace TorneDex.Reports.Gui
             // The handler is attached before opening, because loading the panel raises the event
             // during the open call.
             _designMdiController.DesignPanelLoaded += _designMdiController_DesignPanelLoaded;
+            this.saveReport.Report = reportDefinition.Report;
             this._designMdiController.OpenReport(reportDefinition.Report);
             this.saveReport.ReportDefinition = reportDefinition;
             // Set after opening, since the active panel exists only once the report is open.
@@ -120,6 +122,11 @@ namespace TorneDex.Reports.Gui
             if (designPanel != null)
             {
                 designPanel.ReportStateChanged += ActiveDesignPanel_ReportStateChanged;
+                IComponentChangeService changeService = designPanel.GetService(typeof(IComponentChangeService)) as IComponentChangeService;
+                if (changeService != null)
+                {
+                    changeService.ComponentChanged += (s, args) => this.saveReport.ReportSaved = false;
+                }
                 
                 // IReport is null when no report is set or the report does not implement the
                 // extensions interface.
