@@ -461,11 +461,11 @@ namespace TorneDex.Reports.Gui
 
                 case ReportStringId.MsgNotDefined: return "(未设置)";
                 // This is a file dialog filter made of description|pattern pairs, so the number of
-                // segments must stay even. {0} sits inside the visible description and {1} inside
-                // the actual pattern. For example, with ".ext" passed for both, it renders as:
-                // 报表文件 (*.ext)|*.ext|所有文件 (*.*)|*.*. If a pipe is dropped or the two placeholders
-                // are swapped, the wrong pattern is applied or the dialog rejects the filter.
-                case ReportStringId.RDReportFileFilter: return "报表文件 (*{0})|*{1}|所有文件 (*.*)|*.*";
+                // segments must stay even. {0} sits both inside the visible description and inside
+                // the actual pattern. For example, with ".ext" passed, it renders as:
+                // 报表文件 (*.ext)|*.ext|所有文件 (*.*)|*.*. If a pipe is dropped, the wrong pattern
+                // is applied or the dialog rejects the filter.
+                case ReportStringId.RDReportFileFilter: return "报表文件 (*{0})|*{0}|所有文件 (*.*)|*.*";
                 case ReportStringId.RDDataSourcePanelCaption: return "数据源";
                 case ReportStringId.MsgRDObjMask: return "无";
                 case ReportStringId.MsgObjPanelCaption: return "对象";
