@@ -284,21 +284,23 @@ namespace TorneDex.Reports
         {
             private XtraReport _report;
             private XpoReportItem _buf;
+            private bool _layoutLoaded;
 
             public XtraReport Report
             {
                 get
                 {
-                    if (_buf!=null&&_report!=null)
+                    if (_buf!=null&&_report!=null&&!_layoutLoaded)
                     {
-                        // Every read of Report reloads the stored layout from the database item
-                        // into the same XtraReport instance, so designer edits made to the object
-                        // are replaced by the saved layout on the next access. Only definitions
-                        // with a stored item (custom ones) are reloaded; the default keeps its
+                        // The first read of Report loads the stored layout from the database item
+                        // into the XtraReport instance, so designer edits made to the object
+                        // are kept on later accesses. Only definitions
+                        // with a stored item (custom ones) are loaded; the default keeps its
                         // compiled layout.
                         var reportBuf = Convert.FromBase64String(_buf.ReprotData.Trim());
                         var memoryStream = new MemoryStream(reportBuf);
                         _report.LoadLayout(memoryStream);
+                        _layoutLoaded = true;
                     }
 
                     if (_report!=null)
@@ -313,6 +315,7 @@ namespace TorneDex.Reports
                 }
                 set {
                     _report = value;
+                    _layoutLoaded = false;
                 }
             }
            
@@ -366,7 +369,7 @@ namespace TorneDex.Reports
                 get
                 {
                     // Reading ReportType goes through the Report getter, so for stored layouts it
-                    // reloads the layout and rebinds AfterPrint.
+                    // loads the layout on first access and rebinds AfterPrint.
                     return this.Report.GetType();
                 }
             }
@@ -380,6 +383,7 @@ namespace TorneDex.Reports
                 set
                 {
                     _buf = value;
+                    _layoutLoaded = false;
                 }
             }
 
