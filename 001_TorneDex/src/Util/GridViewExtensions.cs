@@ -279,11 +279,14 @@ namespace TorneDex.Util
                     column.Visible = true;
                     column.VisibleIndex = 0;
                     self.Columns.Insert(0, column);
+                }
 
-                    DataView dataView = (DataView)self.DataSource;
-                    DataTable dt = dataView.Table;
-                    // The grid column alone holds no values, so a matching bool column is also
-                    // added to the underlying DataTable to store the check state.
+                DataView dataView = (DataView)self.DataSource;
+                DataTable dt = dataView.Table;
+                // The grid column alone holds no values, so a matching bool column is also
+                // added to the underlying DataTable to store the check state.
+                if (!dt.Columns.Contains(CHECK_COLUMN_NAME))
+                {
                     dt.Columns.Add(new DataColumn()
                     {
                         ColumnName = CHECK_COLUMN_NAME,
@@ -519,15 +522,15 @@ namespace TorneDex.Util
             Control parent = self.GridControl.Parent;
             while (parent != null)
             {
-                // The search starts at the grandparent, so a form or UserControl that directly
-                // holds the GridControl is skipped.
-                parent = parent.Parent;
+                // The search starts at the direct parent, so a form or UserControl that directly
+                // holds the GridControl is found.
                 if (parent is Form || parent is UserControl)
                 {
                     // If no form or UserControl is found, the loop ends at null and the layout
                     // file name uses an empty form name.
                     break;
                 }
+                parent = parent.Parent;
             }
             return parent;
         }
