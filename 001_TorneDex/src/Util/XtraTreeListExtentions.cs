@@ -13,7 +13,7 @@ namespace TorneDex.Util
             // read, so the new row lands where the list places it.
             var dataSource = (IList<T>)tree.DataSource;
             dataSource.Add(nodeData);
-            tree.Refresh();
+            tree.RefreshDataSource();
         }
     }
 }
