@@ -866,9 +866,16 @@ namespace TorneDex
                         }
                     }
 
+                    var joiner = theGroupOperator.OperatorType == GroupOperatorType.Or ? " OR " : " AND ";
+                    var parts = new List<string>();
                     foreach (var criteria in coll)
                     {
-                        sql.AppendFormat(" {0} (`cb`.{1})", sql.ToString().Contains("WHERE") ? "AND" : "WHERE", criteria.ToSqlString());
+                        parts.Add($"(`cb`.{criteria.ToSqlString()})");
+                    }
+
+                    if (parts.Count > 0)
+                    {
+                        sql.AppendFormat(" {0} ({1})", sql.ToString().Contains("WHERE") ? "AND" : "WHERE", string.Join(joiner, parts));
                     }
                 }
                 else if (isCheckCollectedAmount(filter))
