@@ -463,13 +463,17 @@ namespace TorneDex
                             { "payoff_amount", settle.PayoffAmount },
                             { "settle_time", settle.SettleTime }
                         });
-                        // Saved is set only after the row is written, so a skipped payoff stays
-                        // marked as unsaved.
+                        // Saved is set only after the row is written.
                         settle.Saved = true;
+                    }
+                    else
+                    {
+                        throw new InvalidOperationException(
+                            string.Format("记账单{0}存在其他结算数据，请刷新后重新设定结算金额", creditbill.Id));
                     }
 
                 // The bill row's collected_amount and is_finished are recomputed from the
-                // in-memory Settlements list, which includes the payoff even when it was skipped.
+                // in-memory Settlements list.
                 CreditBillSave(creditbill);
 
                 SaveObjectState(creditbill);
