@@ -164,7 +164,8 @@ namespace TorneDex
             {
                 SaveCreditBillBySettlement(creditBill);
             }
-            if (settlementBill.FinancialTarget != null)
+            // Only a new bill (opLog set above) books the transfer and moves the balance.
+            if (opLog != null && settlementBill.FinancialTarget != null)
             {
                 string explain;
                 if (settlementBill.CashflowDirection == CashflowDirection.In)
