@@ -90,15 +90,13 @@ namespace TorneDex
             // otherwise be reported with this one. The base transaction is opened first and the
             // map cleared after it.
             ClearPendingChanges();
-            // A null operation type leaves the previous static OperationGroup in place, and Commit
-            // will save it again.
+            // A null operation type opens no group, so this transaction writes no operation log.
             if (OperationType != null)
                 OperationGroup = new XpoOperationGroup(OperationType);
         }
 
         /// <summary>
-        /// Used when no operation log is wanted. It does not touch OperationGroup, so a group left
-        /// by an earlier call is still saved on Commit.
+        /// Used when no operation log is wanted. It opens no OperationGroup.
         /// </summary>
         public override void BeginTransaction(CoreObject mastObj = null)
         {
@@ -112,24 +110,26 @@ namespace TorneDex
 
         public override void Commit()
         {
-            RollBackList = null;
             // The base commit runs first, so listeners and the operation log only see the changes
             // once they are in the database. If it throws, neither step runs.
             base.Commit();
+            RollBackList = null;
             // Listeners receive the same map instance that ClearPendingChanges later empties, so
             // they must copy what they need before the next transaction starts.
             FireChangedEvent();
-            // OperationGroup is static and is not reset here, so its entries are shared by every
-            // EvmeZa instance. A later Commit with no new operation type saves the same group
-            // again.
+            // OperationGroup is static, so its entries are shared by every EvmeZa instance. It is
+            // cleared after saving so a later Commit does not save the same group again.
             if (OperationGroup != null)
+            {
                 OperationGroup.Save();
+                OperationGroup = null;
+            }
         }
 
         public void Commit(string MastId)
         {
-            RollBackList = null;
             base.Commit();
+            RollBackList = null;
             FireChangedEvent();
             if (OperationGroup != null)
             {
@@ -137,6 +137,7 @@ namespace TorneDex
                 // The overload without it saves the group without setting MastId.
                 OperationGroup.MastId = MastId;
                 OperationGroup.Save();
+                OperationGroup = null;
             }
         }
 
@@ -182,8 +183,9 @@ namespace TorneDex
                 if (data != null && data.Rows.Count > 0)
                 {
                     DateTime saveTime = Convert.ToDateTime(data.Rows[0]["save_time"]);
-                    // The comparison is strict, so equal timestamps count as a conflict.
-                    return saveTime < obj.Persistence.SaveTime;
+                    // save_time is stored to the whole second, so the object's own last save reads
+                    // back equal or earlier.
+                    return saveTime <= obj.Persistence.SaveTime;
                 }
                 return true;
             }
@@ -531,11 +533,13 @@ namespace TorneDex
             // the row was there before the save.
             bool exists = this.ExistsFormat("SELECT `order_progress_id` FROM `order_progress` WHERE `order_progress_id` = '{0}'", progress.Id);
             // NullId means a new progress. The database assigns the id through auto-increment, and
-            // progress.Id keeps NullId afterwards, so the queued change carries NullId rather than
-            // the new id.
+            // the new id is read back into progress.Id, so the queued change carries it.
             if (progress.Id == OrderProgress.NullId)
             {
-                this.ExecuteFormat("INSERT INTO `order_progress` (`name`) VALUES ('{0}')", EscapeSqlString(progress.Name));
+                using (DataTable data = QueryFormat("INSERT INTO `order_progress` (`name`) VALUES ('{0}'); SELECT LAST_INSERT_ID()", EscapeSqlString(progress.Name)))
+                {
+                    progress.Id = Convert.ToInt32(data.Rows[0][0]);
+                }
             }
             else
             {
