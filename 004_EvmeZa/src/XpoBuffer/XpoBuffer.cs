@@ -17,10 +17,12 @@ namespace EvmeZa.XpoBuffer
     {
         #region 订单
         /// <summary>
-        /// These flags act as the only guard against overlapping refreshes. They are plain static
-        /// bools, so reads and writes are neither atomic nor volatile.
+        /// These flags act as the only guard against overlapping refreshes. The history flag is
+        /// volatile and set under a lock; the order flag is a plain static bool.
         /// </summary>
-        static bool _orderLoading = false, _historyOrderLoading = false;
+        static bool _orderLoading = false;
+        static volatile bool _historyOrderLoading = false;
+        static readonly object _historyOrderSync = new object();
 
         public static bool OrderLoading
         {
@@ -51,10 +53,15 @@ namespace EvmeZa.XpoBuffer
         public static void RefreshHistoryOrderList(IPaging paging, CriteriaOperator filter)
         {
             // Busy-waits until any running history refresh clears the flag. The check and the set
-            // below are separate steps, so two threads can both pass the check.
-            while (_historyOrderLoading == true)
-            {; }
-            _historyOrderLoading = true;
+            // below run under one lock, so only one thread can pass the check.
+            lock (_historyOrderSync)
+            {
+                while (_historyOrderLoading == true)
+                {; }
+                _historyOrderLoading = true;
+            }
+            try
+            {
             // The session is set again on every refresh because each XpoBufferOperation queries
             // through whatever session it currently holds.
             _xpoHistoryOrder.CurrSession = _historyOrderSession;
@@ -79,9 +86,12 @@ namespace EvmeZa.XpoBuffer
                 item.Refresh();
                 _historyOrderList.Add(item);
             }
-            // If the query or an item's Refresh throws, this line is never reached. The flag then
-            // stays true, and every later refresh or getter spins forever.
-            _historyOrderLoading = false;
+            }
+            finally
+            {
+                // The flag is cleared even if the query or an item's Refresh throws.
+                _historyOrderLoading = false;
+            }
         }
 
         /// <summary>
@@ -118,6 +128,8 @@ namespace EvmeZa.XpoBuffer
             while (_orderLoading == true)
             {; }
             _orderLoading = true;
+            try
+            {
             _xpoOrder.CurrSession = _orderSession;
             RefreshProgress();
             RefreshFeature();
@@ -132,7 +144,11 @@ namespace EvmeZa.XpoBuffer
                 item.Refresh();
                 _orderList.Add(item);
             }
-            _orderLoading = false;
+            }
+            finally
+            {
+                _orderLoading = false;
+            }
         }
 
         /// <summary>
@@ -167,13 +183,19 @@ namespace EvmeZa.XpoBuffer
             while (_featrueLoading == true)
             {; }
             _featrueLoading = true;
+            try
+            {
             _orderFeature.CurrSession = _featureSession;
             _FeatureList.Clear();
             foreach (var item in _orderFeature.QueryFeature())
             {
                 _FeatureList.Add(item);
             }
-            _featrueLoading = false;
+            }
+            finally
+            {
+                _featrueLoading = false;
+            }
         }
 
         /// <summary>
@@ -423,10 +445,16 @@ namespace EvmeZa.XpoBuffer
             while (_invoiceLoading == true)
             {; }
             _invoiceLoading = true;
+            try
+            {
             _xpoInvoice.CurrSession = _invoiceSession;
             _invoices = new XpoInvoiceCollection();
             _invoices = _xpoInvoice.GetInvoicesCollection(paging, filter);
-            _invoiceLoading = false;
+            }
+            finally
+            {
+                _invoiceLoading = false;
+            }
         }
 
         /// <summary>
