@@ -365,7 +365,7 @@ namespace EvmeZa.XpoBuffer
             CriteriaOperator filter = CriteriaOperator.Parse("[InvoiceId] = ?", invocieId);
             _Invoices = new XPCollection<XpoInvoice>(this.CurrSession, filter);
             XpoInvoice invoice = _Invoices.FirstOrDefault();
-            CurrSession.Reload(invoice);
+            if (invoice != null) CurrSession.Reload(invoice);
             return invoice;
         }
 

@@ -132,6 +132,8 @@ namespace TorneDex.Gui.CoreFrame
                 if (change.Action == EvmeZa.TableChange.ActionCode.Add)
                 {
                     XpoInvoice newInvoice = XpoBuffer.InvoiceBuffer.QueryInvoice(change.RecordId);
+                    // An invoice no longer stored is not listed.
+                    if (newInvoice == null) continue;
                     _pagingToolbar.Paging.ResultRecordCount += 1;
                     // A new invoice goes to the top. On a full page the last row is dropped first,
                     // so the page size holds: with PageSize 20 and 20 rows, row 19 goes and the
@@ -158,7 +160,7 @@ namespace TorneDex.Gui.CoreFrame
                         {
                             XpoInvoice newInvoice = XpoBuffer.InvoiceBuffer.QueryInvoice(change.RecordId);
                             _invoices.Remove(itemToUpdate);
-                            _invoices.Insert(index, newInvoice);
+                            if (newInvoice != null) _invoices.Insert(index, newInvoice);
                         }
                     }
                     else
@@ -166,6 +168,7 @@ namespace TorneDex.Gui.CoreFrame
                         // An updated invoice not on this page is added at the top like an insert
                         // and counted as one more result.
                         XpoInvoice newInvoice = XpoBuffer.InvoiceBuffer.QueryInvoice(change.RecordId);
+                        if (newInvoice == null) continue;
                         _pagingToolbar.Paging.ResultRecordCount += 1;
                         int index = _invoices.Count - 1;
                         if (_invoices.Count >= _pagingToolbar.Paging.PageSize && index >= 0 && index < _invoices.Count)
