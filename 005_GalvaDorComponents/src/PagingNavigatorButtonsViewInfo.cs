@@ -394,11 +394,11 @@ namespace GalvaDor.Components
             ref int minWidth, ref int minHeight)
         {
             if (Buttons.TextLocation == NavigatorButtonsTextLocation.None || TextViewInfo != null) return;
-            // Center places the text before the first visible button; a null button (the call
+            // Begin places the text before the first visible button; a null button (the call
             // after all buttons) makes sure the text is still added once.
-            if (Buttons.TextLocation == NavigatorButtonsTextLocation.Center || button == null) _textViewInfo = CreateTextViewInfo();
-            // End places the text before the first visible button past NextPage in enum order.
-            if (Buttons.TextLocation == NavigatorButtonsTextLocation.End && button != null && button.ButtonType > PagingNavigatorButtonType.NextPage)
+            if (Buttons.TextLocation == NavigatorButtonsTextLocation.Begin || button == null) _textViewInfo = CreateTextViewInfo();
+            // Center places the text before the first visible button past NextPage in enum order.
+            if (Buttons.TextLocation == NavigatorButtonsTextLocation.Center && button != null && button.ButtonType > PagingNavigatorButtonType.NextPage)
                 _textViewInfo = CreateTextViewInfo();
             if (TextViewInfo != null)
                 AddViewInfoObject(TextViewInfo, objectCollection, ref minWidth, ref minHeight);
