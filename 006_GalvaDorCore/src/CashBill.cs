@@ -191,9 +191,13 @@ namespace GalvaDor.Core
 
                     if (_parent is OutSourcedTask)
                     {
-                        // This reads the supplier's name directly, so an outsourced job with a
-                        // null Supplier throws here.
-                        return (_parent as OutSourcedTask).Supplier.Name;
+                        // An outsourced job without a supplier falls through to the stored client
+                        // or supplier name.
+                        OutSourcedTask task = _parent as OutSourcedTask;
+                        if (task.Supplier != null)
+                        {
+                            return task.Supplier.Name;
+                        }
                     }
                 }
                 return _clientOrSupplier;
@@ -339,9 +343,8 @@ namespace GalvaDor.Core
                 {
                     if (OutSourcedTask != null)
                     {
-                        // As with ClientOrSupplier, an outsourced job whose Supplier is null makes
-                        // this throw.
-                        return OutSourcedTask.Supplier.Name;
+                        // An outsourced job whose Supplier is null gives an empty name.
+                        return OutSourcedTask.Supplier == null ? string.Empty : OutSourcedTask.Supplier.Name;
                     }
                     return string.Empty;
                 }
