@@ -61,7 +61,7 @@ namespace GalvaDor.Core
 			}
 		}
 		/// <summary>
-		/// Matches on both name and id and updates every match in place. Items that do not match
+		/// Matches on id and updates every match in place. Items that do not match
 		/// are added as the same object, not a copy, so the two collections then share them.
 		/// </summary>
 		public void AssignCashBox(IList<CashBox> list)
@@ -72,7 +72,7 @@ namespace GalvaDor.Core
 				found = false;
 				foreach (var cashBoxDst in this._cashBoxes)
 				{
-					if (cashBoxDst.Name == cashBoxSrc.Name && cashBoxDst.Id == cashBoxSrc.Id)
+					if (cashBoxDst.Id == cashBoxSrc.Id)
 					{
 						cashBoxDst.Assign(cashBoxSrc);
 						found = true;
@@ -84,7 +84,7 @@ namespace GalvaDor.Core
 		}
 
         /// <summary>
-        /// Banks match on id only, unlike cash boxes. Unmatched source banks are shared by
+        /// Banks match on id only, as cash boxes do. Unmatched source banks are shared by
         /// reference.
         /// </summary>
         public void AssignBank(IList<Bank> list)

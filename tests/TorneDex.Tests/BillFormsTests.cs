@@ -214,6 +214,14 @@ namespace TorneDex.Tests
             CashBox stored = Db.LoadCashBox(cashBox.Id);
             Assert.Equal(name, stored.Name);
             Assert.Equal(88, stored.CashAmount, 2);
+
+            // Renamed elsewhere, the box is updated, not listed twice, when the next login reloads the boxes.
+            stored.Name = Unique("钱箱");
+            Db.BeginTransaction();
+            Db.SaveCashBox(stored);
+            Db.Commit();
+            CashCollect.Instance.Assign(Db.LoadCashCollect());
+            Assert.Equal(stored.Name, CashCollect.Instance.AllCashBoxes.Single(b => b.Id == cashBox.Id).Name);
         }
 
         /// <summary>
