@@ -58,6 +58,10 @@ namespace GalvaDor.Core
                 PrepayAmount = other.PrepayAmount;
                 PrepayDeductionAmount = other.PrepayDeductionAmount;
                 PrepayRefundAmount = other.PrepayRefundAmount;
+                CreditLimit = other.CreditLimit;
+                CreditRemindType = other.CreditRemindType;
+                MastDayLimit = other.MastDayLimit;
+                ConsumeRemind = other.ConsumeRemind;
                 _remindCollection = new CreditTimeRemindCollection(other.RemindCollection);
             }
         }
