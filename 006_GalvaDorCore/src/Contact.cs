@@ -41,6 +41,23 @@ namespace GalvaDor.Core
         }
 
         /// <summary>
+        /// Contacts that still carry the Id "0" are not yet stored, so they are equal only to themselves.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            if (Id == "0")
+            {
+                return ReferenceEquals(this, obj);
+            }
+            return base.Equals(obj);
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        /// <summary>
         /// The copy takes Id, Name, Phone, Position and Remark only. It has no parent, so its
         /// Client and Supplier are null until it is added to an owner.
         /// </summary>
