@@ -214,7 +214,7 @@ namespace GalvaDor.Core {
     public class MaterialFlow : CoreObject {
         #region define and static fields
 
-        private double _totalPrice;
+        private double _totalPrice = InvalidTotalPrice;
 
         #endregion
 
