@@ -46,7 +46,8 @@ namespace GalvaDor.Core
             _remark = other._remark;
             _isAudited = other._isAudited;
             _auditTime = other._auditTime;
-            // _auditBy is not copied, so a clone reports the default empty auditor.
+            _auditBy = other._auditBy;
+            ClientHanlde = other.ClientHanlde;
             TransferAccountType = other.TransferAccountType;
             _parentContactName = other._parentContactName;
             _parentId = other._parentId;
