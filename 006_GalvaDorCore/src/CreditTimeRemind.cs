@@ -86,9 +86,9 @@ namespace GalvaDor.Core
         /// <returns>返回距离最近的结算时间的天数，没有设置结算时间时返回-1</returns>
         public int SettlementLimit(DateTime date)
         {
-            // Returns -1 when no reminders are set. Otherwise it finds the nearest reminder in the
-            // same year on or after the date and records it in SettlementDate. If none remain this
-            // year, it returns 366 and leaves SettlementDate as it was.
+            // Returns -1 when no reminders are set. Otherwise it finds the nearest reminder on or
+            // after the date, taking next year's date for a reminder already past this year, and
+            // records it in SettlementDate.
             if (Items.Count == 0)
                 return -1;
             TimeSpan minTime = new TimeSpan(366, 0, 0, 0);
@@ -98,6 +98,11 @@ namespace GalvaDor.Core
                 // such as 30 February, throws here.
                 DateTime remindDate = new DateTime(date.Year, remind.Month, remind.Day);
                 TimeSpan t = remindDate - date;
+                if (t.Days < 0)
+                {
+                    remindDate = remindDate.AddYears(1);
+                    t = remindDate - date;
+                }
                 if (t.Days >= 0 && minTime > t)
                 {
                     minTime = t;

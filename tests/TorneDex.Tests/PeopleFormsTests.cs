@@ -328,6 +328,9 @@ namespace TorneDex.Tests
             Assert.Equal(5000.0, stored.CreditLimit);
             Assert.Equal(CreditRemindType.day, stored.CreditRemindType);
             Assert.Equal(new[] { "6-30", "12-25" }, stored.RemindCollection.Select(r => r.Month + "-" + r.Day));
+            // After the year's last reminder, the next one is next year's first (应收结算's days left).
+            Assert.Equal(186, stored.RemindCollection.SettlementLimit(new DateTime(2026, 12, 26)));
+            Assert.Equal(new DateTime(2027, 6, 30), stored.RemindCollection.SettlementDate);
         }
     }
 }

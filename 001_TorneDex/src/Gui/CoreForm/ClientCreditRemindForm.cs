@@ -19,7 +19,8 @@ namespace TorneDex.Gui.CoreForm
 
         /// <summary>
         /// Days per month a reminder may fall on; February stops at 28, so the date exists in
-        /// every year (CreditTimeRemindCollection.SettlementLimit builds it in the current year).
+        /// every year (CreditTimeRemindCollection.SettlementLimit builds it in the current or the
+        /// next year).
         /// </summary>
         private static readonly int[] __daysInMonth = { 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
 
