@@ -142,8 +142,8 @@ namespace GalvaDor.Core
         }
 
         /// <summary>
-        /// Employees without an Id compare by Name. Otherwise they compare by Id. Only this
-        /// object's Id decides which rule applies.
+        /// Employees without an Id compare by Name. Otherwise they compare by Id. Name is used
+        /// only when neither employee has an Id.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -159,7 +159,7 @@ namespace GalvaDor.Core
 
             var other = (Employee) obj;
 
-            if (string.IsNullOrEmpty(Id))
+            if (string.IsNullOrEmpty(Id) && string.IsNullOrEmpty(other.Id))
             {
                 return Equals(Name, other.Name);
             }
