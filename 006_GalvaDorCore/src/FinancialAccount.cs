@@ -74,11 +74,10 @@ namespace GalvaDor.Core {
         }
 
         /// <summary>
-        /// The hash comes from the name rather than from the id that Equals compares, and a null
-        /// name throws here.
+        /// The hash comes from the id that Equals compares; a null id hashes to zero.
         /// </summary>
         public override int GetHashCode() {
-            return Name.GetHashCode();
+            return EqualityComparer<object>.Default.GetHashCode(_id);
         }
     }
 
