@@ -37,12 +37,12 @@ namespace GalvaDor.Core
             {
                 return _loginTime;
             }
-            // Setting the login time starts the stopwatch but does not reset it, so elapsed time
-            // keeps accumulating from the first start.
+            // Setting the login time restarts the stopwatch, so elapsed time is measured
+            // from the latest setting.
             set
             {
                 _loginTime = value;
-                _stopwatch.Start();
+                _stopwatch.Restart();
             }
         }
 
