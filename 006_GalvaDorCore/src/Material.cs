@@ -23,8 +23,7 @@ namespace GalvaDor.Core
         }
 
         /// <summary>
-        /// This copies every field except Specification, MaterialSortId, LastInventoryTime and
-        /// InventorySpan, so a clone starts with those unset.
+        /// This copies every field, so a clone starts with the same values as the original.
         /// </summary>
         protected Material(Material other)
             : base(other)
@@ -39,6 +38,10 @@ namespace GalvaDor.Core
             MarketPrice = other.MarketPrice;
             PackRatio = other.PackRatio;
             Remark = other.Remark;
+            Specification = other.Specification;
+            MaterialSortId = other.MaterialSortId;
+            LastInventoryTime = other.LastInventoryTime;
+            InventorySpan = other.InventorySpan;
         }
 
         public override CoreObject Clone()
