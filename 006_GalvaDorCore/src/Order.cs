@@ -128,6 +128,8 @@ namespace GalvaDor.Core
 
             _printRequirement = other._printRequirement;
             _postPrintRequirement = other._postPrintRequirement;
+            _deliveryRequirement = other._deliveryRequirement;
+            IsDelivered = other.IsDelivered;
             _state = other._state;
             _progress = other._progress;
             _feature = other._feature;
