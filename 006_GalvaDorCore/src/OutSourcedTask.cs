@@ -54,7 +54,7 @@ namespace GalvaDor.Core
 		    {
 		        this.Supplier = other.Supplier.Clone() as Supplier;
 		    }
-		    this.TotalPrice = other.TotalPrice;
+		    this.TotalPrice = other._totalPrice;
 			this.Name = other.Name;
 			this.IsFinished = other.IsFinished;
 			this.SignedBy = other.SignedBy;
