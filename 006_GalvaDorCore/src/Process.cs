@@ -758,7 +758,7 @@ namespace GalvaDor.Core
             }
             set
             {
-                if (_discount.isLessThanOrEqualTo(0.0) || _discount.isGreaterThan(1.0))
+                if (value.isLessThanOrEqualTo(0.0) || value.isGreaterThan(1.0))
                 {
                     throw new ArgumentOutOfRangeException("折扣不允许小于等于０或大于１");
                     
