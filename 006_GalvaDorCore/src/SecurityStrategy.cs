@@ -155,13 +155,13 @@ namespace GalvaDor.Core
         public static void Add(string userId, string className, ObjectAccess access)
         {
             var objAccPerm = __objectAccessPermissions.get(userId, className);
-            if (objAccPerm != null)
+            if (objAccPerm != null && objAccPerm.ClassName == className)
             {
                 objAccPerm.Access = objAccPerm.Access.Include(access);
             }
             else
             {
-                __objectAccessPermissions.Add(new ObjectAccessPermission { UserId = userId, ClassName = className, Access = access });
+                __objectAccessPermissions.Add(new ObjectAccessPermission { UserId = userId, ClassName = className, Access = objAccPerm != null ? objAccPerm.Access.Include(access) : access });
             }
         }
 
@@ -175,7 +175,7 @@ namespace GalvaDor.Core
         public static void Set(string userId, string className, ObjectAccess access)
         {
             var objAccPerm = __objectAccessPermissions.get(userId, className);
-            if (objAccPerm != null)
+            if (objAccPerm != null && objAccPerm.ClassName == className)
             {
                 objAccPerm.Access = access;
             }
