@@ -23,6 +23,7 @@ namespace GalvaDor.Core {
                 FinancialTarget = other.FinancialTarget.Clone();
             }
             ClientHanlde = other.ClientHanlde;
+            _payMethod = other._payMethod;
             _actualPayoffAmount = other._actualPayoffAmount;
             _settleTime = other._settleTime;
             _handledBy = other._handledBy;
