@@ -100,14 +100,18 @@ namespace TorneDex
                             remainFilters.Add(theFilter);
                         }
                     }
+                    // The remaining operands are joined with the group's own operator, and the
+                    // clause gets WHERE when none has been written yet. The `cb` alias is put in
+                    // front of each operand's SQL text.
+                    var joiner = groupFilter.OperatorType == GroupOperatorType.Or ? " OR " : " AND ";
+                    var parts = new List<string>();
                     foreach (Criteria theFilter in remainFilters)
                     {
-                        // Each remaining operand is joined with AND, which treats the group as a
-                        // conjunction whatever its own operator is. The first clause gets WHERE
-                        // when none has been written yet. The `cb` alias is put in front of the
-                        // operand's SQL text.
-                        sql.AppendFormat( " {0} (`cb`.{1})",
-                            sql.ToString().Contains("WHERE") ? "AND" : "WHERE", theFilter.ToSqlString());
+                        parts.Add($"(`cb`.{theFilter.ToSqlString()})");
+                    }
+                    if (parts.Count > 0)
+                    {
+                        sql.AppendFormat(" {0} ({1})", sql.ToString().Contains("WHERE") ? "AND" : "WHERE", string.Join(joiner, parts));
                     }
                 }
                 else if (filterIsCollectedAmountCriteria(filter))
