@@ -17,10 +17,11 @@ namespace EvmeZa.XpoBuffer
     {
         #region 订单
         /// <summary>
-        /// These flags act as the only guard against overlapping refreshes. The history flag is
-        /// volatile and set under a lock; the order flag is a plain static bool.
+        /// These flags act as the only guard against overlapping refreshes. They are volatile, and
+        /// the history flag and the flags that both order lists' refreshes share are checked and
+        /// set under a lock.
         /// </summary>
-        static bool _orderLoading = false;
+        static volatile bool _orderLoading = false;
         static volatile bool _historyOrderLoading = false;
         static readonly object _historyOrderSync = new object();
 
@@ -172,7 +173,8 @@ namespace EvmeZa.XpoBuffer
         static BindingList<XpoFeature> _FeatureList = new BindingList<XpoFeature>();
         static Session _featureSession = new Session();
 
-        static bool _featrueLoading = false;
+        static volatile bool _featrueLoading = false;
+        static readonly object _featureSync = new object();
 
         /// <summary>
         /// Unlike the order lists, this list is cleared in place. Anything bound to it sees it
@@ -180,9 +182,12 @@ namespace EvmeZa.XpoBuffer
         /// </summary>
         static void RefreshFeature()
         {
-            while (_featrueLoading == true)
-            {; }
-            _featrueLoading = true;
+            lock (_featureSync)
+            {
+                while (_featrueLoading == true)
+                {; }
+                _featrueLoading = true;
+            }
             try
             {
             _orderFeature.CurrSession = _featureSession;
@@ -212,20 +217,30 @@ namespace EvmeZa.XpoBuffer
         static BindingList<XpoProgress> _ProgressList = new BindingList<XpoProgress>();
         static Session _ProgressSession = new Session();
 
-        static bool _progressLoading = false;
+        static volatile bool _progressLoading = false;
+        static readonly object _progressSync = new object();
 
         private static void RefreshProgress()
         {
-            while (_progressLoading == true)
-            {; }
-            _progressLoading = true;
+            lock (_progressSync)
+            {
+                while (_progressLoading == true)
+                {; }
+                _progressLoading = true;
+            }
+            try
+            {
             _orderProgress.CurrSession = _ProgressSession;
             _ProgressList.Clear();
             foreach (var item in _orderProgress.QueryProgress())
             {
                 _ProgressList.Add(item);
             }
-            _progressLoading = false;
+            }
+            finally
+            {
+                _progressLoading = false;
+            }
         }
 
         /// <summary>
@@ -242,20 +257,30 @@ namespace EvmeZa.XpoBuffer
         static BindingList<XpoEmployee> _EmployeeList = new BindingList<XpoEmployee>();
         static Session _employeeSession = new Session();
 
-        static bool _employeeLoading = false;
+        static volatile bool _employeeLoading = false;
+        static readonly object _employeeSync = new object();
 
         static void RefreshEmployee()
         {
-            while (_employeeLoading == true)
-            {; }
-            _employeeLoading = true;
+            lock (_employeeSync)
+            {
+                while (_employeeLoading == true)
+                {; }
+                _employeeLoading = true;
+            }
+            try
+            {
             _employee.CurrSession = _employeeSession;
             _EmployeeList.Clear();
             foreach (var item in _employee.QueryEmployee())
             {
                 _EmployeeList.Add(item);
             }
-            _employeeLoading = false;
+            }
+            finally
+            {
+                _employeeLoading = false;
+            }
         }
 
         /// <summary>
@@ -278,13 +303,19 @@ namespace EvmeZa.XpoBuffer
             while (_reportLoading == true)
             {; }
             _reportLoading = true;
+            try
+            {
             _reportBuffer.CurrSession = _reportSession;
             _reportItems.Clear();
             foreach (var item in _reportBuffer.QueryReportItems())
             {
                 _reportItems.Add(item);
             }
-            _reportLoading = false;
+            }
+            finally
+            {
+                _reportLoading = false;
+            }
         }
 
         /// <summary>
@@ -367,11 +398,17 @@ namespace EvmeZa.XpoBuffer
         {
             while (_settlementLoading == true) { }
             _settlementLoading = true;
+            try
+            {
             // This list is replaced on the next line, so only the returned list stays.
             _settlementList = new BindingList<XpoSettlementBill>();
             _settlementBuff.CurrSession = _settlementSession;
             _settlementList = _settlementBuff.QuerySettlementBills(paging, filter);
-            _settlementLoading = false;
+            }
+            finally
+            {
+                _settlementLoading = false;
+            }
         }
 
         /// <summary>
@@ -435,7 +472,7 @@ namespace EvmeZa.XpoBuffer
         static XpoInvoiceCollection _invoices = new XpoInvoiceCollection();
         static Session _invoiceSession = new Session();
 
-        static bool _invoiceLoading = false;
+        static volatile bool _invoiceLoading = false;
 
         /// <summary>
         /// 刷新发票列表
