@@ -80,9 +80,8 @@ namespace GalvaDor.Core
 
         public override int GetHashCode()
         {
-            // The hash depends on Name, so renaming a box that sits in a hashed collection makes
-            // it unfindable; a null name throws.
-            return Name.GetHashCode();
+            // The hash comes from the id that Equals compares; a null id hashes to zero.
+            return EqualityComparer<object>.Default.GetHashCode(_id);
         }
     }
 
