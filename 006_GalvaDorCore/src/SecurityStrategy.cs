@@ -293,13 +293,13 @@ namespace GalvaDor.Core
         public static void Add(string userId, string className, string propertyName, PropertyAccess access)
         {
             var propAccPerm = __propertyAccessPermissions.get(userId, className, propertyName);
-            if (propAccPerm != null)
+            if (propAccPerm != null && propAccPerm.ClassName == className && propAccPerm.PropertyName == propertyName)
             {
                 propAccPerm.Access = propAccPerm.Access.Include(access);
             }
             else
             {
-                __propertyAccessPermissions.Add(new PropertyAccessPermission() { UserId = userId, ClassName = className, PropertyName = propertyName, Access = access });
+                __propertyAccessPermissions.Add(new PropertyAccessPermission() { UserId = userId, ClassName = className, PropertyName = propertyName, Access = propAccPerm != null ? propAccPerm.Access.Include(access) : access });
             }
         }
 
@@ -313,7 +313,7 @@ namespace GalvaDor.Core
         public static void Set(string userId, string className, string propertyName, PropertyAccess access)
         {
             var propAccPerm = __propertyAccessPermissions.get(userId, className, propertyName);
-            if (propAccPerm != null)
+            if (propAccPerm != null && propAccPerm.ClassName == className && propAccPerm.PropertyName == propertyName)
             {
                 propAccPerm.Access = access;
             }
