@@ -38,6 +38,7 @@ namespace TorneDex.Gui.CoreForm {
             // Permissions are applied on load and again whenever the security strategy changes.
             this.Load += ( sender, e ) => applySecurityStrategy();
             _db.SecurityStrategyChanged += applySecurityStrategy;
+            FormClosed += (sender, e) => _db.SecurityStrategyChanged -= applySecurityStrategy;
         }
 
         public void OrderAccount( Order order ) {

@@ -81,6 +81,7 @@ namespace TorneDex.Gui.CoreForm
                 }
             ;
             _db.SecurityStrategyChanged += applySecurityStrategy;
+            FormClosed += (sender, e) => { _db.Changed -= _db_Changed; _db.SecurityStrategyChanged -= applySecurityStrategy; };
         }
 
         /// <summary>

@@ -130,6 +130,7 @@ namespace TorneDex.Gui.CoreForm
 
       this.Load += (sender, e) => applySecurityStrategy(); // 应用权限策略
       DbManager.Database.SecurityStrategyChanged += applySecurityStrategy;
+      FormClosed += (sender, e) => DbManager.Database.SecurityStrategyChanged -= applySecurityStrategy;
 
       // Change handlers are attached only once the form is shown, so filling the bindings does not
       // recompute amounts. The direct call below runs while _isCashBillLoading is still true. It

@@ -707,6 +707,7 @@ namespace TorneDex.Gui.CoreForm
             // The server-side open is released only if this form held it exclusively.
             this.Closed += (sender, args) =>
                 {
+                    _db.SecurityStrategyChanged -= applySecurityStrategy;
                     if (_isExclusive)
                     {
                         if (_cashBill != null)

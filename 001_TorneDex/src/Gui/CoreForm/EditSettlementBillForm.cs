@@ -55,6 +55,7 @@ namespace TorneDex.Gui.CoreForm
       _db.SecurityStrategyChanged += applySecurityStrategy;
       this.Closed += delegate(object sender, EventArgs args)
       {
+        _db.SecurityStrategyChanged -= applySecurityStrategy;
         // Access is released only if this form was granted it.
         if (_isExclusive)
         {

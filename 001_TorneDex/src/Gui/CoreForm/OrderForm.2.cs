@@ -91,6 +91,7 @@ namespace TorneDex.Gui.CoreForm {
                 }
             };
             Closed += (sender, args) => {
+                _db.SecurityStrategyChanged -= invalidateStates;
                 // Releases the server-side lock only when this window believed it held it. For a
                 // new order that was never saved, _order.Id may still be unset here.
                 if (_isExclusive) {

@@ -843,6 +843,7 @@ namespace TorneDex.Gui.CoreForm {
 
             // Releases the network lock taken by OpenData, but only when this form held it.
             this.Closed += (sender, e) => {
+                _db.SecurityStrategyChanged -= applySecurityStrategy;
                 if(_isExclusive) {
                     NetClient.Instance.CloseData(_ost.Id, null);
                 }

@@ -37,6 +37,7 @@ namespace TorneDex.Gui.CoreForm
             // Permissions can change while the dialog is open, so the export item's visibility is
             // refreshed on each change.
             _db.SecurityStrategyChanged += invalidateStates;
+            FormClosed += (sender, e) => _db.SecurityStrategyChanged -= invalidateStates;
         }
 
         /// <summary>

@@ -42,6 +42,7 @@ namespace TorneDex.Gui.CoreForm {
             // Keeps print visibility in step with permission changes while the form is open, not
             // only at Load.
             _db.SecurityStrategyChanged += applySecurityStrategy;
+            FormClosed += (sender, e) => _db.SecurityStrategyChanged -= applySecurityStrategy;
         }
 
         /// <summary>
