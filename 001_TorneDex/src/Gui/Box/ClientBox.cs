@@ -74,11 +74,14 @@ namespace TorneDex.Gui.Box
 			};
 
 			// Any change to the client table reloads the whole list, even if it was never shown.
-			this._db.Changed += tables => {
-				if (tables.Contains("client")) {
-					this.forceRefreshData();
-				}
-			};
+			this._db.Changed += this.onDbChanged;
+		}
+
+		private void onDbChanged(EvmeZa.DbChangeMap tables)
+		{
+			if (tables.Contains("client")) {
+				this.forceRefreshData();
+			}
 		}
 
 		/// <summary>
@@ -262,6 +265,9 @@ namespace TorneDex.Gui.Box
 		/// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing) {
+				this._db.Changed -= this.onDbChanged;
+			}
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}

@@ -67,6 +67,7 @@ namespace TorneDex.Gui.Components
                 OwnerTabControl.SelectedPageChanged += OwnerTabControl_SelectedPageChanged;
             }
         };
+        Disposed += (sender, e) => _db.Changed -= _db_Changed;
     }
 
     void _db_Changed(EvmeZa.DbChangeMap changes)

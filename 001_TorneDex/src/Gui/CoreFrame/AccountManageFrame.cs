@@ -64,6 +64,7 @@ namespace TorneDex.Gui.CoreFrame
             // rows are already loaded.
             ReloadFrame();
             _db.Changed += _db_Changed;
+            Disposed += (o, a) => _db.Changed -= _db_Changed;
             
             _timeFilterPane.FilterChanged += (pane, args) =>
             {

@@ -72,6 +72,7 @@ namespace TorneDex.Gui.CoreFrame {
             this._gridView.restoreLayoutFromXml();
             this._gridView.Layout += new EventHandler(_gridView_Layout);
             this._db.SecurityStrategyChanged += new Action(this.invalidateStates);
+            this.Disposed += (o, a) => this._db.SecurityStrategyChanged -= this.invalidateStates;
             this.invalidateStates();
         }
 

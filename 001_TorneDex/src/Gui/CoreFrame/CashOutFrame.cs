@@ -86,6 +86,7 @@ namespace TorneDex.Gui.CoreFrame
             _gridView.Layout += new EventHandler(_gridView_Layout);
 
             _db.SecurityStrategyChanged += invalidateStates;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
             invalidateStates();
         }
 

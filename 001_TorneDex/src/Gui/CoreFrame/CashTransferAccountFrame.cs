@@ -104,6 +104,7 @@ namespace TorneDex.Gui.CoreFrame
             _gridView.Layout += _gridView_Layout;
 
             _db.SecurityStrategyChanged += invalidateStates;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
             invalidateStates();
         }
 

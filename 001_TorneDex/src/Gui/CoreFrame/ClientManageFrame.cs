@@ -131,6 +131,7 @@ namespace TorneDex.Gui.CoreFrame
             // When permissions change, button states and cell masking are re-evaluated without a
             // reload.
             _db.SecurityStrategyChanged += invalidateStates;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
 
             ReloadFrame();
         }

@@ -92,6 +92,7 @@ namespace TorneDex.Gui.CoreFrame
 
             // When permissions change, the enabled actions are recomputed for the current user.
             _db.SecurityStrategyChanged += invalidateStates;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
 
             ReloadFrame();
 

@@ -115,6 +115,7 @@ namespace TorneDex.Gui.CoreFrame {
             // being restored.
             _gridView.Layout += new EventHandler(_gridView_Layout);
             _db.SecurityStrategyChanged += invalidateStates;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
             invalidateStates();
         }
 

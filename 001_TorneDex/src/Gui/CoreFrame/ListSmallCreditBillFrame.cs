@@ -111,6 +111,7 @@ namespace TorneDex.Gui.CoreFrame
 
             // 侦听权限策略更改
             _db.SecurityStrategyChanged += invalidateStates;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
 
             invalidateStates();
         }

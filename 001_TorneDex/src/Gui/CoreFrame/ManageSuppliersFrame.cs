@@ -82,6 +82,7 @@ namespace TorneDex.Gui.CoreFrame
             // A change of rights re-evaluates the action states and repaints the grid, so cell
             // masking follows the new rights.
             _db.SecurityStrategyChanged += new Action(invalidateStates);
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
 
             ReloadFrame();
         }

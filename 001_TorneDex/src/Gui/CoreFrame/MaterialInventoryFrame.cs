@@ -31,7 +31,9 @@ namespace TorneDex.Gui.CoreFrame
             _gridView.restoreLayoutFromXml();
             // Subscribed only after the restore, so restoring does not trigger a save.
             _gridView.Layout += _gridView_Layout;
-            _db.SecurityStrategyChanged += () => _gridView.Invalidate();
+            Action invalidate = () => _gridView.Invalidate();
+            _db.SecurityStrategyChanged += invalidate;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidate;
             _timeFilterPane.Load += (o, a) =>
             {
                 // Detached while the pane is configured so these setters cannot reach the handler,

@@ -63,6 +63,7 @@ namespace TorneDex.Gui.CoreFrame
             _gridView.restoreLayoutFromXml();
             _gridView.Layout += delegate { _gridView.saveLayoutToXml(); };
             _db.SecurityStrategyChanged += invalidateStates;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
             ReloadFrame();
         }
 

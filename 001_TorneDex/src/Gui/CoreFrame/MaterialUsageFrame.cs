@@ -558,7 +558,9 @@ namespace TorneDex.Gui.CoreFrame
             _gridView.Layout += _gridView_Layout;
 
             // Repaints the existing rows without reloading them.
-            _db.SecurityStrategyChanged += () => _gridView.Invalidate();
+            Action invalidate = () => _gridView.Invalidate();
+            _db.SecurityStrategyChanged += invalidate;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidate;
 
             _timeFilterPane.Load += ( o, a ) =>
                                     {

@@ -119,6 +119,7 @@ namespace TorneDex.Gui.CoreFrame
                 new object[] { "", "现金", "支票", "刷卡", "转账", "汇款", "其他" });
             _db.SecurityStrategyChanged +=
                 new Action(invalidateStates);
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
             invalidateStates();
         }
         private void _timeFilterPane_FilterChanged(TimeFilterPane sender, EventArgs e)

@@ -105,6 +105,7 @@ namespace TorneDex.Gui.CoreFrame {
 			// Export and edit rights can change while the frame is open, so the menu states are
 			// recomputed when they do.
 			_db.SecurityStrategyChanged += new Action(this.invalidateStates);
+			Disposed += (o, a) => _db.SecurityStrategyChanged -= this.invalidateStates;
 			invalidateStates();
 			this.ReloadFrame();
         }

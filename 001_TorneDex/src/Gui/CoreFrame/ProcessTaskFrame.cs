@@ -102,6 +102,7 @@ namespace TorneDex.Gui.CoreFrame
             ReloadFrame();
 
             _db.Changed += _db_Changed;
+            Disposed += (o, a) => _db.Changed -= _db_Changed;
 
             // Requires the frame to sit directly in an XtraTabPage inside an XtraTabControl, or
             // these casts throw.

@@ -107,6 +107,7 @@ namespace TorneDex.Gui.CoreFrame
 
             // Subscribe, then apply the current strategy once straight away.
             _db.SecurityStrategyChanged += invalidateStates;
+            Disposed += (o, a) => _db.SecurityStrategyChanged -= invalidateStates;
             invalidateStates();
         }
 

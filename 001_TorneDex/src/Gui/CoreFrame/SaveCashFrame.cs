@@ -311,6 +311,7 @@ namespace TorneDex.Gui.CoreFrame
 
             ReloadFrame();
             _db.Changed += new EvmeZa.ChangedHandler(_db_Changed);
+            Disposed += (o, a) => _db.Changed -= _db_Changed;
 
             //监视 TabPage 选中状态改变
             var tabPage = (XtraTabPage)Parent;

@@ -127,6 +127,7 @@ namespace TorneDex.Gui.CoreFrame {
       ReloadFrame();
 
       _db.Changed += new EvmeZa.ChangedHandler(_db_Changed);
+      Disposed += (o, a) => _db.Changed -= _db_Changed;
       // Assumes the page sits in an XtraTabPage inside an XtraTabControl; otherwise these casts
       // throw.
       var page = (DevExpress.XtraTab.XtraTabPage)this.Parent;

@@ -36,6 +36,7 @@ namespace TorneDex.Gui.CoreFrame {
             // filter handler first checks it.
             this.ReloadFrame();
             _db.Changed += _db_Changed;
+            Disposed += (o, a) => _db.Changed -= _db_Changed;
             _timeFilterPane.FilterChanged += (pane,args) => {
                 // With no orders loaded, the time filter is cleared rather than applied.
                 _gridView.ActiveFilterCriteria = (_orders != null && _orders.Any())
