@@ -133,6 +133,7 @@ namespace TorneDex.Gui.CoreFrame
 
         void _outSourcedTaskItemHyperLinkEdit_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
+            e.Handled = true;
             var bill = _gridView.GetFocusedRow() as CashBill;
             if (bill != null)
             {
