@@ -13,7 +13,7 @@ USE zdyg;
 -- ---------------------------------------------------------------------------------------------
 -- Numbering and configuration
 
--- GenerateKey (EvmeZa.2.cs): one row per period (`date` = yyyyMMdd, yyyyMM or yyyy), one counter
+-- GenerateKey (EvmeZa.KeysMaterialsAndRights.cs): one row per period (`date` = yyyyMMdd, yyyyMM or yyyy), one counter
 -- column per [IdGeneration] name (006_GalvaDorCore) plus `misc` (GenerateMiscKey).
 CREATE TABLE `serial_number` (
   `date`                  VARCHAR(8)   NOT NULL,
