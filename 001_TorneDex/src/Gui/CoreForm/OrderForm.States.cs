@@ -237,7 +237,7 @@ namespace TorneDex.Gui.CoreForm
 			_editorWatcher.onValueChanged += ((sender, e) => setModified(true));
 		}
 
-		private void pc(object sender, System.EventArgs e)
+		private void OrderForm_Shown(object sender, System.EventArgs e)
 		{
 			_clientEdit.EditValueChanging += new ChangingEventHandler(_clientEdit_EditValueChanging);
 			_clientEdit.EditValueChanged += new EventHandler(_clientEdit_EditValueChanged);
@@ -263,7 +263,7 @@ namespace TorneDex.Gui.CoreForm
 			}
 		}
 
-		private void pd(object sender, FormClosingEventArgs e)
+		private void OrderForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Closes not started by the user, such as application exit or shutdown, skip the save
 			// prompt.
@@ -287,7 +287,7 @@ namespace TorneDex.Gui.CoreForm
 			}
 		}
 
-		private void pe(object sender, EventArgs args)
+		private void OrderForm_Closed(object sender, EventArgs args)
 		{
 			// Only the holder of the exclusive lock releases it; a read-only viewer must not free
 			// another user's lock on the same order.
