@@ -77,7 +77,7 @@ namespace TorneDex.Gui.CoreForm
             initialize();
             reloadData();
             // On close, custom remarks are saved and open editors are posted.
-            Closing += st;
+            Closing += this_Closing;
         }
 
         private void _iCreateMainSort_ItemClick(object sender, ItemClickEventArgs e)
@@ -929,7 +929,7 @@ namespace TorneDex.Gui.CoreForm
             _iMoveTo.Enabled = hasSelectionRow;
         }
 
-        private void st(object sender, CancelEventArgs e)
+        private void this_Closing(object sender, CancelEventArgs e)
         {
             SaveCustomRemark();
             // PostEditor commits a cell still being edited, which raises CellValueChanged and
