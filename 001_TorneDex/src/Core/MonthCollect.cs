@@ -17,13 +17,13 @@ namespace TorneDex.Core
         {
             get
             {
-                string str = Time.Year.ToString();
-                string str2 = Time.Month.ToString();
-                if (str2.Length == 1)
+                string year = Time.Year.ToString();
+                string month = Time.Month.ToString();
+                if (month.Length == 1)
                 {
-                    str2 = "0" + str2;
+                    month = "0" + month;
                 }
-                return string.Format("{0}年{1}月", str, str2);
+                return string.Format("{0}年{1}月", year, month);
             }
         }
 

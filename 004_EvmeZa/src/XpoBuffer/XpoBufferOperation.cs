@@ -206,8 +206,7 @@ namespace EvmeZa.XpoBuffer
                 // When PageSize is -1 every bill passes from the start and the loop never breaks,
                 // so the whole filtered set is returned with targets, clients and suppliers filled
                 // in; otherwise only the page slice gets them.
-                bool flag = n >= paging.Offset || paging.PageSize == -1;
-                if (flag)
+                if (n >= paging.Offset || paging.PageSize == -1)
                 {
                     // QueryFinancialTarget reloads every bank and possibly every cash box on each
                     // call, so this step costs full table reads for each bill in the page.
@@ -219,8 +218,7 @@ namespace EvmeZa.XpoBuffer
                 n++;
                 // The PageSize check keeps the -1 case from breaking: with Offset 0 and PageSize
                 // -1 the bound would be -2, which would stop after the first bill.
-                bool flag2 = n > paging.Offset + paging.PageSize - 1L && paging.PageSize != -1L;
-                if (flag2)
+                if (n > paging.Offset + paging.PageSize - 1L && paging.PageSize != -1L)
                 {
                     break;
                 }

@@ -99,9 +99,9 @@ namespace TorneDex.Gui.Box
             // options rather than adding to them.
             this._selectList.Clear();
             SelectRemark item = null;
-            foreach (SelectList list2 in list)
+            foreach (SelectList selectList in list)
             {
-                item = new SelectRemark(list2);
+                item = new SelectRemark(selectList);
                 this._selectList.Add(item);
             }
             this.selectRemarkBindingSource.DataSource = this._selectList;
