@@ -1,5 +1,5 @@
 // Replaces the program's application server (not in the tree): presence, login, record locks,
-// the attachment folder, notifications and broadcasts, as NetClient (001_TorneDex/src/Net) uses them.
+// the attachment folder, notifications and broadcasts, as NetClient (TorneDex/src/Net) uses them.
 using System;
 using System.Collections.Generic;
 using System.Linq;

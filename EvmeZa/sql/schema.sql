@@ -1,6 +1,6 @@
--- Schema of database `zdyg`, written from the SQL in 004_EvmeZa/src, the XPO classes in
--- 004_EvmeZa/src/XpoBuffer and the raw SQL in 001_TorneDex/src.
--- Load as root:  mysql -uroot < 004_EvmeZa/sql/schema.sql   (drops and recreates `zdyg`).
+-- Schema of database `zdyg`, written from the SQL in EvmeZa/src, the XPO classes in
+-- EvmeZa/src/XpoBuffer and the raw SQL in TorneDex/src.
+-- Load as root:  mysql -uroot < EvmeZa/sql/schema.sql   (drops and recreates `zdyg`).
 --
 -- Column rules: ids and short strings VARCHAR (utf8mb4), free texts TEXT; numbers and flags
 -- NOT NULL DEFAULT 0 (the code reads them with Convert.ToXxx); enums INT; datetimes NULL.
@@ -14,7 +14,7 @@ USE zdyg;
 -- Numbering and configuration
 
 -- GenerateKey (EvmeZa.KeysMaterialsAndRights.cs): one row per period (`date` = yyyyMMdd, yyyyMM or yyyy), one counter
--- column per [IdGeneration] name (006_GalvaDorCore) plus `misc` (GenerateMiscKey).
+-- column per [IdGeneration] name (GalvaDor.Core) plus `misc` (GenerateMiscKey).
 CREATE TABLE `serial_number` (
   `date`                  VARCHAR(8)   NOT NULL,
   `cash_bill`             INT NOT NULL DEFAULT 0,
@@ -948,7 +948,7 @@ INSERT INTO `permission_meta_misc` (`name`, `value_type`, `default_value`) VALUE
   ('odd_amount.limit_amount', 9, '0');
 
 -- ---------------------------------------------------------------------------------------------
--- The user that 001_TorneDex/src/Settings/DbConfig.cs names, with its password as the code holds
+-- The user that TorneDex/src/Settings/DbConfig.cs names, with its password as the code holds
 -- it. ALTER USER keeps the password right when the user already existed.
 
 CREATE USER IF NOT EXISTS '<DB_USERNAME>'@'localhost' IDENTIFIED BY '<DB_PASSWORD>';
