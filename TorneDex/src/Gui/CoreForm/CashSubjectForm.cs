@@ -1150,7 +1150,7 @@ namespace TorneDex.Gui.CoreForm
             // leaves no handler selected.
             _handleByEdit.SelectedIndex = employees.FindIndex(emp => emp.Name == (_isCreate ? LoginInfo.Instance.Name : _cashBill.HandledBy));
             // For a new bill the date comes from LoginInfo.SystemDateTime, not the local clock.
-            _dateEdit.EditValue = _isCreate ? (object)LoginInfo.Instance.SystemDateTime : _cashBill.Time;
+            _dateEdit.EditValue = _isCreate ? LoginInfo.Instance.SystemDateTime : _cashBill.Time;
             _amountEdit.EditValue = _cashBill.ActualAmount;
             _remarkMemo.EditValue = _cashBill.Remark;
             // The error texts use NAME_STRS and AMOUNT_STRS for the current direction, so those
