@@ -173,7 +173,7 @@ namespace EvmeZa.XpoBuffer
         static BindingList<XpoFeature> _FeatureList = new BindingList<XpoFeature>();
         static Session _featureSession = new Session();
 
-        static volatile bool _featrueLoading = false;
+        static volatile bool _featureLoading = false;
         static readonly object _featureSync = new object();
 
         /// <summary>
@@ -184,9 +184,9 @@ namespace EvmeZa.XpoBuffer
         {
             lock (_featureSync)
             {
-                while (_featrueLoading == true)
+                while (_featureLoading == true)
                 {; }
-                _featrueLoading = true;
+                _featureLoading = true;
             }
             try
             {
@@ -199,7 +199,7 @@ namespace EvmeZa.XpoBuffer
             }
             finally
             {
-                _featrueLoading = false;
+                _featureLoading = false;
             }
         }
 
