@@ -172,8 +172,10 @@ namespace TorneDex.Gui.CoreFrame {
                                     var modifiedOrder = XpoBuffer.HistoryOrderBuffer.QueryOrder(change.RecordId);
                                     modifiedOrder.Refresh();
                                     // An order not on this page that has just become finished or
-                                    // discarded is added at the top, the same way as an insert.
-                                    if (modifiedOrder.IsFinished == true || modifiedOrder.IsDiscarded == true) {
+                                    // discarded is added at the top, the same way as an insert, but
+                                    // only while this page holds every listed order: with more
+                                    // pages it may be an order of another page.
+                                    if (_pagingToolbar.Paging.ResultRecordCount <= _orders.Count && (modifiedOrder.IsFinished == true || modifiedOrder.IsDiscarded == true)) {
                                         // 此处不能通过监测时间条件来判断订单是否在本列表中，
                                         // 因为只知道订单右侧状态信息，而不知道订单进度变更的
                                         // 时间，从而无法判断订单变更是否符合时间条件。

@@ -166,9 +166,10 @@ namespace TorneDex.Gui.CoreFrame
                     else
                     {
                         // An updated invoice not on this page is added at the top like an insert
-                        // and counted as one more result.
+                        // and counted as one more result, but only while this page holds every
+                        // invoice: with more pages it may be an invoice of another page.
                         XpoInvoice newInvoice = XpoBuffer.InvoiceBuffer.QueryInvoice(change.RecordId);
-                        if (newInvoice == null) continue;
+                        if (newInvoice == null || _pagingToolbar.Paging.ResultRecordCount > _invoices.Count) continue;
                         _pagingToolbar.Paging.ResultRecordCount += 1;
                         int index = _invoices.Count - 1;
                         if (_invoices.Count >= _pagingToolbar.Paging.PageSize && index >= 0 && index < _invoices.Count)
