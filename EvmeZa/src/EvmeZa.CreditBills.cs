@@ -21,6 +21,19 @@ namespace TorneDex
         #region 记账单
 
         #region 记账单明细账
+        /// <summary>
+        /// Appends a filter group's operands as one clause, each behind the `cb` alias and joined
+        /// with the group's own operator; the clause gets WHERE when none has been written yet.
+        /// </summary>
+        private static void AppendCreditBillOperands(StringBuilder sql, GroupOperator group, CriteriaCollection operands)
+        {
+            if (operands.Count == 0)
+                return;
+            var joiner = group.OperatorType == GroupOperatorType.Or ? " OR " : " AND ";
+            sql.AppendFormat(" {0} ({1})", sql.ToString().Contains("WHERE") ? "AND" : "WHERE",
+                string.Join(joiner, operands.Select(criteria => $"(`cb`.{criteria.ToSqlString()})")));
+        }
+
 
         public CreditBillCollection LoadCreditOutBills(
             Criteria filter = null, IPaging paging = null)
@@ -100,19 +113,7 @@ namespace TorneDex
                             remainFilters.Add(theFilter);
                         }
                     }
-                    // The remaining operands are joined with the group's own operator, and the
-                    // clause gets WHERE when none has been written yet. The `cb` alias is put in
-                    // front of each operand's SQL text.
-                    var joiner = groupFilter.OperatorType == GroupOperatorType.Or ? " OR " : " AND ";
-                    var parts = new List<string>();
-                    foreach (Criteria theFilter in remainFilters)
-                    {
-                        parts.Add($"(`cb`.{theFilter.ToSqlString()})");
-                    }
-                    if (parts.Count > 0)
-                    {
-                        sql.AppendFormat(" {0} ({1})", sql.ToString().Contains("WHERE") ? "AND" : "WHERE", string.Join(joiner, parts));
-                    }
+                    AppendCreditBillOperands(sql, groupFilter, remainFilters);
                 }
                 else if (filterIsCollectedAmountCriteria(filter))
                 {

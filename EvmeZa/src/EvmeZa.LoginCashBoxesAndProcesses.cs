@@ -866,17 +866,7 @@ namespace TorneDex
                         }
                     }
 
-                    var joiner = theGroupOperator.OperatorType == GroupOperatorType.Or ? " OR " : " AND ";
-                    var parts = new List<string>();
-                    foreach (var criteria in coll)
-                    {
-                        parts.Add($"(`cb`.{criteria.ToSqlString()})");
-                    }
-
-                    if (parts.Count > 0)
-                    {
-                        sql.AppendFormat(" {0} ({1})", sql.ToString().Contains("WHERE") ? "AND" : "WHERE", string.Join(joiner, parts));
-                    }
+                    AppendCreditBillOperands(sql, theGroupOperator, coll);
                 }
                 else if (isCheckCollectedAmount(filter))
                 {
