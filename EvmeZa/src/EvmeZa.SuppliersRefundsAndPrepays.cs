@@ -395,18 +395,21 @@ namespace TorneDex
                 {"audited_by",bill.AuditedBy}
             });
 
-            //修改客户余额
-            bill.Client.PrepayRefundAmount += bill.RefundAmount;
-            // The client balance is saved before the FinancialTarget null check below. A bill with
-            // no financial target still changes PrepayRefundAmount and then throws.
-            SaveClient(bill.Client);
+            // A stored bill was booked when it was made; saving it again (an audit, say) moves no
+            // balance.
+            if (operation == null)
+            {
+                SaveObjectState(bill);
+                return;
+            }
 
             //----for transfer bill
             if (bill.FinancialTarget == null)
                 throw new InvalidOperationException("不存在有效的现金账户，请新建或选择");
             // The transfer record is written before the cash box or bank is loaded and checked. If
             // the account is missing or would go negative, the exception comes after the refund
-            // row, client balance and transfer record have already been saved.
+            // row and transfer record are written, and the caller's rollback takes them back; the
+            // client is changed only after every check has passed.
             TransferAccountBill transfer = new TransferAccountBill
             {
                 Id = GenerateId(typeof(TransferAccountBill)),
@@ -449,6 +452,10 @@ namespace TorneDex
                 SaveBank(bank);
                 CashCollect.Instance.UpdateAmountForBank(bank.Id, bank.Amount);
             }
+
+            //修改客户余额
+            bill.Client.PrepayRefundAmount += bill.RefundAmount;
+            SaveClient(bill.Client);
             // Marks the bill's state as saved only once all balances have been updated.
             SaveObjectState(bill);
         }
@@ -597,8 +604,6 @@ namespace TorneDex
             if (!CanSaveObject(bill))
                 throw new Exception("当前对象已发生修改无法保存，请重新打开");
 
-            // As with refund bills, each save repeats the client and account changes below, so
-            // saving one bill twice counts its PrepayAmount twice.
             ReplaceOrInsert("prepay_bill", "prepay_bill_id", new Dictionary<string, object>()
             {
                 {"prepay_bill_id",bill.Id},
@@ -615,9 +620,12 @@ namespace TorneDex
                 {"is_discarded",bill.IsDiscarded}
             });
 
-            //修改客户余额
-            bill.Client.PrepayAmount += bill.PrepayAmount;
-            SaveClient(bill.Client);
+            // As with refund bills, only a new bill moves the client and account balances.
+            if (operation == null)
+            {
+                SaveObjectState(bill);
+                return;
+            }
 
             //----for transfer bill
             if (bill.FinancialTarget == null)
@@ -662,6 +670,10 @@ namespace TorneDex
                 SaveBank(bank);
                 CashCollect.Instance.UpdateAmountForBank(bank.Id, bank.Amount);
             }
+
+            //修改客户余额
+            bill.Client.PrepayAmount += bill.PrepayAmount;
+            SaveClient(bill.Client);
             SaveObjectState(bill);
         }
 

@@ -256,6 +256,25 @@ namespace TorneDex.Tests
         [Fact]
         public void MoneyMovesFromACashBoxToABankAndNotToItself()
         {
+            // 店内转账 opens for a user who holds the cash right alone.
+            var cashier = new Employee { Nickname = Unique("u"), Name = "收款员", Password = "p" };
+            Db.SaveEmployee(cashier);
+            Db.SaveGap(new GlobalAccessPermission { UserId = cashier.Id, Access = GlobalAccess.Cash });
+            LoginInfo.Instance.AssignFromEmployee(cashier);
+            Db.LoadSecurityStrategy();
+            var closer = new ProgramStartTests.WindowCloser();
+            try
+            {
+                new CashAccountForm().ShowForm();
+            }
+            finally
+            {
+                closer.Dispose();
+                LoginInfo.Instance.AssignFromEmployee(Db.Login("admin", "admin"));
+                Db.LoadSecurityStrategy();
+            }
+            Assert.Equal(new[] { "CashAccountForm" }, closer.Texts);
+
             var box = new CashBox { Name = Unique("箱"), CashAmount = 100 };
             var bank = new Bank { Name = Unique("行"), Number = "6222", Amount = 5 };
             Db.BeginTransaction();
@@ -398,6 +417,52 @@ namespace TorneDex.Tests
             NetClient.Instance.SystemExit();
             Assert.Null(Db.LoadCashBill(bill.Id));
             Assert.Equal(100, Db.LoadCashBox(box.Id).CashAmount, 2);
+        }
+
+        [Fact]
+        public void PrepayAndRefundMoveTheBalancesOnce()
+        {
+            var box = new CashBox { Name = Unique("箱"), CashAmount = 50 };
+            var client = new Client { Name = Unique("预存客户") };
+            Db.BeginTransaction();
+            Db.SaveCashBox(box);
+            Db.SaveClient(client);
+            Db.Commit();
+            CashCollect.Instance.Assign(Db.LoadCashCollect());
+            CashBox shownBox = CashCollect.Instance.AllCashBoxes.Single(b => b.Id == box.Id);
+            Client shownClient = Db.LoadClient(client.Id);
+            Action<CoreObject, string, Action> save = (bill, operation, saveBill) =>
+            {
+                Db.BeginTransaction(operation, bill);
+                try
+                {
+                    saveBill();
+                    Db.Commit(bill.Id);
+                }
+                catch
+                {
+                    Db.Rollback();
+                    throw;
+                }
+            };
+
+            // 预存款 保存 takes 100 into the box; 审核 saves the same bill again.
+            var prepay = new PrepayBill { Client = shownClient, PrepayAmount = 100, PayMethod = "现金", FinancialTarget = shownBox, PrepayTime = DateTime.Now, HandledBy = "admin" };
+            save(prepay, global::EvmeZa.KeyOperationType.CreatePrepayBill, () => Db.SavePrepayBill(prepay));
+            prepay.AuditTime = DateTime.Now;
+            save(prepay, global::EvmeZa.KeyOperationType.CreatePrepayBill, () => Db.SavePrepayBill(prepay));
+            Assert.Equal(100, Db.LoadClient(client.Id).PrepayAmount, 2);
+            Assert.Equal(150, Db.LoadCashBox(box.Id).CashAmount, 2);
+
+            // A refund beyond the box is refused; the next one is counted alone, and once.
+            var refund = new RefundBill { Client = shownClient, RefundAmount = 200, PayMethod = "现金", FinancialTarget = shownBox, RefundTime = DateTime.Now, HandledBy = "admin" };
+            Assert.Throws<Exception>(() => save(refund, global::EvmeZa.KeyOperationType.CreateRefundBill, () => Db.SaveRefundBill(refund)));
+            refund.RefundAmount = 30;
+            save(refund, global::EvmeZa.KeyOperationType.CreateRefundBill, () => Db.SaveRefundBill(refund));
+            refund.AuditTime = DateTime.Now;
+            save(refund, global::EvmeZa.KeyOperationType.CreateRefundBill, () => Db.SaveRefundBill(refund));
+            Assert.Equal(30, Db.LoadClient(client.Id).PrepayRefundAmount, 2);
+            Assert.Equal(120, Db.LoadCashBox(box.Id).CashAmount, 2);
         }
 
         [Fact]

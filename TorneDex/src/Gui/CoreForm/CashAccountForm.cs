@@ -41,8 +41,8 @@ namespace TorneDex.Gui.CoreForm
 
         public void ShowForm()
         {
-            // Without this permission the form is never shown or loaded.
-            if (SecurityStrategy.IsGranted(GlobalAccess.ConfigParameters))
+            // Without the cash permission the form is never shown or loaded.
+            if (SecurityStrategy.IsGranted(GlobalAccess.Cash))
             {
                 // The list is loaded before ShowDialog so the grid already has rows when the modal
                 // window appears.
