@@ -567,7 +567,9 @@ namespace TorneDex
             public void AppendChange(String tableName, TableChange change)
             {
                 var changes = ChangesForTable(tableName);
-                changes.Add(change);
+                // A change that a save reports after ReplaceOrInsert has reported it is kept once.
+                var last = changes.LastOrDefault();
+                if (last == null || last.Action != change.Action || last.RecordId != change.RecordId) changes.Add(change);
                 // The list is added to the map only after the first change goes in, so tables with
                 // no changes never appear as keys.
                 if (!ContainsKey(tableName)) Add(tableName, changes);

@@ -283,12 +283,12 @@ namespace GalvaDor.Core {
         }
 
         /// <summary>
-        /// Removing a consume doesn't reset the cached total, so a total set earlier stays in
-        /// place.
+        /// Removing a consume clears the cached total, so TotalPrice is recomputed from the list.
         /// </summary>
         public bool DeleteMaterialConsume(MaterialConsume consume) {
             if(consume.Type == ConsumeType.Flow) {
                 _materials.Remove(consume);
+                _totalPrice = InvalidTotalPrice;
                 return true;
             }
             return false;

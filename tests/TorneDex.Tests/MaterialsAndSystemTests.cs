@@ -111,6 +111,14 @@ namespace TorneDex.Tests
             Material ink = NewMaterial("油墨", 80);
             string name = Unique("入库");
             string refused = null;
+            var earlier = new MaterialFlow { MaterialFlowName = Unique("入库") };
+            Db.BeginTransaction(earlier);
+            Db.SaveMaterialFlow(earlier, true);
+            Db.Commit();
+            Control frame;
+            Form host = HostFrame(typeof(MaterialFlowFrame), out frame);
+            Assert.True(WaitFor(() => frame.Enabled && GridRows(frame, "_grid").Count > 0));
+            int shown = GridRows(frame, "_grid").Count;
 
             FormDriver.WhenShown<MaterialFlowForm>(form =>
             {
@@ -128,6 +136,10 @@ namespace TorneDex.Tests
             });
             MaterialFlow returned = MaterialFlowForm.PerformCreate(MaterialFlowDirection.In);
 
+            // The open 材料流水 page has room, so it lists the new bill on top of every earlier one.
+            Assert.Equal(shown + 1, GridRows(frame, "_grid").Count);
+            Assert.Equal(returned.Id, ((MaterialFlow)GridRows(frame, "_grid")[0]).Id);
+            host.Dispose();
             Assert.Contains("请至少添加一种材料", refused);
             MaterialFlow listed = Db.LoadMaterialFlows(new BinaryOperator(new QueryColumnOperand("material_flow_name"), new ConstantValue(name), BinaryOperatorType.Equal)).Single();
             Assert.Equal(returned.Id, listed.Id);
@@ -136,6 +148,9 @@ namespace TorneDex.Tests
             MaterialFlow loaded = Db.LoadMaterialFlow(listed.Id, true);
             Assert.Equal(new[] { paper.Name, ink.Name }, loaded.Materials.OrderBy(m => m.Consume).Select(m => m.Name));
             Assert.All(loaded.Materials, m => Assert.Equal(ConsumeType.Flow, m.Type));
+            // 删除 a material line: the total follows.
+            loaded.DeleteMaterialConsume(loaded.Materials.Single(m => m.Name == ink.Name));
+            Assert.Equal(300, loaded.TotalPrice);
         }
 
         [Fact]
@@ -165,6 +180,9 @@ namespace TorneDex.Tests
             Material film = NewMaterial("覆膜", 500);
             string orderId = Unique("DD");
             string refused = null;
+            Control frame;
+            Form host = HostFrame(typeof(MaterialUsageFrame), out frame);
+            Assert.True(WaitFor(() => frame.Find<GridControl>("_grid").DataSource != null));
 
             FormDriver.WhenShown<MaterialUsageForm>(form =>
             {
@@ -185,6 +203,9 @@ namespace TorneDex.Tests
             });
             MaterialUsageBill bill = MaterialUsageForm.PerformCreate();
 
+            // The open 领料记录 page lists the new bill.
+            Assert.Equal(bill.Id, ((MaterialUsageBill)GridRows(frame, "_grid")[0]).Id);
+            host.Dispose();
             Assert.Contains("材料数量必须大于零", refused);
             MaterialUsageBill loaded = Db.LoadMaterialUsage(bill.Id, true);
             Assert.Equal(orderId + ":名片", loaded.OrderInfo);

@@ -78,11 +78,11 @@ namespace TorneDex.Gui.CoreFrame
                 {
                     case EvmeZa.TableChange.ActionCode.Add:
                         {
-                            // An insert keeps the page the same length: the last row is dropped
-                            // and the new record goes on top, so a page of 20 stays at 20. On an
-                            // empty page nothing is dropped and the count goes from 0 to 1.
+                            // A full page keeps its length: the last row is dropped and the new
+                            // record goes on top, so a page of 20 stays at 20. A page with room
+                            // drops nothing and grows by one.
                             _pagingToolbar.Paging.ResultRecordCount++;
-                            if (_materialFlows.Count > 0)
+                            if (_materialFlows.Count >= _pagingToolbar.Paging.PageSize && _materialFlows.Count > 0)
                             {
                                 _materialFlows.RemoveAt(_materialFlows.Count - 1);
                             }

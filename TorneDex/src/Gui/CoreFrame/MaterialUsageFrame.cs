@@ -493,23 +493,23 @@ namespace TorneDex.Gui.CoreFrame
         protected override ISet<string> WatchedTablesForDatabaseChange()
         {
             // PartialReload only reads changes for this table.
-            return new HashSet<string>() { "order" };
+            return new HashSet<string>() { "material_usage" };
         }
 
         protected override void PartialReload(EvmeZa.DbChangeMap changes)
         {
             // Batches all changes so the grid redraws once at EndUpdate, not once per row.
             _gridView.BeginUpdate();
-            foreach ( var change in changes.ChangesForTable( "order" ) )
+            foreach ( var change in changes.ChangesForTable( "material_usage" ) )
             {
                 switch ( change.Action )
                 {
                     case EvmeZa.TableChange.ActionCode.Add:
-                        // New rows go to the top of the current page and the last row is dropped,
-                        // so the page keeps its size. For example, a 20-row page stays at 20 rows,
+                        // New rows go to the top of the current page; a full page drops its last
+                        // row, so it keeps its size. For example, a 20-row page stays at 20 rows,
                         // and the total count goes up by one.
                         _pagingToolbar.Paging.ResultRecordCount += 1;
-                        if ( _materialUsageBills.Count > 0 )
+                        if ( _materialUsageBills.Count >= _pagingToolbar.Paging.PageSize && _materialUsageBills.Count > 0 )
                         {
                             _materialUsageBills.RemoveAt( _materialUsageBills.Count - 1 );
                         }
