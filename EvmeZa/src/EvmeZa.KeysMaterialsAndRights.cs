@@ -45,13 +45,13 @@ namespace TorneDex
             DataTable dt = QueryFormat("SELECT * FROM `serial_number` WHERE `date` = '{0}'", indexType);
 
             using (dt) {
-                // With no row for the period yet, numbering starts at 1. Otherwise the number is
-                // the stored value in the field's column plus 1.
-                var serialNumber = dt.Rows.Count == 0 ? 1 : Convert.ToInt32(dt.Rows[0][field]) + 1;
                 // The row for the period must exist before the UPDATE below, or the UPDATE would
-                // match nothing and the number would not be kept.
-                if (dt.Rows.Count == 0) ExecuteFormat("INSERT INTO `serial_number` (`date`) VALUES ('{0}')", indexType);
-                ExecuteFormat("UPDATE `serial_number` SET `{0}` = '{1}' WHERE `date` = '{2}'", field, serialNumber, indexType);
+                // match nothing and the number would not be kept. Another client may add it first.
+                if (dt.Rows.Count == 0) ExecuteFormat("INSERT IGNORE INTO `serial_number` (`date`) VALUES ('{0}')", indexType);
+                // The stored value in the field's column is raised by 1 and read back in one
+                // statement on one connection, so two clients never get the same number. With a
+                // new row for the period, numbering starts at 1.
+                var serialNumber = QueryOneFormat<int>("UPDATE `serial_number` SET `{0}` = LAST_INSERT_ID(`{0}` + 1) WHERE `date` = '{1}'; SELECT LAST_INSERT_ID()", field, indexType);
                 // The number is left-padded with zeros to six digits, so 42 becomes "000042". A
                 // number above 999999 keeps all its digits and makes a longer id.
                 var ids = string.Format("{0,6}", serialNumber).Replace(' ', '0');

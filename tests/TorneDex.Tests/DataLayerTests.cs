@@ -62,6 +62,11 @@ namespace TorneDex.Tests
             Assert.StartsWith("DD" + date, first);
             Assert.Equal(14, first.Length);
             Assert.Equal(long.Parse(first.Substring(8)) + 1, long.Parse(second.Substring(8)));
+
+            // Two workstations numbering at the same time never get the same id.
+            var ids = new System.Collections.Concurrent.ConcurrentBag<string>();
+            System.Threading.Tasks.Parallel.For(0, 40, i => ids.Add(Db.GenerateId(typeof(Order))));
+            Assert.Equal(40, ids.Distinct().Count());
         }
 
         [Fact]
