@@ -179,6 +179,10 @@ namespace TorneDex
         /// <param name="processSortId"></param>
         public void DeleteProcessSort(string processSortId)
         {
+            // 先删除子分类（连同其子分类与工序）
+            using (DataTable children = QueryFormat("SELECT `standard_process_sort_id` FROM `standard_process_sort` WHERE `parent_standard_process_sort_id` = '{0}'", processSortId))
+                foreach (DataRow row in children.Rows)
+                    DeleteProcessSort(row["standard_process_sort_id"].ToString());
             // 删除指定的任务分类
             ExecuteFormat("DELETE FROM `standard_process_sort` WHERE `standard_process_sort_id` = '{0}'", processSortId);
             // 删除以该任务分类为父类的任务分类
@@ -805,7 +809,7 @@ namespace TorneDex
                     {"sequence", stp.Sequence}
                 });
 
-            AddPendingChange("standard_process", TableChange.ActionCode.Remove, stp.Id);
+            AddPendingChange("standard_process", act, stp.Id);
 
             SaveObjectState(stp);
         }

@@ -162,7 +162,15 @@ namespace TorneDex.Tests
             var sort = new ProcessSort { Name = Unique("后道") };
             Db.SaveProcessSort(sort);
             var process = new StandardProcess { Name = Unique("烫金"), Unit = "张", BasePrice = 0.5, Sort = sort };
+            // A new process is reported to the other parts as added, not removed.
+            EvmeZa.TableChange.ActionCode[] reported = null;
+            EvmeZa.ChangedHandler listener = changes => reported = changes.ChangesForTable("standard_process").Select(c => c.Action).ToArray();
+            Db.Changed += listener;
+            Db.BeginTransaction();
             Db.SaveStandardProcess(process);
+            Db.Commit();
+            Db.Changed -= listener;
+            Assert.Equal(new[] { EvmeZa.TableChange.ActionCode.Add }, reported);
 
             DbBuffer.BeginLoadProcesses();
             for (int i = 0; i < 200 && DbBuffer.ProcessLoading; i++)
@@ -170,6 +178,19 @@ namespace TorneDex.Tests
 
             Assert.False(DbBuffer.ProcessLoading);
             Assert.Equal(process.Name, DbBuffer.StandardProcessCollection.GetById(process.Id).Name);
+
+            // 删除分类 takes the sub-sorts' processes along.
+            var main = new ProcessSort { Id = Guid.NewGuid().ToString(), ParentId = Guid.Empty.ToString(), Name = Unique("印前") };
+            var sub = new ProcessSort { Id = Guid.NewGuid().ToString(), ParentId = main.Id, Name = Unique("拼版") };
+            var inSub = new StandardProcess { Name = Unique("拼版"), Unit = "次", Sort = sub };
+            Db.BeginTransaction();
+            Db.SaveProcessSort(main);
+            Db.SaveProcessSort(sub);
+            Db.SaveStandardProcess(inSub);
+            Db.DeleteProcessSort(main.Id);
+            Db.Commit();
+            Assert.Null(Db.LoadProcessSort(sub.Id));
+            Assert.Null(Db.LoadStandardProcess(inSub.Id));
         }
     }
 }
