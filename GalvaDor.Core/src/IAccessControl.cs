@@ -159,12 +159,11 @@ namespace GalvaDor.Core
 	public static class IListOfPropertyAccessPermissionExtensions
 	{
 		/// <summary>
-		/// This copies the list only. The items are the same objects, so setting UserId here also
-		/// changes the items in the source list.
+		/// The items are copied too, so the source list keeps its UserId.
 		/// </summary>
 		public static List<PropertyAccessPermission> getCopyFor(this IList<PropertyAccessPermission> self, string userId)
 		{
-		    List<PropertyAccessPermission> temp = new List<PropertyAccessPermission>(self);
+		    List<PropertyAccessPermission> temp = new List<PropertyAccessPermission>(self.Select(it => new PropertyAccessPermission { UserId = it.UserId, ClassName = it.ClassName, PropertyName = it.PropertyName, Access = it.Access, Sequence = it.Sequence }));
 		    temp.ForEach(it => it.UserId = userId);
 		    return temp;
 		}
@@ -221,10 +220,8 @@ namespace GalvaDor.Core
 					return Convert.ToUInt64(this.Value);
 				if(valueType == typeof(double))
 					return Convert.ToDouble(this.Value);
-				// A float request gets a boxed double, not a float, so unboxing it as float will
-				// throw.
 				if(valueType == typeof(float))
-					return Convert.ToDouble(this.Value);
+					return Convert.ToSingle(this.Value);
 			}
 			catch
 			{
@@ -271,12 +268,12 @@ namespace GalvaDor.Core
 	public static class IListOfMiscAccessPermissionExtensions
 	{
 		/// <summary>
-		/// Same as the other getCopyFor: the items are shared, so their UserId is changed in the
-		/// source list too.
+		/// Same as the other getCopyFor: the items are copied, so the source list keeps its
+		/// UserId.
 		/// </summary>
 		public static List<MiscAccessPermission> getCopyFor(this IList<MiscAccessPermission> me, string userId)
 		{
-		    List<MiscAccessPermission> temp = new List<MiscAccessPermission>(me);
+		    List<MiscAccessPermission> temp = new List<MiscAccessPermission>(me.Select(it => new MiscAccessPermission { UserId = it.UserId, Name = it.Name, Value = it.Value, ExpectedValueType = it.ExpectedValueType }));
 		    temp.ForEach(it => it.UserId = userId);
 		    return temp;
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GalvaDor.Util;
 using System.Xml.Serialization;
 using System.ComponentModel.Design;
 using System.Diagnostics;
@@ -132,11 +133,9 @@ namespace GalvaDor.Core
 
         public Double TotalWorkScoreByWorker(string workerId)
         {
-            var pr = this._processes.FirstOrDefault(it => it.Workloads.containsId(workerId));
-            if (pr == null)
-                return 0;
-
-            return pr.TotalWorkScore;
+            // Each process gives the worker the per-unit score times the worker's own workload.
+            return this._processes.Where(it => it.Workloads.containsId(workerId) && !it.Consume.isZero())
+                .Sum(it => it.TotalWorkScore / it.Consume * it.GetWorkloadOfWorker(workerId));
         }
 
 

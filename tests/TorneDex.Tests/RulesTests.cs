@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DevExpress.Data.Filtering;
 using GalvaDor.Core;
 using GalvaDor.Util;
@@ -72,6 +73,35 @@ namespace TorneDex.Tests
             Assert.IsType<AggregateException>(error);
             Assert.False(Process.IsValidConsumeExpression("1-5", out error));
             Assert.True(Process.IsValidConsumeExpression("2^3-1", out error));
+        }
+
+        [Fact]
+        public void WorkerScoreCountsHisShareOfEachProcess()
+        {
+            var task = new Task();
+            var shared = new Process { WorkScore = "2", ConsumeExpression = "10" };
+            shared.SetWorkloadOfWorker("a", "甲", 3);
+            shared.SetWorkloadOfWorker("b", "乙", 7);
+            var own = new Process { WorkScore = "5", ConsumeExpression = "4" };
+            own.SetWorkloadOfWorker("a", "甲", 4);
+            task.AddProcess(shared);
+            task.AddProcess(own);
+
+            Assert.Equal(2 * 3 + 5 * 4, task.TotalWorkScoreByWorker("a"), 6);
+            Assert.Equal(2 * 7, task.TotalWorkScoreByWorker("b"), 6);
+        }
+
+        [Fact]
+        public void PermissionsCopiedForAnotherUserLeaveTheSourceAndMiscValuesConvert()
+        {
+            var properties = new List<PropertyAccessPermission> { new PropertyAccessPermission { UserId = "u1", ClassName = "Order", PropertyName = "Price", Access = PropertyAccess.Read } };
+            var misc = new List<MiscAccessPermission> { new MiscAccessPermission { UserId = "u1", Name = "折扣", Value = "0.85" } };
+
+            Assert.Equal("u2", properties.getCopyFor("u2").Single().UserId);
+            Assert.Equal("u2", misc.getCopyFor("u2").Single().UserId);
+            Assert.Equal("u1", properties.Single().UserId);
+            Assert.Equal("u1", misc.Single().UserId);
+            Assert.Equal(0.85f, (float)misc.getItemValue("折扣", typeof(float)));
         }
     }
 }
