@@ -30,9 +30,12 @@ namespace TorneDex.Gui.Components
       _isReloading = true;
       BeforeBeginReloadFrame();
       // The loading work runs on a pool thread; the continuation runs on the UI context, so the
-      // end steps may touch controls.
+      // end steps may touch controls. A failed load is reported before the end steps run on what
+      // the frame already held.
       System.Threading.Tasks.Task.Factory.StartNew(BeginReloadFrame).ContinueWith(x =>
       {
+        if (x.IsFaulted)
+          UiUtil.mbError(this, x.Exception.GetBaseException().Message, "载入数据失败");
         this.EndReloadFrame();
         AfterEndReloadFrame();
         _isReloading = false;
@@ -65,6 +68,9 @@ namespace TorneDex.Gui.Components
                 _db.Changed += _db_Changed;
                 OwnerTabControl.SelectedPageChanged -= OwnerTabControl_SelectedPageChanged;
                 OwnerTabControl.SelectedPageChanged += OwnerTabControl_SelectedPageChanged;
+                // A disposed frame has left its page, so the tab control is kept here to leave it.
+                XtraTabControl tabs = OwnerTabControl;
+                Disposed += (s, a) => tabs.SelectedPageChanged -= OwnerTabControl_SelectedPageChanged;
             }
         };
         Disposed += (sender, e) => _db.Changed -= _db_Changed;

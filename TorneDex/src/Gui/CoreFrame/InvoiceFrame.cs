@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
 using GalvaDor.Database;
 using EvmeZa;
 using DevExpress.Xpo;
@@ -167,9 +168,11 @@ namespace TorneDex.Gui.CoreFrame
                     {
                         // An updated invoice not on this page is added at the top like an insert
                         // and counted as one more result, but only while this page holds every
-                        // invoice: with more pages it may be an invoice of another page.
+                        // invoice (with more pages it may be an invoice of another page) and the
+                        // invoice meets the filters.
                         XpoInvoice newInvoice = XpoBuffer.InvoiceBuffer.QueryInvoice(change.RecordId);
-                        if (newInvoice == null || _pagingToolbar.Paging.ResultRecordCount > _invoices.Count) continue;
+                        if (newInvoice == null || _pagingToolbar.Paging.ResultRecordCount > _invoices.Count
+                            || !new ExpressionEvaluator(TypeDescriptor.GetProperties(typeof(XpoInvoice)), CreateCriteriaOperator()).Fit(newInvoice)) continue;
                         _pagingToolbar.Paging.ResultRecordCount += 1;
                         int index = _invoices.Count - 1;
                         if (_invoices.Count >= _pagingToolbar.Paging.PageSize && index >= 0 && index < _invoices.Count)
